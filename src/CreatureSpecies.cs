@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/// <summary>
+/// Null comes first, so the default value 0 is Null. Player and Opponent are members of this list
+/// as well. Add new species at the end so existing numbers stay the same.
+/// </summary>
+public enum CreatureSpecies {
+    Null,
+    Mole,
+    Turtle,
+    Worm,
+    Hippogriff,
+    Harpy,
+    Frog,
+    Bull,
+    Lizard,
+    Phoenix,
+    Mermaid,
+    Octopus,
+    Hermit_Crab,
+    Satyr,
+    Beetle,
+    Venus_Flytrap,
+    Vulture,
+    Snake,
+    Centaur,
+    Monkey,
+    Armadillo,
+    Ant,
+    Dragon,
+    Reindeer,
+    Tiger,
+    Scorpion,
+    Golem,
+    Bird_Pharaoh,
+    Jellyfish,
+    Butterfly,
+    Dinosaur,
+    Player,
+    Opponent,
+    Crow,
+    Phoenix_Egg,
+    Hatchling,
+    Ent,
+    Soldier_Ant,
+    Mummy,
+}

@@ -1,0 +1,1454 @@
+public partial class GameData {
+    /// <summary>
+    /// Each entry is a version label. The static constructor passes the count of this list (5 here)
+    /// to InitializeGameData, so adding a label changes the number that is passed.
+    /// </summary>
+    public static System.Collections.Generic.List<string> versions;
+    /// <summary>
+    /// Every per-creature stat table maps a species to an inner table of int to int. In this file
+    /// every inner table holds only the key 1, so a lookup with any other inner key throws
+    /// KeyNotFoundException.
+    /// </summary>
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<int, int>> dictCreatureSummonCost;
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<int, int>> dictCreatureMaxHealth;
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<int, int>> dictCreatureStrength;
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<int, int>> dictCreatureArmor;
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<int, int>> dictCreatureMovementRange;
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<int, int>> dictCreatureBaseDelay;
+    /// <summary>
+    /// Holds one walk time per species, with no inner table. Every species added here uses 0.3.
+    /// </summary>
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, float> dictCreatureWalkTime;
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.List<TraitType>> dictCreatureTypes;
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, string> dictCreatureScientificName;
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, string> dictCreatureBio;
+    /// <summary>
+    /// The sprite tables are built once in the static constructor, not in InitializeGameData. That
+    /// way the loaded sprites survive a reload of the stat tables.
+    /// </summary>
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, UnityEngine.Sprite> dictCreatureSprite;
+    public static System.Collections.Generic.Dictionary<CreatureSpecies, UnityEngine.Sprite> dictCreatureSpriteFace;
+    public static System.Collections.Generic.Dictionary<AbilityName, TraitType> dictAbilityType;
+    /// <summary>
+    /// The ability tables follow the same shape as the creature tables: an ability maps to an inner
+    /// table whose only key here is 1.
+    /// </summary>
+    public static System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<int, int>> dictAbilityEnergyCost;
+    public static System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<int, int>> dictAbilityDelay;
+    public static System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<int, int>> dictAbilityStrengthRatio;
+    public static System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<int, int>> dictAbilityFlat;
+    public static System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<int, int>> dictAbilityNumHits;
+    public static System.Collections.Generic.Dictionary<AbilityName, string> dictAbilityInfo;
+    public static System.Collections.Generic.Dictionary<AbilityName, UnityEngine.Sprite> dictAbilitySprite;
+    /// <summary>
+    /// Lists the abilities that were added with the last AddAbility flag set to true. The order
+    /// follows the order of the AddAbility calls.
+    /// </summary>
+    public static System.Collections.Generic.List<AbilityName> listUseCreatureEnergyType;
+    public static System.Collections.Generic.Dictionary<StatusEffect, string> dictCreatureStatusDescription;
+    public static System.Collections.Generic.Dictionary<StatusEffect, StackingRule> dictCreatureStatusReplaceType;
+    public static System.Collections.Generic.Dictionary<StatusEffect, GameEventType> dictCreatureStatusSFXType;
+    /// <summary>
+    /// This table and dictTileStatusDelay are created in InitializeGameData, but the code shown
+    /// never adds an entry to them.
+    /// </summary>
+    public static System.Collections.Generic.Dictionary<StatusEffect, int> dictCreatureStatusDelay;
+    public static System.Collections.Generic.Dictionary<StatusEffect, bool> dictCreatureStatusAtEndTick;
+    public static System.Collections.Generic.Dictionary<StatusEffect, bool> dictCreatureStatusAtEveryTick;
+    public static System.Collections.Generic.Dictionary<StatusEffect, bool> dictCreatureStatusAtTurnEnd;
+    public static System.Collections.Generic.Dictionary<FountState, string> dictTileStatusDescription;
+    public static System.Collections.Generic.Dictionary<FountState, StackingRule> dictTileStatusReplaceType;
+    public static System.Collections.Generic.Dictionary<FountState, GameEventType> dictTileStatusSFXType;
+    public static System.Collections.Generic.Dictionary<FountState, int> dictTileStatusDelay;
+    public static System.Collections.Generic.Dictionary<FountState, bool> dictTileStatusAtEndTick;
+    public static System.Collections.Generic.Dictionary<FountState, bool> dictTileStatusAtEveryTick;
+    public static System.Collections.Generic.Dictionary<TerrainType, string> dictTerrainInfo;
+    public static System.Collections.Generic.Dictionary<TraitType, System.Collections.Generic.List<AbilityName>> dictTypeAbilities;
+    public static System.Collections.Generic.Dictionary<ElementType, UnityEngine.Sprite> dictEnergySprite;
+    /// <summary>
+    /// energyCombo1 and energyCombo2 give the two base types that make up each combined type. For
+    /// example, Forest maps to Earth in energyCombo1 and to Water in energyCombo2.
+    /// </summary>
+    public static System.Collections.Generic.Dictionary<ElementType, ElementType> energyCombo1;
+    public static System.Collections.Generic.Dictionary<ElementType, ElementType> energyCombo2;
+    /// <summary>
+    /// Maps each base type to the combined types that use it, and maps each combined type back to
+    /// its two parts.
+    /// </summary>
+    public static System.Collections.Generic.Dictionary<ElementType, System.Collections.Generic.List<ElementType>> energyRelated;
+    public static UnityEngine.Sprite emptySprite;
+    public static UnityEngine.Sprite unknownSprite;
+    public static string defaultCreatureAbilities;
+    public static UnityEngine.Vector3 removedPos;
+    public GameData() {
+    }
+    /// <summary>
+    /// A static constructor runs once, before the class is first used. The sprite tables must exist
+    /// before InitializeGameData runs, because AddCreature and AddAbility write into them.
+    /// </summary>
+    static GameData() {
+        GameData.versions = new System.Collections.Generic.List<System.String>();
+        GameData.versions.Add("0.0.1");
+        GameData.versions.Add("0.0.2");
+        GameData.versions.Add("0.0.3");
+        GameData.versions.Add("0.0.4");
+        GameData.versions.Add("0.1.0");
+        GameData.dictCreatureSprite = new System.Collections.Generic.Dictionary<CreatureSpecies, UnityEngine.Sprite>();
+        GameData.dictCreatureSpriteFace = new System.Collections.Generic.Dictionary<CreatureSpecies, UnityEngine.Sprite>();
+        GameData.dictAbilitySprite = new System.Collections.Generic.Dictionary<AbilityName, UnityEngine.Sprite>();
+        GameData.dictEnergySprite = new System.Collections.Generic.Dictionary<ElementType, UnityEngine.Sprite>();
+        // Loads one icon for each of the values 0 through 11 of ElementType. The file name is the
+        // enum name in lower case after "gui_spr_icon". If a cast value has no enum name, ToString
+        // gives the number instead. Resources.Load returns null when no asset matches, and that
+        // null is stored.
+        for (System.Int32 i = 0; i < 12; i += 1) {
+            GameData.dictEnergySprite.Add((ElementType)i, UnityEngine.Resources.Load<UnityEngine.Sprite>("Sprite/Gui/gui_spr_icon" + ((ElementType)i).ToString().ToLower()));
+        }
+        // Passes 5, the count of the version list above.
+        InitializeGameData(GameData.versions.Count);
+    }
+    /// <summary>
+    /// Rebuilds every stat, status, terrain, type and energy table from scratch. The new
+    /// dictionaries are assigned before any Add call, so a second call does not hit duplicate keys
+    /// in these tables. The parameter is not read in the body shown.
+    /// </summary>
+    public static void InitializeGameData(System.Int32 versionToLoad) {
+        // Creature stats.
+        GameData.dictCreatureSummonCost = new System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictCreatureMaxHealth = new System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictCreatureStrength = new System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictCreatureArmor = new System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictCreatureMovementRange = new System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictCreatureBaseDelay = new System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictCreatureWalkTime = new System.Collections.Generic.Dictionary<CreatureSpecies, System.Single>();
+        GameData.dictCreatureTypes = new System.Collections.Generic.Dictionary<CreatureSpecies, System.Collections.Generic.List<TraitType>>();
+        GameData.dictCreatureScientificName = new System.Collections.Generic.Dictionary<CreatureSpecies, System.String>();
+        GameData.dictCreatureBio = new System.Collections.Generic.Dictionary<CreatureSpecies, System.String>();
+        // Ability stats.
+        GameData.dictAbilityType = new System.Collections.Generic.Dictionary<AbilityName, TraitType>();
+        GameData.dictAbilityEnergyCost = new System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictAbilityDelay = new System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictAbilityStrengthRatio = new System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictAbilityFlat = new System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictAbilityNumHits = new System.Collections.Generic.Dictionary<AbilityName, System.Collections.Generic.Dictionary<System.Int32, System.Int32>>();
+        GameData.dictAbilityInfo = new System.Collections.Generic.Dictionary<AbilityName, System.String>();
+        GameData.listUseCreatureEnergyType = new System.Collections.Generic.List<AbilityName>();
+        // Creature status stats.
+        GameData.dictCreatureStatusDescription = new System.Collections.Generic.Dictionary<StatusEffect, System.String>();
+        GameData.dictCreatureStatusReplaceType = new System.Collections.Generic.Dictionary<StatusEffect, StackingRule>();
+        GameData.dictCreatureStatusSFXType = new System.Collections.Generic.Dictionary<StatusEffect, GameEventType>();
+        GameData.dictCreatureStatusDelay = new System.Collections.Generic.Dictionary<StatusEffect, System.Int32>();
+        GameData.dictCreatureStatusAtEndTick = new System.Collections.Generic.Dictionary<StatusEffect, System.Boolean>();
+        GameData.dictCreatureStatusAtEveryTick = new System.Collections.Generic.Dictionary<StatusEffect, System.Boolean>();
+        GameData.dictCreatureStatusAtTurnEnd = new System.Collections.Generic.Dictionary<StatusEffect, System.Boolean>();
+        // Tile status stats.
+        GameData.dictTileStatusDescription = new System.Collections.Generic.Dictionary<FountState, System.String>();
+        GameData.dictTileStatusReplaceType = new System.Collections.Generic.Dictionary<FountState, StackingRule>();
+        GameData.dictTileStatusSFXType = new System.Collections.Generic.Dictionary<FountState, GameEventType>();
+        GameData.dictTileStatusDelay = new System.Collections.Generic.Dictionary<FountState, System.Int32>();
+        GameData.dictTileStatusAtEndTick = new System.Collections.Generic.Dictionary<FountState, System.Boolean>();
+        GameData.dictTileStatusAtEveryTick = new System.Collections.Generic.Dictionary<FountState, System.Boolean>();
+        // Terrain stats.
+        GameData.dictTerrainInfo = new System.Collections.Generic.Dictionary<TerrainType, System.String>();
+        // Type stats.
+        GameData.dictTypeAbilities = new System.Collections.Generic.Dictionary<TraitType, System.Collections.Generic.List<AbilityName>>();
+        // Energy stats.
+        GameData.energyColors = new System.Collections.Generic.Dictionary<ElementType, UnityEngine.Color>();
+        GameData.energyCombo1 = new System.Collections.Generic.Dictionary<ElementType, ElementType>();
+        GameData.energyCombo2 = new System.Collections.Generic.Dictionary<ElementType, ElementType>();
+        GameData.energyRelated = new System.Collections.Generic.Dictionary<ElementType, System.Collections.Generic.List<ElementType>>();
+        // Resources.Load returns null if no asset exists at this path, so these two fields can be
+        // null.
+        GameData.emptySprite = UnityEngine.Resources.Load<UnityEngine.Sprite>("Sprite/Gui/gui_spr_empty");
+        GameData.unknownSprite = UnityEngine.Resources.Load<UnityEngine.Sprite>("Sprite/Gui/gui_spr_iconplayer");
+        GameData.buffed = new UnityEngine.Color(0.2f, 1f, 0.2f);
+        GameData.debuffed = new UnityEngine.Color(1f, 0.2f, 0.2f);
+        // Stored verbatim as a fixed string. It is not parsed or checked here.
+        GameData.defaultCreatureAbilities = "3E3F402F5F606135202122265C5D5E444142433E3B3C3D50474849443233343E5F60616226272859353637534A4B4C1A444546592324255C5354552C2C2D2E5C32333435444546201E1D1F3B2021224A1A1B1C325C5D5E472C2D2E4456575850292A2B235F6061205051526253545550595A5B5C35363756";
+        // A fixed position with negative x and y and zero z.
+        GameData.removedPos = new UnityEngine.Vector3(-200f, -200f, 0f);
+        // Each creature block casts a local int to CreatureSpecies, so the number must match the
+        // enum value that the sprite file name is derived from. If two blocks use the same number,
+        // the second AddCreature throws an ArgumentException.
+        System.Int32 numeralCreatures = 20;
+        // Each of these inner tables has the single key 1, for example a cost of 20 at key 1.
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        // The argument order here is cost, health, armor, strength, range, delay. AddCreature
+        // takes summonCost, maxHealth, strength, armor, movementRange, baseDelay, so the third
+        // argument lands in the strength table and the fourth in the armor table.
+        AddCreature((CreatureSpecies)numeralCreatures, dictCost, dictHealth, dictArmor, dictStrength, dictRange, dictDelay, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Machine, TraitType.Heavy, TraitType.Shell, TraitType.Scent_Track}), "scientificus namus", "Creature info goes here.");
+        System.Int32 foliumnis = 14;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost2 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth2 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor2 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength2 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange2 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay2 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)foliumnis, dictCost2, dictHealth2, dictArmor2, dictStrength2, dictRange2, dictDelay2, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Forest, TraitType.Pincer, TraitType.Winged, TraitType.Poisonous}), "scientificus namus", "Creature info goes here.");
+        System.Int32 domnik = 27;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost3 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth3 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor3 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength3 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange3 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay3 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)domnik, dictCost3, dictHealth3, dictArmor3, dictStrength3, dictRange3, dictDelay3, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Desert, TraitType.Levitate, TraitType.Summoner, TraitType.Eagle_Eye}), "scientificus namus", "Creature info goes here.");
+        System.Int32 fire_ant = 7;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost4 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth4 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor4 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength4 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange4 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay4 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)fire_ant, dictCost4, dictHealth4, dictArmor4, dictStrength4, dictRange4, dictDelay4, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Fire, TraitType.Hooved, TraitType.Roar, TraitType.Breath}), "scientificus namus", "Creature info goes here.");
+        System.Int32 gazadeer = 29;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost5 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth5 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor5 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength5 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange5 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay5 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)gazadeer, dictCost5, dictHealth5, dictArmor5, dictStrength5, dictRange5, dictDelay5, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Astral, TraitType.Musician, TraitType.Winged, TraitType.Antenna}), "scientificus namus", "Creature info goes here.");
+        System.Int32 honeybee = 13;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost6 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth6 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor6 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength6 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange6 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay6 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)honeybee, dictCost6, dictHealth6, dictArmor6, dictStrength6, dictRange6, dictDelay6, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Forest, TraitType.Hooved, TraitType.Musician, TraitType.Summoner}), "scientificus namus", "Creature info goes here.");
+        System.Int32 jutsu_torch = 19;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost7 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth7 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor7 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength7 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange7 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay7 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)jutsu_torch, dictCost7, dictHealth7, dictArmor7, dictStrength7, dictRange7, dictDelay7, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Machine, TraitType.Stab_Weapon, TraitType.Eagle_Eye, TraitType.Smash_Weapon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 lava_worm = 33;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost8 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        // This species and the other Summon-trait species below (numbers 33 to 38) use a maximum
+        // health of 30 instead of 50.
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth8 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor8 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength8 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange8 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay8 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)lava_worm, dictCost8, dictHealth8, dictArmor8, dictStrength8, dictRange8, dictDelay8, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Summon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 mammoth = 22;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost9 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth9 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor9 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength9 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange9 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay9 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)mammoth, dictCost9, dictHealth9, dictArmor9, dictStrength9, dictRange9, dictDelay9, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Frost, TraitType.Winged, TraitType.Breath, TraitType.Serpentine}), "scientificus namus", "Creature info goes here.");
+        System.Int32 mega_lava_worm = 36;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost10 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth10 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor10 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength10 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange10 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay10 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)mega_lava_worm, dictCost10, dictHealth10, dictArmor10, dictStrength10, dictRange10, dictDelay10, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Summon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 smalls_worm = 34;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost11 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth11 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor11 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength11 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange11 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        // This entry's base delay is 20, against 3 for the other species.
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay11 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        AddCreature((CreatureSpecies)smalls_worm, dictCost11, dictHealth11, dictArmor11, dictStrength11, dictRange11, dictDelay11, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Summon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 sun_priest = 6;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost12 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth12 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor12 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength12 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange12 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay12 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)sun_priest, dictCost12, dictHealth12, dictArmor12, dictStrength12, dictRange12, dictDelay12, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Sky, TraitType.Smash_Weapon, TraitType.Levitate, TraitType.Breath}), "scientificus namus", "Creature info goes here.");
+        System.Int32 terrain_hog = 26;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost13 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth13 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor13 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength13 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange13 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay13 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)terrain_hog, dictCost13, dictHealth13, dictArmor13, dictStrength13, dictRange13, dictDelay13, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Desert, TraitType.Elemental, TraitType.Heavy, TraitType.Smash_Weapon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 tommynokamrock = 35;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost14 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth14 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor14 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength14 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange14 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay14 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)tommynokamrock, dictCost14, dictHealth14, dictArmor14, dictStrength14, dictRange14, dictDelay14, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Summon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 urchin = 12;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost15 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth15 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor15 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength15 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange15 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay15 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)urchin, dictCost15, dictHealth15, dictArmor15, dictStrength15, dictRange15, dictDelay15, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Water, TraitType.Pincer, TraitType.Shell, TraitType.Antenna}), "scientificus namus", "Creature info goes here.");
+        System.Int32 vulture_vulture = 4;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost16 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth16 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor16 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength16 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange16 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay16 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)vulture_vulture, dictCost16, dictHealth16, dictArmor16, dictStrength16, dictRange16, dictDelay16, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Sky, TraitType.Winged, TraitType.Hooved, TraitType.Eagle_Eye}), "scientificus namus", "Creature info goes here.");
+        System.Int32 wendigo = 24;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost17 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth17 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor17 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength17 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange17 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay17 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)wendigo, dictCost17, dictHealth17, dictArmor17, dictStrength17, dictRange17, dictDelay17, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Frost, TraitType.Roar, TraitType.Levitate, TraitType.Claw}), "scientificus namus", "Creature info goes here.");
+        System.Int32 witchpig = 28;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost18 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth18 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor18 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength18 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange18 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay18 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)witchpig, dictCost18, dictHealth18, dictArmor18, dictStrength18, dictRange18, dictDelay18, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Astral, TraitType.Tentacle, TraitType.Levitate, TraitType.Poisonous}), "scientificus namus", "Creature info goes here.");
+        System.Int32 wyvern = 8;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost19 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth19 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor19 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength19 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange19 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay19 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)wyvern, dictCost19, dictHealth19, dictArmor19, dictStrength19, dictRange19, dictDelay19, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Fire, TraitType.Poisonous, TraitType.Claw, TraitType.Smash_Weapon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 yeti = 10;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost20 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth20 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor20 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength20 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange20 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay20 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)yeti, dictCost20, dictHealth20, dictArmor20, dictStrength20, dictRange20, dictDelay20, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Water, TraitType.Serpentine, TraitType.Musician, TraitType.Stab_Weapon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 youngling = 1;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost21 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth21 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor21 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength21 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange21 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay21 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)youngling, dictCost21, dictHealth21, dictArmor21, dictStrength21, dictRange21, dictDelay21, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Earth, TraitType.Claw, TraitType.Scent_Track, TraitType.Sharp_Body}), "scientificus namus", "Creature info goes here.");
+        System.Int32 zinogre = 38;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost22 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth22 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor22 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength22 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange22 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay22 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)zinogre, dictCost22, dictHealth22, dictArmor22, dictStrength22, dictRange22, dictDelay22, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Summon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 sharkfin = 11;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost23 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth23 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor23 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength23 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange23 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay23 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)sharkfin, dictCost23, dictHealth23, dictArmor23, dictStrength23, dictRange23, dictDelay23, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Water, TraitType.Slimy, TraitType.Tentacle, TraitType.Breath}), "scientificus namus", "Creature info goes here.");
+        System.Int32 snake_charmer = 32;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost24 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        // The two Animancer-trait species have a maximum health of 100 and, for this one, a base
+        // delay of 15.
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth24 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 100}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor24 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength24 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange24 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay24 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 15}};
+        AddCreature((CreatureSpecies)snake_charmer, dictCost24, dictHealth24, dictArmor24, dictStrength24, dictRange24, dictDelay24, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Animancer}), "scientificus namus", "Creature info goes here.");
+        System.Int32 songbird = 9;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost25 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth25 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor25 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength25 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange25 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay25 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)songbird, dictCost25, dictHealth25, dictArmor25, dictStrength25, dictRange25, dictDelay25, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Fire, TraitType.Elemental, TraitType.Summoner, TraitType.Winged}), "scientificus namus", "Creature info goes here.");
+        System.Int32 snow_wolf = 31;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost26 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth26 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 100}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor26 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength26 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange26 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay26 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)snow_wolf, dictCost26, dictHealth26, dictArmor26, dictStrength26, dictRange26, dictDelay26, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Animancer}), "scientificus namus", "Creature info goes here.");
+        System.Int32 wildebeest = 23;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost27 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth27 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor27 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength27 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange27 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay27 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)wildebeest, dictCost27, dictHealth27, dictArmor27, dictStrength27, dictRange27, dictDelay27, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Frost, TraitType.Carnivore, TraitType.Hooved, TraitType.Scent_Track}), "scientificus namus", "Creature info goes here.");
+        System.Int32 wizard_relm = 37;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost28 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth28 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor28 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength28 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange28 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay28 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)wizard_relm, dictCost28, dictHealth28, dictArmor28, dictStrength28, dictRange28, dictDelay28, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Summon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 sand_pounder = 5;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost29 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth29 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor29 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength29 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange29 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay29 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)sand_pounder, dictCost29, dictHealth29, dictArmor29, dictStrength29, dictRange29, dictDelay29, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Sky, TraitType.Summoner, TraitType.Stab_Weapon, TraitType.Claw}), "scientificus namus", "Creature info goes here.");
+        System.Int32 sand_sentinel = 25;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost30 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth30 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor30 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength30 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange30 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay30 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)sand_sentinel, dictCost30, dictHealth30, dictArmor30, dictStrength30, dictRange30, dictDelay30, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Desert, TraitType.Stab_Weapon, TraitType.Sharp_Body, TraitType.Pincer}), "scientificus namus", "Creature info goes here.");
+        System.Int32 snipperpod = 30;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost31 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth31 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor31 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength31 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange31 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay31 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)snipperpod, dictCost31, dictHealth31, dictArmor31, dictStrength31, dictRange31, dictDelay31, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Astral, TraitType.Slimy, TraitType.Roar, TraitType.Carnivore}), "scientificus namus", "Creature info goes here.");
+        System.Int32 silver_fin = 17;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost32 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth32 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor32 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength32 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange32 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay32 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)silver_fin, dictCost32, dictHealth32, dictArmor32, dictStrength32, dictRange32, dictDelay32, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Decay, TraitType.Poisonous, TraitType.Slimy, TraitType.Serpentine}), "scientificus namus", "Creature info goes here.");
+        System.Int32 skeleton_attendant = 21;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost33 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth33 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor33 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength33 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange33 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay33 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)skeleton_attendant, dictCost33, dictHealth33, dictArmor33, dictStrength33, dictRange33, dictDelay33, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Machine, TraitType.Poisonous, TraitType.Summoner, TraitType.Antenna}), "scientificus namus", "Creature info goes here.");
+        System.Int32 rajah_snake = 18;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost34 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth34 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor34 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength34 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange34 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay34 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)rajah_snake, dictCost34, dictHealth34, dictArmor34, dictStrength34, dictRange34, dictDelay34, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Decay, TraitType.Hooved, TraitType.Heavy, TraitType.Stab_Weapon}), "scientificus namus", "Creature info goes here.");
+        System.Int32 pirrotron = 2;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost35 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth35 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor35 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength35 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange35 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay35 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)pirrotron, dictCost35, dictHealth35, dictArmor35, dictStrength35, dictRange35, dictDelay35, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Earth, TraitType.Elemental, TraitType.Slimy, TraitType.Shell}), "scientificus namus", "Creature info goes here.");
+        System.Int32 nameless = 15;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost36 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth36 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor36 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength36 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange36 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay36 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)nameless, dictCost36, dictHealth36, dictArmor36, dictStrength36, dictRange36, dictDelay36, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Forest, TraitType.Carnivore, TraitType.Sharp_Body, TraitType.Tentacle}), "scientificus namus", "Creature info goes here.");
+        System.Int32 old_crow = 16;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost37 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth37 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor37 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength37 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange37 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay37 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)old_crow, dictCost37, dictHealth37, dictArmor37, dictStrength37, dictRange37, dictDelay37, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Decay, TraitType.Carnivore, TraitType.Winged, TraitType.Claw}), "scientificus namus", "Creature info goes here.");
+        System.Int32 pincushion = 3;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost38 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 20}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictHealth38 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 50}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor38 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength38 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange38 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 6}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay38 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 3}};
+        AddCreature((CreatureSpecies)pincushion, dictCost38, dictHealth38, dictArmor38, dictStrength38, dictRange38, dictDelay38, 0.3f, new System.Collections.Generic.List<TraitType>(new TraitType[]{TraitType.Earth, TraitType.Heavy, TraitType.Serpentine, TraitType.Roar}), "scientificus namus", "Creature info goes here.");
+        // Ability numbers are cast to AbilityName. A number used twice would make the second
+        // AddAbility throw an ArgumentException. Creature and ability numbers live in separate
+        // enums, so they may overlap. For example, 3 is both a species and an ability.
+        System.Int32 bubble = 96;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost39 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength39 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor39 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange39 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay39 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        // The positional arguments go to AddAbility as energyCost, delay, strengthRatio, flat and
+        // numHits. The local variable names describe a different order, so the position decides
+        // which table each value lands in, not the name. For example, the last inner table here
+        // (value 1) goes to numHits.
+        AddAbility((AbilityName)bubble, dictCost39, dictStrength39, dictArmor39, dictRange39, dictDelay39, "$ merges with another $ creature, increasing its current and maximum health by the maximum health of the target $.", false);
+        System.Int32 self_destruct = 97;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost40 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength40 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor40 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange40 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay40 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)self_destruct, dictCost40, dictStrength40, dictArmor40, dictRange40, dictDelay40, "$ destroys itself, refunding half of its summoning cost.", false);
+        System.Int32 hawkswoop = 93;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost41 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength41 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor41 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange41 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay41 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)hawkswoop, dictCost41, dictStrength41, dictArmor41, dictRange41, dictDelay41, "$ flies into the air and dives towards the target, dealing massive damage upon contact and suffering recoil damage.", false);
+        System.Int32 leeches = 98;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost42 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength42 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor42 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange42 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay42 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)leeches, dictCost42, dictStrength42, dictArmor42, dictRange42, dictDelay42, "$ summons a minion that can move and attack.", false);
+        System.Int32 antennae_intimidate = 28;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost43 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength43 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor43 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange43 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay43 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)antennae_intimidate, dictCost43, dictStrength43, dictArmor43, dictRange43, dictDelay43, "$ tickles the target with its antennas, reducing their strength for 50 ticks.", false);
+        System.Int32 genesis = 78;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost44 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength44 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor44 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange44 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay44 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        // With the flag omitted, this ability gets the default of false and is not added to
+        // listUseCreatureEnergyType.
+        AddAbility((AbilityName)genesis, dictCost44, dictStrength44, dictArmor44, dictRange44, dictDelay44, string.Empty);
+        System.Int32 primal = 80;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost45 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength45 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor45 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange45 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay45 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)primal, dictCost45, dictStrength45, dictArmor45, dictRange45, dictDelay45, "$ levitates the target and tosses them in a given direction.", false);
+        System.Int32 beat_down = 35;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost46 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength46 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor46 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange46 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay46 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)beat_down, dictCost46, dictStrength46, dictArmor46, dictRange46, dictDelay46, "$'s pincers pierce the target's armor, reducing it by 5 for 50 ticks.", false);
+        System.Int32 carve_n_serve = 62;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost47 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength47 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor47 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange47 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay47 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        // The fifth table gives numHits 5, which matches the "Hits 5 times" in the text.
+        AddAbility((AbilityName)carve_n_serve, dictCost47, dictStrength47, dictArmor47, dictRange47, dictDelay47, "$'s claws tear into the target's armor, reducing it by 1 for 50 ticks.  Hits 5 times.", false);
+        System.Int32 ctrl_c = 12;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost48 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength48 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        // Int32.MinValue is stored as-is. Any unchecked arithmetic on it, such as adding a bonus,
+        // wraps around, so readers must handle this value before using it in a sum.
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor48 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, System.Int32.MinValue}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange48 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay48 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)ctrl_c, dictCost48, dictStrength48, dictArmor48, dictRange48, dictDelay48, "$ repeats the last attribute ability that they used.  The cost of the ability is paid with steam instead of chi.", true);
+        System.Int32 gut_feeling = 43;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost49 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength49 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor49 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange49 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay49 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)gut_feeling, dictCost49, dictStrength49, dictArmor49, dictRange49, dictDelay49, "$ smashes its spikes into the target, dealing damage.", false);
+        System.Int32 ctrl_v = 23;
+        // This ability and metamorph store an energy cost of 0 at key 1.
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost50 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength50 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor50 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange50 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay50 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)ctrl_v, dictCost50, dictStrength50, dictArmor50, dictRange50, dictDelay50, "$ attacks a target, dealing damage equal to $'s strength.", true);
+        System.Int32 inhumane = 87;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost51 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength51 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor51 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange51 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay51 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)inhumane, dictCost51, dictStrength51, dictArmor51, dictRange51, dictDelay51, "$'s inspiring roar increases the strength of surrounding creatures.", false);
+        System.Int32 repulsion = 52;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost52 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength52 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor52 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange52 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay52 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)repulsion, dictCost52, dictStrength52, dictArmor52, dictRange52, dictDelay52, "$ spits acid that blinds the target for 50 ticks.", false);
+        System.Int32 stick_together = 8;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost53 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength53 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor53 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange53 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay53 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)stick_together, dictCost53, dictStrength53, dictArmor53, dictRange53, dictDelay53, "$ forms a bond with another unbonded allied creature.  Bonded creatures split any damage they take equally with each other.", true);
+        System.Int32 keep_pecking = 47;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost54 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength54 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor54 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange54 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay54 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)keep_pecking, dictCost54, dictStrength54, dictArmor54, dictRange54, dictDelay54, "$ scratches the target, causing them to bleed.  $ can now see this creature as long as the bleeding continues.", false);
+        System.Int32 karmic_charge = 32;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost55 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength55 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor55 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange55 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay55 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)karmic_charge, dictCost55, dictStrength55, dictArmor55, dictRange55, dictDelay55, "$ slams into the target creature, paralyzing it and causing massive damage.  $ suffers recoil damage from this attack.", false);
+        System.Int32 karmic_thirst = 10;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost56 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength56 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor56 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange56 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay56 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)karmic_thirst, dictCost56, dictStrength56, dictArmor56, dictRange56, dictDelay56, "$ gathers water from a nearby tile with aquatic terrain.  The water is boiled, giving $ 20 units of steam.", true);
+        System.Int32 mold_armor = 74;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost57 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength57 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor57 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange57 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay57 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)mold_armor, dictCost57, dictStrength57, dictArmor57, dictRange57, dictDelay57, "$ increases its armor by 5 for 50 ticks.", false);
+        System.Int32 mothra = 5;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost58 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength58 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor58 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange58 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay58 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)mothra, dictCost58, dictStrength58, dictArmor58, dictRange58, dictDelay58, "$ enters Stealth 3 for 50 ticks, becoming visible from 3 tiles away.  In forested terrain, $ is invisible (Stealth 0) until contacted by an enemy creature.", true);
+        System.Int32 ram_charge = 70;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost59 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength59 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor59 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange59 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay59 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)ram_charge, dictCost59, dictStrength59, dictArmor59, dictRange59, dictDelay59, "$ steps back one tile, then charges in a line.  If $ hits a creature during their charge, $ deals damage based on the distance traveled (+5 damage per tile) and takes recoil damage.", false);
+        System.Int32 ripple_shock = 14;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost60 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength60 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor60 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange60 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay60 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)ripple_shock, dictCost60, dictStrength60, dictArmor60, dictRange60, dictDelay60, "$ chills creatures on the targeted tiles, giving 2 frost stacks if the target is on cold terrain, and 1 stack otherwise.  Frost stacks reduce a creature's movement points by 1, and the creature loses 1 stack per turn when not on snowy terrain.", true);
+        System.Int32 shell_pincers = 36;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost61 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength61 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor61 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange61 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay61 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)shell_pincers, dictCost61, dictStrength61, dictArmor61, dictRange61, dictDelay61, "$ grabs the target with their pincers, slamming them into the ground.  The two creatures switch tiles.", false);
+        System.Int32 slurp = 44;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost62 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength62 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor62 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange62 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay62 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)slurp, dictCost62, dictStrength62, dictArmor62, dictRange62, dictDelay62, "$ tears into the target's flesh, recovering health equal to half of the damage dealt.", false);
+        System.Int32 stealth_attack = 40;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost63 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength63 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor63 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange63 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay63 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)stealth_attack, dictCost63, dictStrength63, dictArmor63, dictRange63, dictDelay63, "$ lunges at a distant target, dealing damage without moving to another tile.", false);
+        System.Int32 tentakill = 99;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost64 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength64 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor64 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange64 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay64 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)tentakill, dictCost64, dictStrength64, dictArmor64, dictRange64, dictDelay64, "NOT YET IMPLEMENTED");
+        System.Int32 tentakill_cut = 39;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost65 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength65 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor65 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange65 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay65 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 4}};
+        // The value 4 in the last table gives four hits, to match the text.
+        AddAbility((AbilityName)tentakill_cut, dictCost65, dictStrength65, dictArmor65, dictRange65, dictDelay65, "$ wraps their body around the target, crushing and immobilizing them for 30 ticks.  Hits 4 times.", false);
+        System.Int32 tentakill_smash = 72;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost66 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength66 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor66 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange66 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay66 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        AddAbility((AbilityName)tentakill_smash, dictCost66, dictStrength66, dictArmor66, dictRange66, dictDelay66, "$ breathes in a line, corroding the armor of all creatures hit for 50 ticks.  Hits 5 times, reducing armor by 1 per hit.", false);
+        System.Int32 tentakill_stab = 53;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost67 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength67 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor67 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange67 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay67 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)tentakill_stab, dictCost67, dictStrength67, dictArmor67, dictRange67, dictDelay67, "$ launches acidic slime at the target, reducing their armor by 5 for 50 ticks.", false);
+        System.Int32 tentakill_strike = 60;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost68 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength68 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor68 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange68 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay68 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)tentakill_strike, dictCost68, dictStrength68, dictArmor68, dictRange68, dictDelay68, "$ smashes the target, immobilizing them for 30 ticks.", false);
+        System.Int32 tentakill_swipe = 71;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost69 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength69 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor69 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange69 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay69 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)tentakill_swipe, dictCost69, dictStrength69, dictArmor69, dictRange69, dictDelay69, "$ unleashes their breath in a cone, dealing damage to all creatures.", false);
+        System.Int32 tentakill_unleash = 100;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost70 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength70 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor70 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange70 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay70 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)tentakill_unleash, dictCost70, dictStrength70, dictArmor70, dictRange70, dictDelay70, "NOT YET IMPLEMENTED");
+        System.Int32 twirl = 82;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost71 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength71 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor71 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange71 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay71 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 4}};
+        AddAbility((AbilityName)twirl, dictCost71, dictStrength71, dictArmor71, dictRange71, dictDelay71, "$ levitates the target and spins them rapidly, dealing damage and confusing them for 2 turns.", false);
+        System.Int32 twist = 57;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost72 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength72 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor72 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange72 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay72 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)twist, dictCost72, dictStrength72, dictArmor72, dictRange72, dictDelay72, string.Empty, false);
+        System.Int32 twofold = 66;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost73 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength73 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor73 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange73 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay73 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)twofold, dictCost73, dictStrength73, dictArmor73, dictRange73, dictDelay73, "$ stabs the target twice in quick succession.", false);
+        System.Int32 veggie_sapling = 3;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost74 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength74 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor74 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange74 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay74 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)veggie_sapling, dictCost74, dictStrength74, dictArmor74, dictRange74, dictDelay74, "$ calls rain onto an area, changing the terrain.  Burning tiles and burning units on those tiles will be extinguished.", true);
+        System.Int32 whistle_blower = 90;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost75 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength75 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor75 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange75 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay75 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)whistle_blower, dictCost75, dictStrength75, dictArmor75, dictRange75, dictDelay75, "$ plays a song that confuses nearby creatures for 2 turns each.", false);
+        System.Int32 whistle_while_you_work = 95;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost76 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength76 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor76 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange76 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay76 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)whistle_while_you_work, dictCost76, dictStrength76, dictArmor76, dictRange76, dictDelay76, "$ splits into two.  Each resulting $ has half of the original's current and maximum health.", false);
+        System.Int32 whittle_back = 56;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost77 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength77 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor77 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange77 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay77 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)whittle_back, dictCost77, dictStrength77, dictArmor77, dictRange77, dictDelay77, string.Empty, false);
+        System.Int32 wind_up = 29;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost78 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength78 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor78 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange78 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay78 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)wind_up, dictCost78, dictStrength78, dictArmor78, dictRange78, dictDelay78, "$ increases its vision range by 3 for 50 ticks.", false);
+        System.Int32 worm_queen = 4;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost79 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength79 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor79 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange79 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay79 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)worm_queen, dictCost79, dictStrength79, dictArmor79, dictRange79, dictDelay79, "$ fertilizes an area, causing a forest to grow and changing the terrain.  Forest type creatures gain stealth while in the forest.", true);
+        System.Int32 mountain_push = 0;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost80 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength80 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor80 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange80 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay80 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)mountain_push, dictCost80, dictStrength80, dictArmor80, dictRange80, dictDelay80, "$ causes a mountain to rise on this tile, destroying any existing terrain and forcing non-Earth type creatures to stop moving when they move onto the mountain tile.  Does not work on Sea tiles, Beach tiles, or tiles that have a creature on them.", true);
+        System.Int32 lunar_phase = 15;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost81 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength81 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor81 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, System.Int32.MinValue}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange81 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay81 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)lunar_phase, dictCost81, dictStrength81, dictArmor81, dictRange81, dictDelay81, "$ removes a fraction of the target's health (including its max health) based on its frost stacks, ignoring armor.  The fraction is equal to 1 / (5-stacks), up to 4 stacks.  After taking damage, half of the target's Frost stacks are removed.", true);
+        System.Int32 solar_flare = 1;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost82 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength82 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor82 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange82 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay82 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)solar_flare, dictCost82, dictStrength82, dictArmor82, dictRange82, dictDelay82, "$ causes wind to blow in a line.  Moving in the direction of the wind costs 1 less movement point, while moving against the wind costs 1 more movement point.  Gales will spread wildfires and sandstorms along the path of the wind.", true);
+        System.Int32 tendril_cast = 30;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost83 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength83 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor83 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange83 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay83 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)tendril_cast, dictCost83, dictStrength83, dictArmor83, dictRange83, dictDelay83, "$ gains vision in a target area until its next movement phase.", false);
+        System.Int32 backstab = 45;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost84 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength84 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor84 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange84 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay84 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)backstab, dictCost84, dictStrength84, dictArmor84, dictRange84, dictDelay84, "$ attempts a fatal blow.  If the target's current health is less than 50% of their maximum health, they are killed with true damage; otherwise, normal damage is dealt.", false);
+        System.Int32 get_down = 69;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost85 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength85 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor85 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange85 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay85 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 4}};
+        AddAbility((AbilityName)get_down, dictCost85, dictStrength85, dictArmor85, dictRange85, dictDelay85, "$ stomps the target repeatedly with their hooves.  Hits 4 times, and paralyzes the target for 10 ticks.", false);
+        System.Int32 hold_your_breath = 73;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost86 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength86 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor86 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange86 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay86 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)hold_your_breath, dictCost86, dictStrength86, dictArmor86, dictRange86, dictDelay86, "$ spews foul breath towards a targeted area, poisoning all creatures within for 15 ticks.", false);
+        System.Int32 metamorph = 24;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost87 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength87 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor87 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange87 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay87 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)metamorph, dictCost87, dictStrength87, dictArmor87, dictRange87, dictDelay87, "$ infuses a fount with chi, increasing its yield by 1 per tick.  The cost is equal to (current yield + 1) * 10.  The type of produced chi changes to the type you spend.", false);
+        System.Int32 motivational_speech = 86;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost88 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength88 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor88 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange88 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay88 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)motivational_speech, dictCost88, dictStrength88, dictArmor88, dictRange88, dictDelay88, "$ roars ferociously, reducing the target's strength for 50 ticks.", false);
+        System.Int32 nailed_it = 67;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost89 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength89 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor89 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange89 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay89 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)nailed_it, dictCost89, dictStrength89, dictArmor89, dictRange89, dictDelay89, "$ punctures the target, dealing damage and causing the target to bleed for 30 ticks.", false);
+        System.Int32 nailed_one = 46;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost90 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength90 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor90 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange90 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay90 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)nailed_one, dictCost90, dictStrength90, dictArmor90, dictRange90, dictDelay90, "$ dismembers the target, reducing both its current and maximum health.", false);
+        System.Int32 night_mare = 91;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost91 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength91 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor91 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange91 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay91 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)night_mare, dictCost91, dictStrength91, dictArmor91, dictRange91, dictDelay91, "$ plays a melody that puts the target to sleep for 50 ticks.  The target awakes upon taking damage.", false);
+        System.Int32 piercing_gaze = 65;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost92 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength92 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor92 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange92 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay92 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)piercing_gaze, dictCost92, dictStrength92, dictArmor92, dictRange92, dictDelay92, "$ lunges with their weapon, dealing damage to all creatures in a line.", false);
+        System.Int32 poison_gas = 64;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost93 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength93 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor93 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange93 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay93 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        AddAbility((AbilityName)poison_gas, dictCost93, dictStrength93, dictArmor93, dictRange93, dictDelay93, "$ claws at the target, dealing damage and causing the target to bleed.  Hits 5 times.", false);
+        System.Int32 poison_nostril = 48;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost94 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength94 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor94 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange94 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay94 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)poison_nostril, dictCost94, dictStrength94, dictArmor94, dictRange94, dictDelay94, "$ finds the scent of the enemy Animancer, revealing them on the map until their next move.", false);
+        System.Int32 poseidons_rage = 19;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost95 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength95 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor95 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange95 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay95 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)poseidons_rage, dictCost95, dictStrength95, dictArmor95, dictRange95, dictDelay95, "$ calls upon the god of war, doubling the strength of all targeted creatures until their next attack.  If $ has the Wrath of Mars status, the cost of this ability is halved.", true);
+        System.Int32 destroy = 7;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost96 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        // This is the only ability whose second table holds 0 at key 1.
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength96 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor96 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange96 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay96 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)destroy, dictCost96, dictStrength96, dictArmor96, dictRange96, dictDelay96, "$ goes into a bloody frenzy, halving both its current health and the total delay of this turn.", true);
+        System.Int32 flash = 21;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost97 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength97 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor97 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange97 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay97 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)flash, dictCost97, dictStrength97, dictArmor97, dictRange97, dictDelay97, "$ calls upon the god of swiftness, buffing all targeted creatures.  This buff causes all terrain to cost 1 less movement point during the creature's next movement step.  If $ has the Mercury's Haste status, the cost of this ability is halved.", true);
+        System.Int32 metal_storm = 58;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost98 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength98 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor98 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange98 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay98 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)metal_storm, dictCost98, dictStrength98, dictArmor98, dictRange98, dictDelay98, string.Empty, false);
+        System.Int32 mimic = 16;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost99 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength99 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor99 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange99 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay99 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)mimic, dictCost99, dictStrength99, dictArmor99, dictRange99, dictDelay99, "$ creates an image of itself that is permanently confused and cannot use abilities.  To the enemy, this image appears identical to $, but will disappear upon taking damage.", true);
+        System.Int32 moon_shot = 22;
+        // Both the energy cost and the second table use Int32.MinValue here, and twiggy below also
+        // uses it for its cost.
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost100 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, System.Int32.MinValue}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength100 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, System.Int32.MinValue}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor100 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange100 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay100 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)moon_shot, dictCost100, dictStrength100, dictArmor100, dictRange100, dictDelay100, "$ moves along a path of tiles.  Moving to each tile increases the movement's total delay cost by that tile's terrain cost.  The total delay cost cannot exceed $'s total movement points.", false);
+        System.Int32 moon_watch = 31;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost101 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength101 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor101 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange101 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay101 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)moon_watch, dictCost101, dictStrength101, dictArmor101, dictRange101, dictDelay101, "$ gazes in a straight line until its next movement phase, viewing all targeted tiles and detecting stealthed creatures on these tiles.", false);
+        System.Int32 muster = 6;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost102 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength102 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor102 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange102 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay102 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)muster, dictCost102, dictStrength102, dictArmor102, dictRange102, dictDelay102, "$ places a trap on the targeted tile.  Enemies that step on the trap are immobilized for 50 ticks.  This trap is invisible if placed on a forested tile.", true);
+        System.Int32 periscope = 41;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost103 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength103 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor103 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange103 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay103 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)periscope, dictCost103, dictStrength103, dictArmor103, dictRange103, dictDelay103, "$ braces itself for an enemy's attack.  This causes the next creature that contacts $ to bleed for 30 ticks.", false);
+        System.Int32 popup_attempt = 27;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost104 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength104 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor104 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange104 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay104 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)popup_attempt, dictCost104, dictStrength104, dictArmor104, dictRange104, dictDelay104, "$ detects the target's weak spot and attacks, bypassing their armor.", false);
+        System.Int32 prowl_and_puff = 81;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost105 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength105 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor105 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange105 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 30}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay105 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)prowl_and_puff, dictCost105, dictStrength105, dictArmor105, dictRange105, dictDelay105, "$ raises the target into the air and slams them into the ground, paralyzing them for 10 ticks.", false);
+        System.Int32 rally = 84;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost106 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength106 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor106 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange106 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay106 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)rally, dictCost106, dictStrength106, dictArmor106, dictRange106, dictDelay106, "$ swings its tentacles around, damaging every adjacent creature and pushing them one tile away.", false);
+        System.Int32 ribbit = 11;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost107 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength107 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor107 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange107 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay107 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)ribbit, dictCost107, dictStrength107, dictArmor107, dictRange107, dictDelay107, "$ constructs railroads between the targeted tiles.  If a creature has steam stacks, moving along a railroad will consume 1 stack of steam and cost 1 movement point per tile.", true);
+        System.Int32 siphon = 18;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost108 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength108 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor108 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange108 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay108 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)siphon, dictCost108, dictStrength108, dictArmor108, dictRange108, dictDelay108, "$ summons a raging sandstorm.  Creatures inside the sandstorm are invisible and have zero vision range.", true);
+        System.Int32 siren_song = 26;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost109 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength109 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor109 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange109 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay109 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)siren_song, dictCost109, dictStrength109, dictArmor109, dictRange109, dictDelay109, "$ reads the vibrations of the ground and detects the nearest unseen fount tile.", false);
+        System.Int32 slip_sluff = 38;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost110 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength110 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor110 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange110 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay110 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)slip_sluff, dictCost110, dictStrength110, dictArmor110, dictRange110, dictDelay110, "$ sheds off its old skin, removing the following debuffs: Immobilized, Reduced Armor, Bleeding, Burning, Poisoned.", false);
+        System.Int32 snowfall = 76;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost111 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength111 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor111 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange111 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay111 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)snowfall, dictCost111, dictStrength111, dictArmor111, dictRange111, dictDelay111, "$ shields itself, protecting itself from all damage taken on the next contact attack.", false);
+        System.Int32 spike = 33;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost112 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength112 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor112 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange112 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay112 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)spike, dictCost112, dictStrength112, dictArmor112, dictRange112, dictDelay112, "$ shoves the target 3 squares away, traveling with them.", false);
+        System.Int32 spike_thrower = 63;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost113 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength113 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor113 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange113 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay113 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        AddAbility((AbilityName)spike_thrower, dictCost113, dictStrength113, dictArmor113, dictRange113, dictDelay113, "$ slashes furiously around them, dealing damage to all adjacent creatures.  Hits each creature 5 times.", false);
+        System.Int32 splatter_slime = 55;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost114 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength114 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor114 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange114 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay114 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)splatter_slime, dictCost114, dictStrength114, dictArmor114, dictRange114, dictDelay114, "$ covers itself in slime, causing the next contact attack to slip off and deal recoil damage to the attacker.", false);
+        System.Int32 spot_horse = 49;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost115 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength115 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor115 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange115 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay115 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)spot_horse, dictCost115, dictStrength115, dictArmor115, dictRange115, dictDelay115, "$ sniffs the air, detecting the nearest creature.  This creature is visible until its next movement step.", false);
+        System.Int32 squall = 13;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost116 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength116 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor116 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange116 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay116 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)squall, dictCost116, dictStrength116, dictArmor116, dictRange116, dictDelay116, "$ causes snow to fall on a given area, changing the terrain.  Frost creatures can move through snowy tiles at a lower movement cost.", true);
+        System.Int32 tranquilize = 89;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost117 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength117 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor117 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange117 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay117 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)tranquilize, dictCost117, dictStrength117, dictArmor117, dictRange117, dictDelay117, "$ soothes the target with music, causing them to gain 1 health per ticks for 50 ticks.", false);
+        System.Int32 trap_door = 17;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost118 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength118 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor118 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange118 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay118 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)trap_door, dictCost118, dictStrength118, dictArmor118, dictRange118, dictDelay118, "$ switches locations with an allied creature.  The enemy cannot detect the switch until they damage one of the creatures.", true);
+        System.Int32 trigger_peal = 42;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost119 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength119 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor119 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange119 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay119 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        AddAbility((AbilityName)trigger_peal, dictCost119, dictStrength119, dictArmor119, dictRange119, dictDelay119, "$ shoots a flurry of spikes around them, damaging all creatures in the target area.  Hits 5 times.", false);
+        System.Int32 trigger_puncture = 54;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost120 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength120 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor120 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange120 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay120 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)trigger_puncture, dictCost120, dictStrength120, dictArmor120, dictRange120, dictDelay120, "$ shoots slime over a targeted area, immobilizing creatures within for 20 ticks.", false);
+        System.Int32 twigging = 77;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost121 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength121 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor121 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange121 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay121 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)twigging, dictCost121, dictStrength121, dictArmor121, dictRange121, dictDelay121, string.Empty, false);
+        System.Int32 twiglet = 34;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost122 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength122 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor122 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange122 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay122 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)twiglet, dictCost122, dictStrength122, dictArmor122, dictRange122, dictDelay122, "$ plants themselves firmly on the ground, preventing any movement by the abilities of other creatures.", false);
+        System.Int32 twiggy = 25;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost123 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, System.Int32.MinValue}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength123 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor123 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange123 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay123 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)twiggy, dictCost123, dictStrength123, dictArmor123, dictRange123, dictDelay123, "$ summons a creature to battle.", true);
+        System.Int32 twig_it = 79;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost124 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength124 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor124 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange124 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay124 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)twig_it, dictCost124, dictStrength124, dictArmor124, dictRange124, dictDelay124, string.Empty, false);
+        System.Int32 twist_n_shout = 59;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost125 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength125 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor125 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange125 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay125 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)twist_n_shout, dictCost125, dictStrength125, dictArmor125, dictRange125, dictDelay125, "$ swings their weapon, damaging adjacent creatures in an arc around them.", false);
+        System.Int32 upward_spiral = 92;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost126 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength126 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor126 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange126 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay126 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)upward_spiral, dictCost126, dictStrength126, dictArmor126, dictRange126, dictDelay126, "$ flies into the air.  Their next movement costs 2 movement points per tile, regardless of terrain.", false);
+        System.Int32 warding_surge = 83;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost127 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength127 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor127 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange127 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay127 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)warding_surge, dictCost127, dictStrength127, dictArmor127, dictRange127, dictDelay127, "$ is only damaged by 1/8 of their maximum health, by the next attack that deals greater than that amount of damage.", false);
+        System.Int32 what_the_hell = 88;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost128 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength128 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor128 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange128 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay128 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)what_the_hell, dictCost128, dictStrength128, dictArmor128, dictRange128, dictDelay128, "$ unleashes a bloodcurdling roar, causing all adjacent enemies to flee 1 tile away.", false);
+        System.Int32 when_i_say_stop = 85;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost129 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength129 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor129 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange129 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay129 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 4}};
+        AddAbility((AbilityName)when_i_say_stop, dictCost129, dictStrength129, dictArmor129, dictRange129, dictDelay129, "$ thrashes the target creature multiple times with their tentacles.  Hits 4 times.", false);
+        System.Int32 wiggle = 50;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost130 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength130 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor130 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange130 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay130 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)wiggle, dictCost130, dictStrength130, dictArmor130, dictRange130, dictDelay130, "$ secretes a toxin, causing the next contact attack by or against this creature to poison the target for 15 ticks.", false);
+        System.Int32 wiggle_n_sting = 68;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost131 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength131 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor131 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange131 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay131 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)wiggle_n_sting, dictCost131, dictStrength131, dictArmor131, dictRange131, dictDelay131, "$ gains the ability to trample over all creatures during their next movement phase.  Creatures take damage when trampled, a maximum of once per turn.", false);
+        System.Int32 wiggle_it = 61;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost132 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength132 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor132 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange132 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay132 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)wiggle_it, dictCost132, dictStrength132, dictArmor132, dictRange132, dictDelay132, "$ smashes the target's head, causing them to become confused for their next 2 turns.", false);
+        System.Int32 wiggle_n_stick = 51;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost133 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength133 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor133 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange133 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay133 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)wiggle_n_stick, dictCost133, dictStrength133, dictArmor133, dictRange133, dictDelay133, "$ spits a deadly toxin at the taret creature, causing them to become poisoned for 15 ticks.", false);
+        System.Int32 aphroditian_voice = 20;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost134 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength134 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor134 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange134 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay134 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)aphroditian_voice, dictCost134, dictStrength134, dictArmor134, dictRange134, dictDelay134, "$ calls upon the goddess of love, doubling the armor of all targeted creatures until they next receive damage.  If $ has the Venusian Blessing status, the cost of this ability is halved.", true);
+        System.Int32 yank_pank = 37;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost135 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength135 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor135 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 2}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange135 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay135 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)yank_pank, dictCost135, dictStrength135, dictArmor135, dictRange135, dictDelay135, "$ grabs the targeted creature with their pincer, dealing damage and dragging them along a straight line.", true);
+        System.Int32 yin_and_yang = 9;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost136 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength136 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor136 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange136 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay136 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)yin_and_yang, dictCost136, dictStrength136, dictArmor136, dictRange136, dictDelay136, "$ averages the health percentage of itself and the target creature, then sets both creature's life totals to the average percentage.", true);
+        System.Int32 zinogre_song = 2;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost137 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength137 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor137 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange137 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay137 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)zinogre_song, dictCost137, dictStrength137, dictArmor137, dictRange137, dictDelay137, "$ sets the targeted prairie or forest on fire.  Wildfires burn for 20 ticks, then spread to adjacent prairies and forests.  Rain will extinguish the fire, but snow cannot fall on a burning tile.  Creatures on burning tiles are set on fire and take damage for 20 ticks.", true);
+        System.Int32 zero_wing = 94;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost138 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength138 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor138 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange138 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay138 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)zero_wing, dictCost138, dictStrength138, dictArmor138, dictRange138, dictDelay138, "$ flaps their wings, creating a gust that pushes the target creature back three tiles.", false);
+        System.Int32 zimmerguard = 75;
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictCost139 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 10}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictStrength139 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 5}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictArmor139 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictRange139 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 0}};
+        System.Collections.Generic.Dictionary<System.Int32, System.Int32> dictDelay139 = new System.Collections.Generic.Dictionary<System.Int32, System.Int32>(){{1, 1}};
+        AddAbility((AbilityName)zimmerguard, dictCost139, dictStrength139, dictArmor139, dictRange139, dictDelay139, "$ withdraws into their shell, losing vision but reducing all damage (other than true damage) by 90% until their next turn.", false);
+        // The trailing bools are atEndTick, atEveryTick and atTurnEnd, in that order. For example,
+        // Asleep is (false, true, false), which puts it in the every-tick table.
+        AddCreatureStatus(StatusEffect.Asleep, "$ cannot take actions and retains their delay until waking up.  $ will wake up upon taking damage.", StackingRule.ReplaceNever, GameEventType.Debuff, false, true, false);
+        AddCreatureStatus(StatusEffect.Bleeding, "$ takes true damage each tick.  The damage is equal to the number of stacks.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Debuff, false, true, false);
+        AddCreatureStatus(StatusEffect.Blinded, "$ has a vision range of 0.", StackingRule.ReplaceIfHigherDelay, GameEventType.Debuff, false, false, false);
+        AddCreatureStatus(StatusEffect.Blood_Pact, "$ has formed a pact with another creature.  Any damage either creature takes is split between the two creatures.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Blood_Tracked, "$ can be tracked by the enemy until they stop bleeding.", StackingRule.ReplaceIfHigherDelay, GameEventType.Debuff, false, false, false);
+        AddCreatureStatus(StatusEffect.Burning, "$ takes true damage every tick.  The fire can be extinguished with a Downpour.", StackingRule.ReplaceIfHigherDelay, GameEventType.Debuff, false, true, false);
+        AddCreatureStatus(StatusEffect.Calcified, "$ has increased armor.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Camouflaged, "Other creatures cannot see $ unless they are within 3 tiles.  If $ is on a forested tile, they are invisible until hit with a contact attack.", StackingRule.ReplaceIfLowerNumOrDelay, GameEventType.Buff, false, false, false);
+        // Confused and Frost are the only statuses with atTurnEnd set. Their texts count in turns,
+        // not ticks.
+        AddCreatureStatus(StatusEffect.Confused, "$ cannot use abilities for a given number of turns.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Debuff, false, false, true);
+        AddCreatureStatus(StatusEffect.Enhanced_Vision, "$'s vision range is increased.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Flame_Attack, "$'s attacks set the ground on fire, and any enemies that are on it are ignited as well.", StackingRule.ReplaceNever, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Flying, "$ is airborne and can travel over impassable tiles.  However, they must end their movement on a passable tile.", StackingRule.ReplaceNever, GameEventType.Buff, false, false, false);
+        // AddToCurrentNum is used for the statuses whose text counts stacks: Frost, Poisoned,
+        // Reduced_Armor and Steam.
+        AddCreatureStatus(StatusEffect.Frost, "$ has frost stacks, which reduce its movement range by the number of stacks.  $ loses 1 frost stack per turn when not on snowy terrain.", StackingRule.AddToCurrentNum, GameEventType.Debuff, false, false, true);
+        AddCreatureStatus(StatusEffect.Gazing, "$ is gazing in a straight line until their next movement phase, able to view all creatures (even stealthed ones) on these tiles.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Glimpsing, "$ is viewing a distant group of tiles until their next movement phase.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Immobilized, "$ cannot use their movement phase.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Debuff, false, false, false);
+        // This is the only creature status with atEndTick set.
+        AddCreatureStatus(StatusEffect.Incubating, "$ is incubating until they hatch.", StackingRule.ReplaceNever, GameEventType.Buff, true, false, false);
+        AddCreatureStatus(StatusEffect.Intimidated, "$'s attack is lowered from an intimidating roar.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Debuff, false, false, false);
+        AddCreatureStatus(StatusEffect.Invigorated, "$ has increased strength from a Battle Cry.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Manhunted, "$'s opponent can see them until they next move.", StackingRule.ReplaceIfHigherDelay, GameEventType.Debuff, false, false, false);
+        AddCreatureStatus(StatusEffect.Mercury_APOSTROPHE_s_Haste, "$ has increased movement range on their next movement phase.", StackingRule.ReplaceAlways, GameEventType.Buff, false, false, false);
+        // Mirage uses GameEventType.Null instead of Buff or Debuff.
+        AddCreatureStatus(StatusEffect.Mirage, "$ cannot use abilities, and dies if contacted by an enemy creature.", StackingRule.ReplaceNever, GameEventType.Null, false, false, false);
+        AddCreatureStatus(StatusEffect.Paralyzed, "$'s next turn is delayed.", StackingRule.ReplaceIfHigherDelay, GameEventType.Debuff, false, false, false);
+        AddCreatureStatus(StatusEffect.Poisoned, "$ takes true damage each tick.  The damage is equal to the number of stacks.", StackingRule.AddToCurrentNum, GameEventType.Debuff, false, true, false);
+        AddCreatureStatus(StatusEffect.Prickly_Defense, "If an enemy contacts $, they start bleeding, taking damage every tick.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Reduced_Armor, "$'s armor is temporarily reduced.", StackingRule.AddToCurrentNum, GameEventType.Debuff, false, false, false);
+        AddCreatureStatus(StatusEffect.Seismic_Detection, "$ can see the nearest invisible fount until their next movement phase.", StackingRule.ReplaceAlways, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Shell_Shield, "$ has increased armor.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Slippery_Coat, "If an enemy uses a contact attack against $, that enemy slips and takes damage equal to half of their damage dealt.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Sniffed_Out, "$ is visible by the enemy until their next movement phase.", StackingRule.ReplaceIfHigherDelay, GameEventType.Debuff, false, false, false);
+        AddCreatureStatus(StatusEffect.Soothed, "$ is healing a small amount every tick.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, true, false);
+        AddCreatureStatus(StatusEffect.Soul_Swapped, "$ appears to be another creature on $'s team, but $'s true identity is revealed if they are hit with a contact attack.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Steadfast, "$ is immune to movement from other creature's abilities.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Steam, "$ can use steam to move faster on railroads or pay the energy costs of their abilities using Automate.", StackingRule.AddToCurrentNum, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Tentacle_Block, "$ blocks the next attack that deals over 1/8 of its max health in damage, causing it to only take that amount of damage.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Toxic_Skin, "The next contact attack that hits $ will poison the attacker for 15 ticks.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Trample, "During $'s next movement phase, $ can move over enemies, dealing damage each time they move over their tile.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Venomous_Bite, "$'s basic attacks poison the enemy, dealing true damage each tick based on the stacks of poison.", StackingRule.ReplaceNever, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Venusian_Blessing, "$'s armor is doubled the next time they are hit with an attack.", StackingRule.ReplaceAlways, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Weakened, "$ has reduced strength.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Debuff, false, false, false);
+        AddCreatureStatus(StatusEffect.Withdrawn, "$ has zero vision range for 20 ticks, but all damage (other than true damage) dealt to this creature during that time is reduced by 90%.", StackingRule.ReplaceIfHigherDelay, GameEventType.Buff, false, false, false);
+        AddCreatureStatus(StatusEffect.Wrath_Of_Mars, "$'s strength is doubled during their next contact attack.", StackingRule.ReplaceAlways, GameEventType.Buff, false, false, false);
+        // The trailing bools are atEndTick and atEveryTick. Burning is the only tile status with
+        // both set.
+        AddTileStatus(FountState.Burning, "This tile is burning and will ignite any creature that ends their turn on it.  After it's burnt out, the tile becomes Drylands.", StackingRule.ReplaceNever, GameEventType.Null, true, true);
+        AddTileStatus(FountState.Gale, "A gust of wind is blowing over this tile.  Moving with the wind reduces tile movement costs by 1, and moving against it increases them by 1.", StackingRule.ReplaceAlways, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Left_Earth_Fount, "This tile is generating Earth chi for $.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Left_Fire_Fount, "This tile is generating Fire chi for $.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Left_Sky_Fount, "This tile is generating Sky chi for $.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Left_Water_Fount, "This tile is generating Water chi for $.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Pitfall, "An enemy creature that moves over this tile will become immobilized for 50 ticks.", StackingRule.ReplaceIfHigherDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Right_Earth_Fount, "This tile is generating Earth chi for $.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Right_Fire_Fount, "This tile is generating Fire chi for $.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Right_Sky_Fount, "This tile is generating Sky chi for $.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Right_Water_Fount, "This tile is generating Water chi for $.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Sandstorm, "Creatures in the storm cannot see other tiles, and creatures outside the storm cannot see inside the sandstorm.", StackingRule.ReplaceIfHigherDelay, GameEventType.Null, false, false);
+        AddTileStatus(FountState.Unclaimed_Fount, "This fount is unclaimed.  Infuse it with chi, and it will begin generating chi for you every turn.", StackingRule.ReplaceIfHigherNumOrDelay, GameEventType.Null, false, false);
+        // A terrain added twice would throw an ArgumentException from Dictionary.Add.
+        GameData.dictTerrainInfo.Add(TerrainType.Beach, "Beach tiles cannot become forest, wetland, or snowfield.");
+        GameData.dictTerrainInfo.Add(TerrainType.Drylands, "Drylands tiles cannot be modified into other terrain.");
+        GameData.dictTerrainInfo.Add(TerrainType.Forest, "Forest types gain Stealth 3 while on forest tiles (enemy creatures must be within 3 tiles to see them).");
+        GameData.dictTerrainInfo.Add(TerrainType.Glacier, "Created by using both Downpour and Snowfall.\n\nWater and Frost type creatures can slide along Glacier tiles, using 1 movement point while moving here from another Glacier tile, and 2 points otherwise.");
+        GameData.dictTerrainInfo.Add(TerrainType.Marsh, "Wet terrain created by using Downpour on Plain, Prairie, or Drylands.  Frost type creatures only use 2 movement points on this tile.");
+        GameData.dictTerrainInfo.Add(TerrainType.Mountain, "This tile is impassable and cannot be changed into a different type of terrain.");
+        GameData.dictTerrainInfo.Add(TerrainType.Plain, "Use Downpour, Fertilize, or Snowfall to change the terrain type of this tile.  Wildfire will NOT spread on this tile.");
+        GameData.dictTerrainInfo.Add(TerrainType.Prairie, "Use Downpour, Fertilize, or Snowfall to change the terrain type of this tile.  Wildfire will spread on this tile.");
+        GameData.dictTerrainInfo.Add(TerrainType.Sea, "This tile is impassable.");
+        GameData.dictTerrainInfo.Add(TerrainType.Snowfield, "Snowy terrain created by using Snowfall on Plain or Prairie.  Frost type creatures only use 2 movement points on this tile.");
+        GameData.dictTerrainInfo.Add(TerrainType.Swamp, "Created by using both Downpour and Fertilize.\n\nForest and Water types gain Stealth 3 while on Swamp tiles (enemy creatures must be within 3 tiles to see them).");
+        GameData.dictTerrainInfo.Add(TerrainType.Taiga, "Created by using both Fertilize and Snowfall.\n\nForest and Frost types gain Stealth 3 (enemy creatures must be within 3 tiles to see them) and use 2 movement points on this tile.");
+        // List of abilities types, and abilities that belonged to each.
+        AddTypeAbilities(TraitType.Earth, new System.Collections.Generic.List<AbilityName>(){default(AbilityName)});
+        // AddTypeAbilities also writes each ability into dictAbilityType, so an ability listed
+        // under two traits throws an ArgumentException on the second Add.
+        AddTypeAbilities(TraitType.Sky, new System.Collections.Generic.List<AbilityName>(){AbilityName.Gale});
+        AddTypeAbilities(TraitType.Fire, new System.Collections.Generic.List<AbilityName>(){AbilityName.Wildfire});
+        AddTypeAbilities(TraitType.Water, new System.Collections.Generic.List<AbilityName>(){AbilityName.Downpour});
+        AddTypeAbilities(TraitType.Forest, new System.Collections.Generic.List<AbilityName>(){AbilityName.Fertilize, AbilityName.Camouflage, AbilityName.Pitfall});
+        AddTypeAbilities(TraitType.Decay, new System.Collections.Generic.List<AbilityName>(){AbilityName.Masochistic_Fury, AbilityName.Blood_Pact, AbilityName.Vital_Reckoning});
+        AddTypeAbilities(TraitType.Machine, new System.Collections.Generic.List<AbilityName>(){AbilityName.Railroad, AbilityName.Boil, AbilityName.Automate});
+        AddTypeAbilities(TraitType.Frost, new System.Collections.Generic.List<AbilityName>(){AbilityName.Snowfall, AbilityName.Chill, AbilityName.Frostbite});
+        AddTypeAbilities(TraitType.Desert, new System.Collections.Generic.List<AbilityName>(){AbilityName.Mirage, AbilityName.Soul_Swap, AbilityName.Sandstorm});
+        AddTypeAbilities(TraitType.Astral, new System.Collections.Generic.List<AbilityName>(){AbilityName.Wrath_Of_Mars, AbilityName.Venusian_Blessing, AbilityName.Mercury_APOSTROPHE_s_Haste});
+        AddTypeAbilities(TraitType.Antenna, new System.Collections.Generic.List<AbilityName>(){AbilityName.Seismic_Detection, AbilityName.Probing_Strike, AbilityName.Antenna_Tickle});
+        AddTypeAbilities(TraitType.Breath, new System.Collections.Generic.List<AbilityName>(){AbilityName.Desolation, AbilityName.Corrosive_Breath, AbilityName.Impure_Belch});
+        AddTypeAbilities(TraitType.Carnivore, new System.Collections.Generic.List<AbilityName>(){AbilityName.Chomp, AbilityName.Go_For_The_Throat, AbilityName.Limb_From_Limb});
+        AddTypeAbilities(TraitType.Claw, new System.Collections.Generic.List<AbilityName>(){AbilityName.Armor_Shredder, AbilityName.Slashing_Frenzy, AbilityName.Maim});
+        AddTypeAbilities(TraitType.Eagle_Eye, new System.Collections.Generic.List<AbilityName>(){AbilityName.Glimpse, AbilityName.Enhanced_Vision, AbilityName.Piercing_Gaze});
+        AddTypeAbilities(TraitType.Elemental, new System.Collections.Generic.List<AbilityName>(){AbilityName.Fission, AbilityName.Fusion, AbilityName.Dissolution});
+        AddTypeAbilities(TraitType.Heavy, new System.Collections.Generic.List<AbilityName>(){AbilityName.Body_Slam, AbilityName.Shove, AbilityName.Steadfast});
+        AddTypeAbilities(TraitType.Hooved, new System.Collections.Generic.List<AbilityName>(){AbilityName.Trample, AbilityName.Hoofstomp, AbilityName.Charge});
+        AddTypeAbilities(TraitType.Levitate, new System.Collections.Generic.List<AbilityName>(){AbilityName.Arcane_Force, AbilityName.Psychic_Slam, AbilityName.Dizzy_Spin});
+        AddTypeAbilities(TraitType.Musician, new System.Collections.Generic.List<AbilityName>(){AbilityName.Song_Of_Soothing, AbilityName.Echoing_Melody, AbilityName.Lullaby});
+        AddTypeAbilities(TraitType.Pincer, new System.Collections.Generic.List<AbilityName>(){AbilityName.Armor_Rend, AbilityName.Chokeslam, AbilityName.Vise_Grip});
+        AddTypeAbilities(TraitType.Poisonous, new System.Collections.Generic.List<AbilityName>(){AbilityName.Toxic_Secretion, AbilityName.Venom_Spit, AbilityName.Blinding_Acid});
+        AddTypeAbilities(TraitType.Scent_Track, new System.Collections.Generic.List<AbilityName>(){AbilityName.Blood_Scent, AbilityName.Manhunt, AbilityName.Sniff_Out});
+        AddTypeAbilities(TraitType.Serpentine, new System.Collections.Generic.List<AbilityName>(){AbilityName.Shed_Skin, AbilityName.Constrict, AbilityName.Cobra_Strike});
+        AddTypeAbilities(TraitType.Shell, new System.Collections.Generic.List<AbilityName>(){AbilityName.Calcify, AbilityName.Withdraw, AbilityName.Shell_Shield});
+        AddTypeAbilities(TraitType.Sharp_Body, new System.Collections.Generic.List<AbilityName>(){AbilityName.Prickly_Defense, AbilityName.Spine_Storm, AbilityName.Barbed_Bash});
+        AddTypeAbilities(TraitType.Smash_Weapon, new System.Collections.Generic.List<AbilityName>(){AbilityName.Sweeping_Smash, AbilityName.Crippling_Strike, AbilityName.Traumatic_Blow});
+        AddTypeAbilities(TraitType.Slimy, new System.Collections.Generic.List<AbilityName>(){AbilityName.Corrosive_Ooze, AbilityName.Splatter, AbilityName.Slippery_Coat});
+        AddTypeAbilities(TraitType.Stab_Weapon, new System.Collections.Generic.List<AbilityName>(){AbilityName.Lunge, AbilityName.Doublestrike, AbilityName.Lacerate});
+        AddTypeAbilities(TraitType.Summoner, new System.Collections.Generic.List<AbilityName>(){AbilityName.Animate, AbilityName.Command, AbilityName.Dismiss});
+        AddTypeAbilities(TraitType.Roar, new System.Collections.Generic.List<AbilityName>(){AbilityName.Intimidate, AbilityName.Battle_Cry, AbilityName.Terrifying_Roar});
+        AddTypeAbilities(TraitType.Tentacle, new System.Collections.Generic.List<AbilityName>(){AbilityName.Tentacle_Block, AbilityName.Radial_Sweep, AbilityName.Thrash});
+        AddTypeAbilities(TraitType.Winged, new System.Collections.Generic.List<AbilityName>(){AbilityName.Take_Flight, AbilityName.Aerial_Assault, AbilityName.Wingflap_Flurry});
+        AddTypeAbilities(TraitType.Animancer, new System.Collections.Generic.List<AbilityName>(){AbilityName.Summon_Creature});
+        // TraitType.None holds the abilities that are not tied to any trait.
+        AddTypeAbilities(TraitType.None, new System.Collections.Generic.List<AbilityName>(){AbilityName.Basic_Attack, AbilityName.Infuse_Fount, AbilityName.Movement});
+        // The empty list still creates a Summon entry, so a lookup for Summon returns an empty
+        // list instead of throwing.
+        AddTypeAbilities(TraitType.Summon, new System.Collections.Generic.List<AbilityName>());
+        // Energy related dictionaries. What color do each of the energy types correspond to?
+        GameData.energyColors.Add(ElementType.Earth, new UnityEngine.Color(0.866f, 0.533f, 0.333f));
+        GameData.energyColors.Add(ElementType.Sky, new UnityEngine.Color(0.5f, 0.866f, 0.866f));
+        GameData.energyColors.Add(ElementType.Fire, new UnityEngine.Color(1f, 0.266f, 0.2f));
+        GameData.energyColors.Add(ElementType.Water, new UnityEngine.Color(0f, 0.666f, 0.733f));
+        GameData.energyColors.Add(ElementType.Forest, new UnityEngine.Color(0f, 0.866f, 0.266f));
+        GameData.energyColors.Add(ElementType.Decay, new UnityEngine.Color(0.933f, 0.333f, 0.866f));
+        GameData.energyColors.Add(ElementType.Machine, new UnityEngine.Color(0.666f, 0.666f, 0.533f));
+        GameData.energyColors.Add(ElementType.Frost, new UnityEngine.Color(0.666f, 0.666f, 1f));
+        GameData.energyColors.Add(ElementType.Desert, new UnityEngine.Color(1f, 0.8f, 0.333f));
+        GameData.energyColors.Add(ElementType.Astral, new UnityEngine.Color(1f, 0.4f, 0f));
+        GameData.energyColors.Add(ElementType.Null, new UnityEngine.Color(1f, 1f, 1f));
+        GameData.energyColors.Add(ElementType.Animancer, new UnityEngine.Color(1f, 1f, 1f));
+        GameData.energyColors.Add(ElementType.Summon, new UnityEngine.Color(1f, 1f, 1f));
+        // Energy related dictionaties. What combinations of energy turn into other types of energy?
+        GameData.energyCombo1.Add(ElementType.Forest, ElementType.Earth);
+        GameData.energyCombo1.Add(ElementType.Decay, ElementType.Earth);
+        GameData.energyCombo1.Add(ElementType.Machine, ElementType.Fire);
+        GameData.energyCombo1.Add(ElementType.Frost, ElementType.Sky);
+        GameData.energyCombo1.Add(ElementType.Desert, ElementType.Earth);
+        GameData.energyCombo1.Add(ElementType.Astral, ElementType.Sky);
+        GameData.energyCombo2.Add(ElementType.Forest, ElementType.Water);
+        GameData.energyCombo2.Add(ElementType.Decay, ElementType.Fire);
+        GameData.energyCombo2.Add(ElementType.Machine, ElementType.Water);
+        GameData.energyCombo2.Add(ElementType.Frost, ElementType.Water);
+        GameData.energyCombo2.Add(ElementType.Desert, ElementType.Sky);
+        GameData.energyCombo2.Add(ElementType.Astral, ElementType.Fire);
+        // The list for a base type is every combined type that names it in either combo table. For
+        // example, Earth lists Forest, Decay and Desert, the three whose energyCombo1 value is
+        // Earth.
+        GameData.energyRelated.Add(ElementType.Earth, new System.Collections.Generic.List<ElementType>() {ElementType.Forest, ElementType.Decay, ElementType.Desert});
+        GameData.energyRelated.Add(ElementType.Sky, new System.Collections.Generic.List<ElementType>() {ElementType.Frost, ElementType.Desert, ElementType.Astral});
+        GameData.energyRelated.Add(ElementType.Fire, new System.Collections.Generic.List<ElementType>() {ElementType.Decay, ElementType.Machine, ElementType.Astral});
+        GameData.energyRelated.Add(ElementType.Water, new System.Collections.Generic.List<ElementType>() {ElementType.Forest, ElementType.Machine, ElementType.Frost});
+        // A combined type lists its energyCombo1 part first and its energyCombo2 part second. For
+        // example, Forest lists Earth then Water.
+        GameData.energyRelated.Add(ElementType.Forest, new System.Collections.Generic.List<ElementType>() {ElementType.Earth, ElementType.Water});
+        GameData.energyRelated.Add(ElementType.Decay, new System.Collections.Generic.List<ElementType>() {ElementType.Earth, ElementType.Fire});
+        GameData.energyRelated.Add(ElementType.Machine, new System.Collections.Generic.List<ElementType>() {ElementType.Fire, ElementType.Water});
+        GameData.energyRelated.Add(ElementType.Frost, new System.Collections.Generic.List<ElementType>() {ElementType.Sky, ElementType.Water});
+        GameData.energyRelated.Add(ElementType.Desert, new System.Collections.Generic.List<ElementType>() {ElementType.Earth, ElementType.Sky});
+        GameData.energyRelated.Add(ElementType.Astral, new System.Collections.Generic.List<ElementType>() {ElementType.Sky, ElementType.Fire});
+    }
+    /// <summary>
+    /// Stores the list itself, not a copy, so changing the caller's list later changes this table.
+    /// An ability that already has a type throws an ArgumentException and stops the load partway.
+    /// </summary>
+    private static void AddTypeAbilities(TraitType traitType, System.Collections.Generic.List<AbilityName> abilities) {
+        GameData.dictTypeAbilities.Add(traitType, abilities);
+        foreach (AbilityName ability in abilities) {
+            GameData.dictAbilityType.Add(ability, traitType);
+        }
+    }
+    /// <summary>
+    /// Every Add throws an ArgumentException if the species is already present. Because the stat
+    /// tables are new on each InitializeGameData call, that only happens when one load adds the
+    /// same species twice.
+    /// </summary>
+    private static void AddCreature(CreatureSpecies species, System.Collections.Generic.Dictionary<System.Int32, System.Int32> summonCost, System.Collections.Generic.Dictionary<System.Int32, System.Int32> maxHealth, System.Collections.Generic.Dictionary<System.Int32, System.Int32> strength, System.Collections.Generic.Dictionary<System.Int32, System.Int32> armor, System.Collections.Generic.Dictionary<System.Int32, System.Int32> movementRange, System.Collections.Generic.Dictionary<System.Int32, System.Int32> baseDelay, System.Single walkTime, System.Collections.Generic.List<TraitType> types, System.String scientificName, System.String bio) {
+        GameData.dictCreatureSummonCost.Add(species, summonCost);
+        GameData.dictCreatureMaxHealth.Add(species, maxHealth);
+        GameData.dictCreatureStrength.Add(species, strength);
+        GameData.dictCreatureArmor.Add(species, armor);
+        GameData.dictCreatureMovementRange.Add(species, movementRange);
+        GameData.dictCreatureBaseDelay.Add(species, baseDelay);
+        GameData.dictCreatureWalkTime.Add(species, walkTime);
+        GameData.dictCreatureTypes.Add(species, types);
+        GameData.dictCreatureScientificName.Add(species, scientificName);
+        GameData.dictCreatureBio.Add(species, bio);
+        // The sprite tables outlive a reload, so this check stops a second InitializeGameData call
+        // from throwing on a species that already has a sprite.
+        if (!GameData.dictCreatureSprite.ContainsKey(species)) {
+            // The path is "cre_spr_" plus the lower-case enum name. If the name is missing,
+            // ToString gives the number instead. A missing asset stores null.
+            GameData.dictCreatureSprite.Add(species, UnityEngine.Resources.Load<UnityEngine.Sprite>("Sprite/Creature/cre_spr_" + species.ToString().ToLower()));
+        }
+        if (!GameData.dictCreatureSpriteFace.ContainsKey(species)) {
+            // Same path as the body sprite with "_face" appended.
+            GameData.dictCreatureSpriteFace.Add(species, UnityEngine.Resources.Load<UnityEngine.Sprite>("Sprite/Creature/cre_spr_" + species.ToString().ToLower() + "_face"));
+        }
+    }
+    /// <summary>
+    /// The inner tables are stored by reference. The flag defaults to false, so omitting it keeps
+    /// the ability out of listUseCreatureEnergyType.
+    /// </summary>
+    private static void AddAbility(AbilityName ability, System.Collections.Generic.Dictionary<System.Int32, System.Int32> energyCost, System.Collections.Generic.Dictionary<System.Int32, System.Int32> delay, System.Collections.Generic.Dictionary<System.Int32, System.Int32> strengthRatio, System.Collections.Generic.Dictionary<System.Int32, System.Int32> flat, System.Collections.Generic.Dictionary<System.Int32, System.Int32> numHits, System.String info, System.Boolean usesCreatureEnergy = false) {
+        GameData.dictAbilityEnergyCost.Add(ability, energyCost);
+        GameData.dictAbilityDelay.Add(ability, delay);
+        GameData.dictAbilityStrengthRatio.Add(ability, strengthRatio);
+        GameData.dictAbilityFlat.Add(ability, flat);
+        GameData.dictAbilityNumHits.Add(ability, numHits);
+        GameData.dictAbilityInfo.Add(ability, info);
+        // This guards the sprite table, which survives a reload, in the same way as the creature
+        // sprites.
+        if (!GameData.dictAbilitySprite.ContainsKey(ability)) {
+            GameData.dictAbilitySprite.Add(ability, UnityEngine.Resources.Load<UnityEngine.Sprite>("Sprite/Ability/abi_ico_" + Main.Decode(ability.ToString(), false, true)));
+        }
+        // Entries are appended, not checked. An ability added twice would already have thrown at
+        // the first Add above, so the list cannot hold duplicates.
+        if (usesCreatureEnergy) {
+            GameData.listUseCreatureEnergyType.Add(ability);
+        }
+    }
+    /// <summary>
+    /// The three flags default to false. The delay table is not written here.
+    /// </summary>
+    private static void AddCreatureStatus(StatusEffect status, System.String description, StackingRule replaceType, GameEventType sfxType, System.Boolean atEndTick = false, System.Boolean atEveryTick = false, System.Boolean atTurnEnd = false) {
+        GameData.dictCreatureStatusDescription.Add(status, description);
+        GameData.dictCreatureStatusReplaceType.Add(status, replaceType);
+        GameData.dictCreatureStatusSFXType.Add(status, sfxType);
+        GameData.dictCreatureStatusAtEndTick.Add(status, atEndTick);
+        GameData.dictCreatureStatusAtEveryTick.Add(status, atEveryTick);
+        GameData.dictCreatureStatusAtTurnEnd.Add(status, atTurnEnd);
+    }
+    /// <summary>
+    /// Tile statuses have no atTurnEnd flag, and the tile delay table is not written here.
+    /// </summary>
+    private static void AddTileStatus(FountState status, System.String description, StackingRule replaceType, GameEventType sfxType, System.Boolean atEndTick = false, System.Boolean atEveryTick = false) {
+        GameData.dictTileStatusDescription.Add(status, description);
+        GameData.dictTileStatusReplaceType.Add(status, replaceType);
+        GameData.dictTileStatusSFXType.Add(status, sfxType);
+        GameData.dictTileStatusAtEndTick.Add(status, atEndTick);
+        GameData.dictTileStatusAtEveryTick.Add(status, atEveryTick);
+    }
+}

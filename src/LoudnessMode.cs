@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// The default value 0 is Normal.
+/// </summary>
+public enum LoudnessMode {
+    Normal,
+    Loud,
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Attach to a GameObject; Start and Update currently do nothing.
+/// </summary>
+public class MouseBox : MonoBehaviour
+{
+    private void Start()
+    {
+    }
+
+    private void Update()
+    {
+    }
+}
