@@ -43,9 +43,9 @@ public class AbilityCast
         {
             this.abilityName = GameGlobals.Game.dictCreatureAutomateAbility[creatureAtk];
         }
-        this.delay = GameGlobals.Game.currentGame.byp(GameData.dictAbilityDelay[this.abilityName]);
-        this.dmgStrengthRatio = GameGlobals.Game.currentGame.byp(GameData.dictAbilityStrengthRatio[this.abilityName]);
-        this.dmgFlat = GameGlobals.Game.currentGame.byp(GameData.dictAbilityFlat[this.abilityName]);
+        this.delay = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityDelay[this.abilityName]);
+        this.dmgStrengthRatio = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[this.abilityName]);
+        this.dmgFlat = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[this.abilityName]);
         this.energyType = element;
         // A summon takes the summoned species' first type, overriding the element passed in.
         if (this.abilityName == AbilityName.Summon_Creature)
@@ -661,21 +661,21 @@ this.targetAOEShapeCCW = new bool[5][] {new bool[1],new bool[1],new bool[1],new 
                 // Cost rises by 10 per fount level, so a fount at 0 costs 10 and one at 2 costs
                 // 30. The fount is read from the current turn's creature tile, not from any
                 // argument.
-                return (GameGlobals.Game.currentGame.byn(GameGlobals.Game.currentTurn.TurnCreature.tileCoord).GetFountStatus().num + 1) * 10;
+                return (GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.currentTurn.TurnCreature.tileCoord).GetFountStatus().num + 1) * 10;
             case AbilityName.Summon_Creature:
-                return GameGlobals.Game.currentGame.byp(GameData.dictCreatureSummonCost[summonSpecies]);
+                return GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureSummonCost[summonSpecies]);
             case AbilityName.Wrath_Of_Mars:
-                return GameGlobals.Game.currentTurn.TurnCreature.HasStatus(StatusEffect.Wrath_Of_Mars) ? GameGlobals.Game.currentGame.byp(GameData.dictAbilityEnergyCost[ability]) : GameGlobals.Game.currentGame.byp(GameData.dictAbilityEnergyCost[ability]) * 2;
+                return GameGlobals.Game.currentTurn.TurnCreature.HasStatus(StatusEffect.Wrath_Of_Mars) ? GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[ability]) : GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[ability]) * 2;
             case AbilityName.Venusian_Blessing:
-                return GameGlobals.Game.currentTurn.TurnCreature.HasStatus(StatusEffect.Venusian_Blessing) ? GameGlobals.Game.currentGame.byp(GameData.dictAbilityEnergyCost[ability]) : GameGlobals.Game.currentGame.byp(GameData.dictAbilityEnergyCost[ability]) * 2;
+                return GameGlobals.Game.currentTurn.TurnCreature.HasStatus(StatusEffect.Venusian_Blessing) ? GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[ability]) : GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[ability]) * 2;
             case AbilityName.Mercury_APOSTROPHE_s_Haste:
-                return GameGlobals.Game.currentTurn.TurnCreature.HasStatus(StatusEffect.Mercury_APOSTROPHE_s_Haste) ? GameGlobals.Game.currentGame.byp(GameData.dictAbilityEnergyCost[ability]) : GameGlobals.Game.currentGame.byp(GameData.dictAbilityEnergyCost[ability]) * 2;
+                return GameGlobals.Game.currentTurn.TurnCreature.HasStatus(StatusEffect.Mercury_APOSTROPHE_s_Haste) ? GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[ability]) : GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[ability]) * 2;
             case AbilityName.Automate:
                 // Automate takes the cost of the ability stored for the creature whose turn it is;
                 // that creature must have an entry or the lookup throws.
-                return GameGlobals.Game.currentGame.byp(GameData.dictAbilityEnergyCost[GameGlobals.Game.dictCreatureAutomateAbility[GameGlobals.Game.currentTurn.TurnCreature]]);
+                return GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[GameGlobals.Game.dictCreatureAutomateAbility[GameGlobals.Game.currentTurn.TurnCreature]]);
             default:
-                return GameGlobals.Game.currentGame.byp(GameData.dictAbilityEnergyCost[ability]);
+                return GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[ability]);
         }
     }
     /// <summary>
@@ -741,7 +741,7 @@ this.targetAOEShapeCCW = new bool[5][] {new bool[1],new bool[1],new bool[1],new 
             }
         }
         int dealt = target.TakeDamage(damage, this.energyType, ignoreDefense, showDamage);
-        MusicPlayer.Instance.PlaySFXGame(GameEventType.Hit, GameGlobals.Game.currentGame.byn(target.tileCoord));
+        MusicPlayer.Instance.PlaySFXGame(GameEventType.Hit, GameGlobals.Game.currentGame.GetTile(target.tileCoord));
 
         // The lunge is skipped for instant turns and indirect hits; the two queued moves go out 2
         // units toward the target and back by the same offset, so the creature ends where it
@@ -749,8 +749,8 @@ this.targetAOEShapeCCW = new bool[5][] {new bool[1],new bool[1],new bool[1],new 
         if (!Turn.isInstantTurn && isDirectAttack && animate)
         {
             Vector2 offset = (Vector2)((target.transform.position - creatureAtk.transform.position).normalized * 2f);
-            creatureAtk.moveQueue.Enqueue(new MoveAnimation(0.05f, offset, GameGlobals.Game.currentGame.byn(creatureAtk.tileCoord), false));
-            creatureAtk.moveQueue.Enqueue(new MoveAnimation(0.15f, -offset, GameGlobals.Game.currentGame.byn(creatureAtk.tileCoord), false));
+            creatureAtk.moveQueue.Enqueue(new MoveAnimation(0.05f, offset, GameGlobals.Game.currentGame.GetTile(creatureAtk.tileCoord), false));
+            creatureAtk.moveQueue.Enqueue(new MoveAnimation(0.15f, -offset, GameGlobals.Game.currentGame.GetTile(creatureAtk.tileCoord), false));
         }
         #endregion
 
@@ -803,7 +803,7 @@ this.targetAOEShapeCCW = new bool[5][] {new bool[1],new bool[1],new bool[1],new 
         GameGlobals.Game.targetedTileObjects = new List<Tile>();
         foreach (TileCoord coord in this.targetedTiles)
         {
-            GameGlobals.Game.targetedTileObjects.Add(GameGlobals.Game.currentGame.byn(coord));
+            GameGlobals.Game.targetedTileObjects.Add(GameGlobals.Game.currentGame.GetTile(coord));
         }
     }
     

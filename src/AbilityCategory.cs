@@ -8,5 +8,6 @@ using UnityEngine.UI;
 public enum AbilityCategory {
     Movement,
     AbilityElemental,
-    AbilityAttribute
+    AbilityAttribute,
+    Status
 }

@@ -26,7 +26,7 @@ public class AlertChallenge: MonoBehaviour
 		this.lobby = invite;
 		// Yielding the started coroutine makes Init wait until getAccountByID finishes, so
 		// getAccountResult is filled before the label reads it.
-		yield return (object)Database.dbObj.GetComponent<Database> ().StartCoroutine ("getAccountByID", this.lobby.accountSendID);
+		yield return (object)Database.dbObj.GetComponent<Database> ().StartCoroutine ("GetAccountByID", this.lobby.accountSendID);
 		// Child index 1 must hold a Text component.
 		this.transform.GetChild (1).GetComponent<Text> ().text = Database.getAccountResult.username + "\nhas challenged you!";
 	}

@@ -46,9 +46,9 @@ public class Creature : MonoBehaviour
 		player = f;
 		types = GameData.dictCreatureTypes[a];
 		moveQueue = new Queue<MoveAnimation>();
-		maxHealth = GameGlobals.Game.currentGame.ApplyMods(GameData.dictCreatureMaxHealth[a]);
-		currentHealth = GameGlobals.Game.currentGame.ApplyMods(GameData.dictCreatureMaxHealth[a]);
-		baseDelay = GameGlobals.Game.currentGame.ApplyMods(GameData.dictCreatureBaseDelay[a]);
+		maxHealth = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureMaxHealth[a]);
+		currentHealth = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureMaxHealth[a]);
+		baseDelay = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureBaseDelay[a]);
 
 		// Handling Visibility.
 		seenOnceByEnemy = false;
@@ -241,7 +241,7 @@ public class Creature : MonoBehaviour
 	// Returns strength of this Creature.
 	public int GetStrength()
 	{
-		int str = GameGlobals.Game.currentGame.ApplyMods(GameData.dictCreatureStrength[creatureName]);
+		int str = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureStrength[creatureName]);
 		if (HasStatus(StatusEffect.Weakened)) { str -= 3; }
 		if (HasStatus(StatusEffect.Intimidated)) { str -= 3; }
 		if (HasStatus(StatusEffect.Invigorated)) { str += 3; }
@@ -254,7 +254,7 @@ public class Creature : MonoBehaviour
 	// Returns movementRange of this Creature.
 	public int GetMovementRange()
 	{
-		int movementRange = GameGlobals.Game.currentGame.ApplyMods(GameData.dictCreatureMovementRange[creatureName]);
+		int movementRange = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureMovementRange[creatureName]);
 		if (HasStatus(StatusEffect.Immobilized)) { return 0; }
 		if (HasStatus(StatusEffect.Frost)) { movementRange -= FindStatus(StatusEffect.Frost).num; }
 		return Mathf.Max(movementRange, 0);
@@ -263,7 +263,7 @@ public class Creature : MonoBehaviour
 	// Returns armor of this Creature.
 	public int GetArmor()
 	{
-		int armor = GameGlobals.Game.currentGame.ApplyMods(GameData.dictCreatureArmor[creatureName]);
+		int armor = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureArmor[creatureName]);
 		if (HasStatus(StatusEffect.Reduced_Armor)) { armor -= FindStatus(StatusEffect.Reduced_Armor).num; }
 		if (HasStatus(StatusEffect.Calcified)) { armor += 10; }
 		// The doubling applies after the reduction and Calcified bonuses. The result is floored at
@@ -468,7 +468,7 @@ public class Creature : MonoBehaviour
     {
 		MoveAnimation cm = new MoveAnimation(0.2f, GameGlobals.Game.currentGame.GetTile(cre.tileCoord).vecCreaturePos - cre.transform.position, GameGlobals.Game.currentGame.GetTile(cre.tileCoord), true);
 		GameGlobals.Game.currentGame.GetTile(cre.tileCoord).addCreature(cre, false);
-		if (GameGlobals.Game.movementCurrent != null && GameGlobals.Game.movementCurrent.TurnCreature == cre && GameGlobals.Game.turnPhase == TurnPhase.ExecuteMovement)
+		if (GameGlobals.Game.movementCurrent != null && GameGlobals.Game.movementCurrent.ActingCreature == cre && GameGlobals.Game.turnPhase == TurnPhase.ExecuteMovement)
         {
 			// Clear move path.
 			foreach (MoveAnimation dme in cre.moveQueue) { GameGlobals.Game.movementCurrent.movePath.RemoveAt(GameGlobals.Game.movementCurrent.movePath.Count - 1); }

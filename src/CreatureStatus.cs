@@ -46,6 +46,22 @@ public class CreatureStatus
 	}
 
 	/// <summary>
+	/// Runs the status's effect: the damage or healing of a tick, the countdown of a turn, the
+	/// hatching of an egg whose incubation is over.
+	/// </summary>
+	public void execute(AbilityCategory category)
+	{
+		StatusEffects.ApplyCreatureStatusTick(this);
+		StatusEffects.TickStatusCountdown(this);
+		StatusEffects.HatchIncubatingEgg(this);
+	}
+
+	public void undo()
+	{
+		StatusEffects.EndCreatureStatus(this);
+	}
+
+	/// <summary>
 	/// Statuses in this list are meant to be dropped when the creature moves.
 	/// </summary>
 	public static List<StatusEffect> removeWhenMove = new List<StatusEffect>

@@ -30,9 +30,9 @@ public partial class Database : Coroutines
 
         // getPlayer writes into the shared getPlayerResult, so each player is copied out before
         // the next call overwrites it.
-        yield return StartCoroutine("getPlayer", int.Parse(results[0]));
+        yield return StartCoroutine("GetPlayer", int.Parse(results[0]));
         getGameResult.player1 = getPlayerResult;
-        yield return StartCoroutine("getPlayer", int.Parse(results[1]));
+        yield return StartCoroutine("GetPlayer", int.Parse(results[1]));
         getGameResult.player2 = getPlayerResult;
         getGameResult.playerWinnerID = int.Parse(results[2]);
         getGameResult.mapSeed = int.Parse(results[3]);

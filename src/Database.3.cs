@@ -43,11 +43,11 @@ public partial class Database : Coroutines
 					yield return StartCoroutine("getAbility",int.Parse (results[4]));
 					// getAbilityResult is shared state, so it is read right after its own load,
 					// before the next phase starts another load.
-					Database.getTurnResult.abilityAttribute=Database.getAbilityResult.asc(Database.getTurnResult);
+					Database.getTurnResult.abilityAttribute=Database.getAbilityResult.WithTurn(Database.getTurnResult);
 					break;
 				case AbilityCategory.AbilityElemental:
 					yield return StartCoroutine("getAbility",int.Parse (results[5]));
-					Database.getTurnResult.abilityElemental=Database.getAbilityResult.asc(Database.getTurnResult);
+					Database.getTurnResult.abilityElemental=Database.getAbilityResult.WithTurn(Database.getTurnResult);
 					break;
 				case AbilityCategory.Movement:
 					yield return StartCoroutine("getMovement",int.Parse (results[6]));

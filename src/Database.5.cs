@@ -22,7 +22,7 @@ public partial class Database : Coroutines
 		getPlayerResult.id = playerID;
 		
 		// Get the account info that goes with that player
-		yield return StartCoroutine ("getAccountByID", getPlayerResult.accountID);
+		yield return StartCoroutine ("GetAccountByID", getPlayerResult.accountID);
 		// Reads the field written by getAccountByID, so it must come after the yield above.
 		getPlayerResult.playerName = getAccountResult.username;
 

@@ -44,7 +44,7 @@ public partial class Database : Coroutines {
 		for (int i = 0; i < IDs.Count / 4; i++) {
 			// Each alert waits for its lobby fetch before being built, because
 			// getAccountLobbyResult is a shared field overwritten by every fetch.
-			yield return StartCoroutine("getAccountLobby", int.Parse(IDs[i * 4 + 3]));
+			yield return StartCoroutine("GetAccountLobby", int.Parse(IDs[i * 4 + 3]));
 			Notification chosen = new Notification(accountID, IDs[i * 4 + 1], ((NotificationType)int.Parse(IDs[i * 4 + 2])), getAccountLobbyResult);
 			chosen.id = int.Parse(IDs[i * 4 + 0]);
 			getAlertForAccountResult.Add(chosen);

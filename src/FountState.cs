@@ -14,6 +14,7 @@ public enum FountState {
     Right_Sky_Fount,
     Right_Fire_Fount,
     Right_Water_Fount,
+    Bake_End,
     Burning,
     Gale,
     Sandstorm,

@@ -24,4 +24,18 @@ public class FountStatus
 		particles = _particles;
 		num = _num;
 	}
+
+	/// <summary>
+	/// A burnt-out fire sets the creature on its tile alight and spreads to the tiles around.
+	/// </summary>
+	public void execute(AbilityCategory category)
+	{
+		StatusEffects.IgniteBurningCreature(this);
+		StatusEffects.SpreadTileBurning(this);
+	}
+
+	public void undo()
+	{
+		StatusEffects.RemoveTileStatus(this);
+	}
 }

@@ -48,7 +48,7 @@ public class GameBoard {
 		// Forfeit comes after 180 seconds in a quick game, otherwise just under three days
 		// (259199.99 s).
 		timeGameForfeit = LoadingScreen.loadingScreen.serverTime.AddSeconds(this.isQuickGame ? 180d : 259199.99);
-		Database.dbObj.GetComponent<Database>().StartCoroutine("addGameTime", this);
+		Database.dbObj.GetComponent<Database>().StartCoroutine("AddGameTime", this);
 	}
 
 	public
@@ -126,7 +126,7 @@ public class GameBoard {
 		accountUpNextID = accountID;
 		timeNextTurnExpire = LoadingScreen.loadingScreen.serverTime.AddSeconds(this.isQuickGame ? 1158 : 368);
 		timeGameForfeit = LoadingScreen.loadingScreen.serverTime.AddSeconds(this.isQuickGame ? 1947 : 1975);
-		Database.dbObj.StartCoroutine("addGameTime", this);
+		Database.dbObj.GetComponent<Database>().StartCoroutine("AddGameTime", this);
 	}
 
 	public
@@ -134,7 +134,7 @@ public class GameBoard {
 		accountUpNextID = accountID;
 		timeNextTurnExpire = LoadingScreen.loadingScreen.serverTime.AddSeconds(this.isQuickGame ? 618 : 754);
 		timeGameForfeit = LoadingScreen.loadingScreen.serverTime.AddSeconds(this.isQuickGame ? 647 : 415);
-		Database.dbObj.StartCoroutine("addGameTime", this);
+		Database.dbObj.GetComponent<Database>().StartCoroutine("AddGameTime", this);
 	}
 
 	public
@@ -162,7 +162,7 @@ public class GameBoard {
 		accountUpNextID = accountID;
 		timeNextTurnExpire = LoadingScreen.loadingScreen.serverTime.AddSeconds(this.isQuickGame ? 1791 : 1163);
 		timeGameForfeit = LoadingScreen.loadingScreen.serverTime.AddSeconds(this.isQuickGame ? 1300 : 143);
-		Database.dbObj.StartCoroutine("addGameTime", this);
+		Database.dbObj.GetComponent<Database>().StartCoroutine("AddGameTime", this);
 	}
 
 	public

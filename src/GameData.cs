@@ -76,6 +76,14 @@ public partial class GameData {
     /// its two parts.
     /// </summary>
     public static System.Collections.Generic.Dictionary<ElementType, System.Collections.Generic.List<ElementType>> energyRelated;
+    public static System.Collections.Generic.Dictionary<ElementType, UnityEngine.Color> energyColors;
+    public static UnityEngine.Color buffed;
+    public static UnityEngine.Color debuffed;
+    /// <summary>
+    /// The species that have an ability loadout, numbered as Player.ParseCreatureAbilities reads
+    /// them.
+    /// </summary>
+    public static System.Collections.Generic.List<CreatureSpecies> creatureNames;
     public static UnityEngine.Sprite emptySprite;
     public static UnityEngine.Sprite unknownSprite;
     public static string defaultCreatureAbilities;
@@ -93,6 +101,10 @@ public partial class GameData {
         GameData.versions.Add("0.0.3");
         GameData.versions.Add("0.0.4");
         GameData.versions.Add("0.1.0");
+        GameData.creatureNames = new System.Collections.Generic.List<CreatureSpecies>();
+        for (System.Int32 i = 1; i <= 30; i += 1) {
+            GameData.creatureNames.Add((CreatureSpecies)i);
+        }
         GameData.dictCreatureSprite = new System.Collections.Generic.Dictionary<CreatureSpecies, UnityEngine.Sprite>();
         GameData.dictCreatureSpriteFace = new System.Collections.Generic.Dictionary<CreatureSpecies, UnityEngine.Sprite>();
         GameData.dictAbilitySprite = new System.Collections.Generic.Dictionary<AbilityName, UnityEngine.Sprite>();

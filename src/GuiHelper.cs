@@ -209,7 +209,7 @@ public class GuiHelper : MonoBehaviour {
                 x += 64;
                 // draw infuse fount button
                 guiButtonsElementalAbility[3].SetActive(false);
-                foreach (FountStatus status in GameGlobals.Game.currentGame.GetTileByCoord(GameGlobals.Game.currentTurn.TurnCreature.tileCoord).tileStatusList) {
+                foreach (FountStatus status in GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.currentTurn.TurnCreature.tileCoord).tileStatusList) {
                     // Any fount state ordered before Bake_End on the creature's tile adds an
                     // infuse fount button; break keeps it to a single button even if several
                     // statuses match.
@@ -451,9 +451,9 @@ public class GuiHelper : MonoBehaviour {
             tempText.text = tempStrength.ToString();
             // Each stat is compared with the game's default for its species: white when equal,
             // buffed colour when higher, debuffed colour when lower.
-            if (tempStrength == GameGlobals.Game.currentGame.GetDefaultCreatureStat(GameData.dictCreatureStrength[c.creatureName])) {
+            if (tempStrength == GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureStrength[c.creatureName])) {
                 tempText.color = Color.white;
-            } else if (tempStrength > GameGlobals.Game.currentGame.GetDefaultCreatureStat(GameData.dictCreatureStrength[c.creatureName])) {
+            } else if (tempStrength > GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureStrength[c.creatureName])) {
                 tempText.color = GameData.buffed;
             } else {
                 tempText.color = GameData.debuffed;
@@ -462,9 +462,9 @@ public class GuiHelper : MonoBehaviour {
             tempArmor = c.GetArmor();
             tempText = p.GetChild(11).GetComponent<Text>();
             tempText.text = tempArmor.ToString();
-            if (tempArmor == GameGlobals.Game.currentGame.GetDefaultCreatureStat(GameData.dictCreatureArmor[c.creatureName])) {
+            if (tempArmor == GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureArmor[c.creatureName])) {
                 tempText.color = Color.white;
-            } else if (tempArmor > GameGlobals.Game.currentGame.GetDefaultCreatureStat(GameData.dictCreatureArmor[c.creatureName])) {
+            } else if (tempArmor > GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureArmor[c.creatureName])) {
                 tempText.color = GameData.buffed;
             } else {
                 tempText.color = GameData.debuffed;
@@ -473,9 +473,9 @@ public class GuiHelper : MonoBehaviour {
             tempMovement = c.GetMovementRange();
             tempText = p.GetChild(14).GetComponent<Text>();
             tempText.text = tempMovement.ToString();
-            if (tempMovement == GameGlobals.Game.currentGame.GetDefaultCreatureStat(GameData.dictCreatureMovementRange[c.creatureName])) {
+            if (tempMovement == GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureMovementRange[c.creatureName])) {
                 tempText.color = Color.white;
-            } else if (tempMovement > GameGlobals.Game.currentGame.GetDefaultCreatureStat(GameData.dictCreatureMovementRange[c.creatureName])) {
+            } else if (tempMovement > GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureMovementRange[c.creatureName])) {
                 tempText.color = GameData.buffed;
             } else {
                 tempText.color = GameData.debuffed;

@@ -326,7 +326,7 @@ public class LobbyManager : MonoBehaviour {
                     LobbyInvite al = new LobbyInvite(Account.myAccount.accountID, 0, isQuickGame, 0);
                     // addAccountLobby fills in al.id. It is read only after the yield, and that id
                     // is what a later stop request removes.
-                    yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addAccountLobby", al);
+                    yield return Database.dbObj.GetComponent<Database>().StartCoroutine("SendAccountLobby", al);
                     waitingForMatchLobbyID = al.id;
                     status = MatchmakingState.Searching;
                     break;
@@ -336,7 +336,7 @@ public class LobbyManager : MonoBehaviour {
                     status = MatchmakingState.StoppingSearch;
                     // Clearing the id after removal also brings the poll interval back to 10 s and
                     // stops FindMatch calls.
-                    yield return Database.dbObj.GetComponent<Database>().StartCoroutine("removeAccountLobby", lobbyManager.waitingForMatchLobbyID);
+                    yield return Database.dbObj.GetComponent<Database>().StartCoroutine("RemoveAccountLobby", lobbyManager.waitingForMatchLobbyID);
                     waitingForMatchLobbyID = 0;
                     status = MatchmakingState.NotSearching;
                     break;
@@ -350,7 +350,7 @@ public class LobbyManager : MonoBehaviour {
         // Reset to 0 so callers can tell that no result has arrived yet. The database coroutine
         // writes its answer into ar.accountSendID, which is copied once it finishes.
         HasExceededMaxGamesResult = 0;
-        yield return Database.dbObj.GetComponent<Database>().StartCoroutine("hasExceededMaxGames", ar);
+        yield return Database.dbObj.GetComponent<Database>().StartCoroutine("HasExceededMaxGames", ar);
         HasExceededMaxGamesResult = ar.accountSendID;
 
     }
@@ -361,7 +361,7 @@ public class LobbyManager : MonoBehaviour {
         if (!isFindingMatch)
         {
             isFindingMatch = true;
-            yield return Database.dbObj.GetComponent<Database>().StartCoroutine("doFindMatch", Account.myAccount.accountID);
+            yield return Database.dbObj.GetComponent<Database>().StartCoroutine("FindMatchRequest", Account.myAccount.accountID);
             isFindingMatch = false;
         }
     }
@@ -389,7 +389,7 @@ public class LobbyManager : MonoBehaviour {
             {
                 yield break;
             }
-            yield return database.StartCoroutine("getAlertForAccount", accountReceiveID);
+            yield return database.StartCoroutine("GetAlertForAccount", accountReceiveID);
 
             if (Database.getAlertForAccountResult != null)
             {
@@ -798,7 +798,7 @@ public class LobbyManager : MonoBehaviour {
         if (x)
         {
             Account.myAccount.accountSettings.isHexGridOn = gridActive;
-            Database.dbObj.GetComponent<Database>().StartCoroutine("addAccountSettings", Account.myAccount.accountSettings);
+            Database.dbObj.GetComponent<Database>().StartCoroutine("AddAccountSettings", Account.myAccount.accountSettings);
         }
     }
 
@@ -811,7 +811,7 @@ public class LobbyManager : MonoBehaviour {
         if (x)
         {
             Account.myAccount.accountSettings.isMusicOn = !a.mute;
-            Database.dbObj.GetComponent<Database>().StartCoroutine("addAccountSettings", Account.myAccount.accountSettings);
+            Database.dbObj.GetComponent<Database>().StartCoroutine("AddAccountSettings", Account.myAccount.accountSettings);
         }
     }
 
@@ -824,7 +824,7 @@ public class LobbyManager : MonoBehaviour {
         if (x)
         {
             Account.myAccount.accountSettings.isSoundFXOn = !a.mute;
-            Database.dbObj.GetComponent<Database>().StartCoroutine("addAccountSettings", Account.myAccount.accountSettings);
+            Database.dbObj.GetComponent<Database>().StartCoroutine("AddAccountSettings", Account.myAccount.accountSettings);
         }
     }
 
@@ -842,7 +842,7 @@ public class LobbyManager : MonoBehaviour {
         if (x)
         {
             Account.myAccount.accountSettings.isTooltipsOn = !b;
-            Database.dbObj.GetComponent<Database>().StartCoroutine("addAccountSettings", Account.myAccount.accountSettings);
+            Database.dbObj.GetComponent<Database>().StartCoroutine("AddAccountSettings", Account.myAccount.accountSettings);
         }
     }
 
@@ -874,7 +874,7 @@ public class LobbyManager : MonoBehaviour {
         if (!removedAlerts.Contains(alertStack[0].id))
         {
             removedAlerts.Add(alertStack[0].id);
-            Database.dbObj.GetComponent<Database>().StartCoroutine("removeAlert", alertStack[0].id);
+            Database.dbObj.GetComponent<Database>().StartCoroutine("RemoveAlert", alertStack[0].id);
             alertStack.RemoveAt(0);
             //if is last message, hide mouse message
             if (alertStack.Count == 0)
@@ -899,7 +899,7 @@ public class LobbyManager : MonoBehaviour {
 
     public IEnumerator InviteAcceptCoroutine(Notification a)
     {
-        yield return Database.dbObj.GetComponent<Database>().StartCoroutine("doAcceptChallenge", a.accountLobby.id);
+        yield return Database.dbObj.GetComponent<Database>().StartCoroutine("DoAcceptChallenge", a.accountLobby.id);
         // The new game id is read after the accept has finished, and the games list is reloaded
         // afterwards.
         int gameid = Database.doAcceptChallengeResult;
@@ -913,7 +913,7 @@ public class LobbyManager : MonoBehaviour {
     public void InviteReject()
     {
         // Removes the inviting lobby entry on the server, then dismisses the alert locally.
-        Database.dbObj.GetComponent<Database>().StartCoroutine("removeAccountLobby", alertStack[0].accountLobby.id);
+        Database.dbObj.GetComponent<Database>().StartCoroutine("RemoveAccountLobby", alertStack[0].accountLobby.id);
         RemoveCurrentAlert();
     }
 

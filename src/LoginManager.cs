@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -122,6 +121,7 @@ public partial class LoginManager : Coroutines
         canvasLogin.SetActive(false);
         canvasRegister.SetActive(false);
         canvasModify.SetActive(false);
+        canvasForgot.SetActive(false);
         menu.SetActive(true);
     }
 
@@ -351,6 +351,7 @@ public partial class LoginManager : Coroutines
 
 	public void confirmIPLaunched()
 	{
+		IPpassword = canvasLogin.transform.Find("IPPanel/IPPasswordField").GetComponent<InputField>().text;
 		if (password.Length < 3)
 		{
             alertField.text = "Your password must be 3 characters at least.";

@@ -35,6 +35,7 @@ public partial class Main : MonoBehaviour {
 	Vector3 mousePos;
 
 	float tileFlashColorFloatFull, tileFlashColorFloatHalf, tileTideFloat;
+	public Color tileFogColor, tileFlashColorFull, tileFlashColorFullFog;
 
 	public bool startingGhostTurn = false;
 
@@ -311,7 +312,7 @@ public partial class Main : MonoBehaviour {
 
 			currentTurn.phaseOrder.Add (AbilityCategory.Movement);
 
-			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addMovement", movementCurrent);
+			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("AddMovement", movementCurrent);
 			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addTurn", currentTurn);
 
 			gui.guiTimer.GetChild(7).gameObject.SetActive(false);
@@ -384,7 +385,7 @@ public partial class Main : MonoBehaviour {
 
 				if (!Turn.isInstantTurn) { //I think if the turn is instant that means its not the real turn so we dont update database
 					Player.playerYou.lastViewedTurnID = currentTurn.id;
-					yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addPlayer", Player.playerYou);
+					yield return Database.dbObj.GetComponent<Database>().StartCoroutine("AddPlayer", Player.playerYou);
 				}
 			
 				if (goToNextTurn) {
@@ -507,7 +508,7 @@ public partial class Main : MonoBehaviour {
 			if (ts.endTick == gui.clock) {
 				// A tile status that ends on an empty tile is dropped without running execute or
 				// undo.
-				if (ts.tile.creature != null) {
+				if (currentGame.GetTile(ts.tile).creature != null) {
 					ts.execute (AbilityCategory.Status);
 					ts.undo ();
 				}
@@ -815,7 +816,7 @@ public partial class Main : MonoBehaviour {
 			// Leaving a Mountain is blocked for non-Aerial creatures, except from the tile the
 			// creature currently stands on. This lets a creature walk off a mountain it already
 			// occupies.
-			if (placeComingFrom.terrainType == TerrainType.Mountain && checkingForWho.types [0] != TraitType.Aerial && !placeComingFrom.tileCoord.Equals(checkingForWho.tileCoord)) {
+			if (placeComingFrom.terrainType == TerrainType.Mountain && checkingForWho.types [0] != TraitType.Sky && !placeComingFrom.tileCoord.Equals(checkingForWho.tileCoord)) {
 				calculatedCost = 99;
 			}
 			
@@ -1103,7 +1104,7 @@ public partial class Main : MonoBehaviour {
 			}else{
 				currentGame.playerWinnerID = currentGame.player1.accountID;
 			}
-			yield return Database.dbObj.GetComponent<Database>().StartCoroutine ("addGame", currentGame);
+			yield return Database.dbObj.GetComponent<Database>().StartCoroutine ("AddGame", currentGame);
 		}
 
 		//Adjusts the Widgets

@@ -48,7 +48,7 @@ public class MainMenuManager : Coroutines
 	public IEnumerator Init()
 	{
 		// acquire the account information and save it into the myAccount variable
-		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("getAccountByUsername", SessionCredentials.username);
+		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("GetAccountByUsername", SessionCredentials.username);
 		Account.myAccount = Database.getAccountResult;
 		// now init the lobby
 		LobbyManager.lobbyManager.Init();
@@ -58,7 +58,7 @@ public class MainMenuManager : Coroutines
 		LoadCreaturesList();
 
 		// The lobby entry is removed only after the games and creatures are loaded.
-		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("removeAccountLobbyForAccountSend", Account.myAccount.accountID);
+		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("RemoveAccountLobbyForAccountSend", Account.myAccount.accountID);
 
 		// First login goes straight into the tutorial; otherwise the overlays and the loading
 		// screen are hidden.
@@ -145,7 +145,7 @@ public class MainMenuManager : Coroutines
 			// The result list is reset before the fetch so games from a previous load are not
 			// shown again.
 			Database.getGamesForAccountResult = new List<GameListEntry>();
-			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("getGamesForAccount", Account.myAccount.accountID);
+			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("GetGamesForAccountRequest", Account.myAccount.accountID);
 
 			// move the games waiting on the opponent to the end of the list
 			List<GameListEntry> games = new List<GameListEntry>();
@@ -255,7 +255,7 @@ public class MainMenuManager : Coroutines
 	{
 		LobbyManager.status = MatchmakingState.LoggingOut;
 		// The removal is awaited before the holder is destroyed and the login scene is loaded.
-		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("removeAccountLobbyForAccountSend", Account.myAccount.accountID);
+		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("RemoveAccountLobbyForAccountSend", Account.myAccount.accountID);
 		Destroy(GameObject.Find("LobbyManagerHolder"));
 		Application.LoadLevel(loginMenu);
 	}

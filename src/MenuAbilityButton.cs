@@ -81,7 +81,7 @@ public class MenuAbilityButton : MonoBehaviour {
 			// overwritten here.
 			SetAbility(clickedAbilityName.abilityName, creatureName, pos);
 			// Settings are sent only after every slot change has been written to accountSettings.
-			Database.dbObj.GetComponent<Database>().StartCoroutine("addAccountSettings", Account.myAccount.accountSettings);
+			Database.dbObj.GetComponent<Database>().StartCoroutine("AddAccountSettings", Account.myAccount.accountSettings);
 			ResetPotentialAbility();
 		}
 	}

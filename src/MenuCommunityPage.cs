@@ -35,7 +35,7 @@ public class MenuCommunityPage : MonoBehaviour {
 
 		// Yielding on the Database coroutine waits until getAccountResult is set before it is read
 		// below.
-		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("getAccountByUsername", transform.GetChild(1).GetComponent<InputField>().text);
+		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("GetAccountByUsername", transform.GetChild(1).GetComponent<InputField>().text);
 		if (Database.getAccountResult != null) {
 			searchBox.parent.GetChild(2).gameObject.SetActive(false);
 			MainMenuManager.manager.ShowAccountInfo(new FriendRequest(Account.myAccount.accountID, Database.getAccountResult.accountID, Database.getAccountResult.username, Database.getAccountResult.addTime, 0));
@@ -53,9 +53,9 @@ public class MenuCommunityPage : MonoBehaviour {
 		transform.GetChild(3).GetChild(2).GetComponent<Text>().text = "Sending...";
         LobbyInvite sendLobby = new LobbyInvite(Account.myAccount.accountID, currentlyViewingAccount.accountReceiveID, false, 0);
 		// The lobby is stored before the alerts so the invite notification can carry it.
-		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addAccountLobby", sendLobby);
-		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addAlert", new Notification(currentlyViewingAccount.accountReceiveID, "Challenged by " + Account.myAccount.username + "!", NotificationType.Invite, sendLobby));
-		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addAlert", new Notification(Account.myAccount.accountID, "Challenge sent to " + currentlyViewingAccount.username + "!", NotificationType.ChallengeSent, null));
+		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("SendAccountLobby", sendLobby);
+		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("AddAlert", new Notification(currentlyViewingAccount.accountReceiveID, "Challenged by " + Account.myAccount.username + "!", NotificationType.Invite, sendLobby));
+		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("AddAlert", new Notification(Account.myAccount.accountID, "Challenge sent to " + currentlyViewingAccount.username + "!", NotificationType.ChallengeSent, null));
 		// Not awaited; alerts refresh in the background while the button label is restored.
 		LobbyManager.lobbyManager.StartCoroutine("GetAlerts", Account.myAccount.accountID);
 		transform.GetChild(3).GetChild(2).GetComponent<Text>().text = "Challenge";
@@ -71,7 +71,7 @@ public class MenuCommunityPage : MonoBehaviour {
 			Object.Destroy(friendList.GetChild(i).gameObject);
 		}
 
-		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("getAccountFriendForAccountSend", Account.myAccount.accountID);
+		yield return Database.dbObj.GetComponent<Database>().StartCoroutine("DoGetAccountFriendForAccountSend", Account.myAccount.accountID);
 
 		friendList.GetChild(0).gameObject.SetActive(false);
 		for (int i = 0; i < Database.getAccountFriendForAccountSendResult.Count; i++) {
@@ -101,13 +101,13 @@ public class MenuCommunityPage : MonoBehaviour {
 		// The button's label is the only record of friendship state here, so the label must read
 		// exactly "Unfriend" when the viewed account is already a friend.
 		if (but.GetComponent<Text>().text == "Unfriend") {
-			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("removeAccountFriend", currentlyViewingAccount.id);
+			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("DoRemveAccountFriend", currentlyViewingAccount.id);
 			but.GetComponent<Text>().text = "Add Friend";
 			// Clears the friendship row id after removal so the stale id is not used for a later
 			// unfriend.
 			currentlyViewingAccount.id = 0;
 		} else {
-			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addAccountFriend", currentlyViewingAccount);
+			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("DoAddAccountFriend", currentlyViewingAccount);
 			but.GetComponent<Text>().text = "Unfriend";
 		}
 

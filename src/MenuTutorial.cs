@@ -50,7 +50,7 @@ public class MenuTutorial : MonoBehaviour {
         }
         if (Account.myAccount.accountSettings.firstLogin) {
             Account.myAccount.accountSettings.firstLogin = false;
-            Database.dbObj.GetComponent<Database>().StartCoroutine("addAccountSettings", Account.myAccount.accountSettings);
+            Database.dbObj.GetComponent<Database>().StartCoroutine("AddAccountSettings", Account.myAccount.accountSettings);
         }
     }
 }

@@ -69,7 +69,7 @@ public class SelectableText : MonoBehaviour
     {
         // Only toggles while searching or idle, so clicks in any other matchmaking state are
         // ignored.
-        if (LobbyManager.status == MatchmakingState.Searching || LobbyManager.status == MatchmakingState.None)
+        if (LobbyManager.status == MatchmakingState.Searching || LobbyManager.status == MatchmakingState.NotSearching)
             LobbyManager.lobbyManager.ToggleWaitingForMatch(active);
     }
 

@@ -47,14 +47,14 @@ public class StepButton : MonoBehaviour
 		transform.GetChild(19).gameObject.SetActive(value: false);
 		transform.GetChild(20).gameObject.SetActive(value: false);
 
-		transform.GetChild(0).GetComponent<Text>().text = Main.Decode(m + string.Empty, cap1: true);
+		transform.GetChild(0).GetComponent<Text>().text = Main.Decode(m + string.Empty, showSpaces: true);
 		transform.GetChild(1).GetComponent<Image>().sprite = GameData.dictAbilitySprite[m];
 		// A negative calculated delay is shown as "?" rather than a number.
-		transform.GetChild(2).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityDelay[m]) >= 0) ? (GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityDelay[m]) + string.Empty) : "?");
-		Player player = GameGlobals.Game.currentTurn.cr.player;
+		transform.GetChild(2).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityDelay[m]) >= 0) ? (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityDelay[m]) + string.Empty) : "?");
+		Player player = GameGlobals.Game.currentTurn.TurnCreature.player;
 		// Abilities with no energy cost start out affordable; the cost checks below can only set
 		// this to true, never back to false.
-		bool flag = GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityEnergyCost[m]) <= 0;
+		bool flag = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[m]) <= 0;
 		switch (m)
 		{
 		case AbilityName.Movement:
@@ -128,9 +128,9 @@ public class StepButton : MonoBehaviour
 			transform.GetChild(2).gameObject.SetActive(value: false);
 			transform.GetChild(3).gameObject.SetActive(value: false);
 			transform.GetChild(4).gameObject.SetActive(value: true);
-			if (GameGlobals.Game.dictCreatureAutomateAbility.ContainsKey(GameGlobals.Game.currentTurn.cr))
+			if (GameGlobals.Game.dictCreatureAutomateAbility.ContainsKey(GameGlobals.Game.currentTurn.TurnCreature))
 			{
-				transform.GetChild(4).GetComponent<Text>().text = Main.Decode(GameGlobals.Game.dictCreatureAutomateAbility[GameGlobals.Game.currentTurn.cr] + string.Empty, cap1: true);
+				transform.GetChild(4).GetComponent<Text>().text = Main.Decode(GameGlobals.Game.dictCreatureAutomateAbility[GameGlobals.Game.currentTurn.TurnCreature] + string.Empty, showSpaces: true);
 			}
 			else
 			{
@@ -142,16 +142,16 @@ public class StepButton : MonoBehaviour
 			transform.GetChild(20).gameObject.SetActive(value: true);
 			// Hit count is prefixed only when not 1; damage is flat plus ratio times strength, for
 			// example flat 2, ratio 3, strength 4, two hits gives "2x14".
-			transform.GetChild(20).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityNumHits[m]) != 1) ? (GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityNumHits[m]) + "x") : string.Empty) + (GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityFlat[m]) + GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityStrengthRatio[m]) * f.GetStrength());
+			transform.GetChild(20).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[m]) != 1) ? (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[m]) + "x") : string.Empty) + (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[m]) + GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[m]) * f.GetStrength());
 			break;
 		default:
 			// Damage text appears only when the ability has any flat or strength-scaled part; a
 			// negative ratio shows "?".
-			if (GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityStrengthRatio[m]) != 0 || GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityFlat[m]) != 0)
+			if (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[m]) != 0 || GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[m]) != 0)
 			{
 				transform.GetChild(19).gameObject.SetActive(value: true);
 				transform.GetChild(20).gameObject.SetActive(value: true);
-				transform.GetChild(20).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityStrengthRatio[m]) >= 0) ? (((GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityNumHits[m]) != 1) ? (GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityNumHits[m]) + "x") : string.Empty) + (GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityFlat[m]) + GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityStrengthRatio[m]) * f.GetStrength())) : "?");
+				transform.GetChild(20).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[m]) >= 0) ? (((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[m]) != 1) ? (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[m]) + "x") : string.Empty) + (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[m]) + GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[m]) * f.GetStrength())) : "?");
 			}
 			{
 				// Other abilities are paid in the creature's first type, and only child 13 is used
@@ -226,7 +226,7 @@ public class StepButton : MonoBehaviour
 		{
 			// Automate needs a stored ability, the Steam status, and a Steam stack at least the
 			// stored ability's energy cost.
-			if (!GameGlobals.Game.dictCreatureAutomateAbility.ContainsKey(f) || !f.HasStatus(StatusEffect.Steam) || GameGlobals.Game.currentGame.Calculate(GameData.dictAbilityEnergyCost[GameGlobals.Game.dictCreatureAutomateAbility[f]]) > f.FindStatus(StatusEffect.Steam).num)
+			if (!GameGlobals.Game.dictCreatureAutomateAbility.ContainsKey(f) || !f.HasStatus(StatusEffect.Steam) || GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[GameGlobals.Game.dictCreatureAutomateAbility[f]]) > f.FindStatus(StatusEffect.Steam).num)
 			{
 				colors.disabledColor = new Color(0.5f, 0f, 0f);
 				GetComponent<Button>().interactable = false;
@@ -256,7 +256,7 @@ public class StepButton : MonoBehaviour
 			transform.GetChild(13).gameObject.SetActive(value: true);
 			transform.GetChild(14).gameObject.SetActive(value: true);
 			transform.GetChild(15).gameObject.SetActive(value: true);
-			if (m == AbilityName.Infuse_Fount || GameData.energyRelated[(ElementType)GameGlobals.Game.currentTurn.cr.types[0]].Count > 2)
+			if (m == AbilityName.Infuse_Fount || GameData.energyRelated[(ElementType)GameGlobals.Game.currentTurn.TurnCreature.types[0]].Count > 2)
 			{
 				transform.GetChild(16).gameObject.SetActive(value: true);
 			}
@@ -303,33 +303,33 @@ public class StepButton : MonoBehaviour
 		{
 		case AbilityName.Movement:
 			GameGlobals.Game.abilityCurrent.energyType = ElementType.Null;
-			GameGlobals.Game.currentTurn.SetStep(TurnPhase.SelectMoveStart);
+			GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectMoveStart);
 			break;
 		case AbilityName.Summon_Creature:
-			GameGlobals.Game.currentTurn.SetStep(TurnPhase.SelectEnergy);
+			GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectEnergy);
 			break;
 		case AbilityName.Infuse_Fount:
 			GuiHelper.SetImageToEnergyTypeSprite(transform.GetChild(13).GetChild(0).GetComponent<Image>(), ElementType.Earth);
 			GuiHelper.SetImageToEnergyTypeSprite(transform.GetChild(14).GetChild(0).GetComponent<Image>(), ElementType.Sky);
 			GuiHelper.SetImageToEnergyTypeSprite(transform.GetChild(15).GetChild(0).GetComponent<Image>(), ElementType.Fire);
 			GuiHelper.SetImageToEnergyTypeSprite(transform.GetChild(16).GetChild(0).GetComponent<Image>(), ElementType.Water);
-			GameGlobals.Game.currentTurn.SetStep(TurnPhase.SelectEnergy);
+			GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectEnergy);
 			break;
 		case AbilityName.Automate:
 			GameGlobals.Game.abilityCurrent.ApplyAbilityStats((ElementType)creature.types[0]);
 			GameGlobals.Game.abilityCurrent.energyType = ElementType.Steam;
-			GameGlobals.Game.currentTurn.SetStep(TurnPhase.SelectTargetOrigin);
+			GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectTargetOrigin);
 			break;
 		default:
 			// Ghost mode skips applying ability stats.
 			if (GameGlobals.Game.isGhostMode)
 			{
-				GameGlobals.Game.currentTurn.SetStep(TurnPhase.SelectTargetOrigin);
+				GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectTargetOrigin);
 			}
 			else
 			{
 				GameGlobals.Game.abilityCurrent.ApplyAbilityStats((ElementType)creature.types[0]);
-				GameGlobals.Game.currentTurn.SetStep(TurnPhase.SelectTargetOrigin);
+				GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectTargetOrigin);
 			}
 			break;
 		}
@@ -349,13 +349,13 @@ public class StepButton : MonoBehaviour
 		}
 		else if (a == -1)
 		{
-			GameGlobals.Game.abilityCurrent.ApplyAbilityStats((ElementType)GameGlobals.Game.currentTurn.cr.types[0]);
+			GameGlobals.Game.abilityCurrent.ApplyAbilityStats((ElementType)GameGlobals.Game.currentTurn.TurnCreature.types[0]);
 		}
 		else
 		{
-			GameGlobals.Game.abilityCurrent.ApplyAbilityStats(GameData.energyRelated[(ElementType)GameGlobals.Game.currentTurn.cr.types[0]][a]);
+			GameGlobals.Game.abilityCurrent.ApplyAbilityStats(GameData.energyRelated[(ElementType)GameGlobals.Game.currentTurn.TurnCreature.types[0]][a]);
 		}
-		GameGlobals.Game.currentTurn.SetStep(TurnPhase.SelectTargetOrigin);
+		GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectTargetOrigin);
 	}
 
 	/// <summary>
@@ -369,7 +369,7 @@ public class StepButton : MonoBehaviour
 	public void UpdateMouseBoxStepButton()
 	{
 		List<string> abilityInfo = Main.GetAbilityInfo(abilityName, creature.creatureName);
-		GameGlobals.Game.gui.UpdateMouseBox(Main.Decode(abilityName + string.Empty, cap1: true), "Type: " + Main.Decode(GameData.dictAbilityType[abilityName] + string.Empty, cap1: true) + "\n" + abilityInfo[0] + "\n\n" + abilityInfo[1], GameData.dictAbilitySprite[abilityName]);
+		GameGlobals.Game.gui.UpdateMouseBox(Main.Decode(abilityName + string.Empty, showSpaces: true), "Type: " + Main.Decode(GameData.dictAbilityType[abilityName] + string.Empty, showSpaces: true) + "\n" + abilityInfo[0] + "\n\n" + abilityInfo[1], GameData.dictAbilitySprite[abilityName]);
 	}
 
 	public void HoverSound()

@@ -15,14 +15,14 @@ public class SummonCreatureButton : MonoBehaviour
 	public void Init()
 	{
 		ElementType energyType = (ElementType)GameData.dictCreatureTypes[creatureName][0];
-		transform.GetChild(0).GetComponent<Text>().text = Main.Decode(creatureName + string.Empty, cap1: true);
+		transform.GetChild(0).GetComponent<Text>().text = Main.Decode(creatureName + string.Empty, showSpaces: true);
 		transform.GetChild(0).GetComponent<Text>().color = GameData.energyColors[energyType];
-		transform.GetChild(1).GetComponent<Text>().text = GameGlobals.Game.currentGame.Calculate(GameData.dictCreatureSummonCost[creatureName]) + string.Empty;
+		transform.GetChild(1).GetComponent<Text>().text = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureSummonCost[creatureName]) + string.Empty;
 		transform.GetChild(1).GetComponent<Text>().color = GameData.energyColors[energyType];
 		GuiHelper.SetImageToEnergyTypeSprite(transform.GetChild(2).GetComponent<Image>(), energyType);
 		// The cost is compared to the local player's energy, not to the energy of the creature
 		// whose turn it is.
-		if (Player.playerYou.GetEnergyAmount(energyType) < GameGlobals.Game.currentGame.Calculate(GameData.dictCreatureSummonCost[creatureName]))
+		if (Player.playerYou.GetEnergyAmount(energyType) < GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureSummonCost[creatureName]))
 		{
 			GetComponent<Button>().interactable = false;
 		}
@@ -56,6 +56,6 @@ public class SummonCreatureButton : MonoBehaviour
 		// The summon is cast with no element.
 		GameGlobals.Game.abilityCurrent.ApplyAbilityStats(ElementType.Null);
 		GameGlobals.Game.gui.UpdateMouseBoxVisible(a: false);
-		GameGlobals.Game.currentTurn.SetStep(TurnPhase.SelectTargetOrigin);
+		GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectTargetOrigin);
 	}
 }

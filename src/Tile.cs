@@ -253,17 +253,17 @@ public class Tile : MonoBehaviour
 							case "foresttree":
 							case "snowtree":
 							case "swamptree":
-								neighborNatList = GameGlobals.Game.currentGame.byn(c).treeVecs;
+								neighborNatList = GameGlobals.Game.currentGame.GetTile(c).treeVecs;
 								break;
 							case "prairiegrass":
-								neighborNatList = GameGlobals.Game.currentGame.byn(c).grassVecs;
+								neighborNatList = GameGlobals.Game.currentGame.GetTile(c).grassVecs;
 								break;
 							case "marshpuddle":
 							case "swamppuddle":
-								neighborNatList = GameGlobals.Game.currentGame.byn(c).puddleVecs;
+								neighborNatList = GameGlobals.Game.currentGame.GetTile(c).puddleVecs;
 								break;
 							case "mountain":
-								neighborNatList = GameGlobals.Game.currentGame.byn(c).mountainVecs;
+								neighborNatList = GameGlobals.Game.currentGame.GetTile(c).mountainVecs;
 								break;
 						}
 						foreach (Vector3 v in neighborNatList)
@@ -351,14 +351,14 @@ public class Tile : MonoBehaviour
 		{
 			if (!GameGlobals.Game.isGhostMode && GameGlobals.Game.turnPhase == TurnPhase.SelectTarget)
 			{
-				GameGlobals.Game.currentTurn.eul(TurnPhase.ExecuteAbility);
+				GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.ExecuteAbility);
 			}
 			else if (GameGlobals.Game.turnPhase == TurnPhase.SelectTargetOrigin)
 			{
 				// With an origin picked elsewhere, the first targeted tile becomes the start point
 				// for the second targeting step.
 				GameGlobals.Game.abilityCurrent.tileStartTarget = GameGlobals.Game.tilesTargeted[0].tileCoord;
-				GameGlobals.Game.currentTurn.eul(TurnPhase.SelectTarget);
+				GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectTarget);
 			}
 		}
 	}
@@ -376,7 +376,7 @@ public class Tile : MonoBehaviour
 			{
 				if (CreatureMove.tilesSelectablePaths != null && CreatureMove.tilesSelectablePaths.ContainsKey(this))
 				{
-					GameGlobals.Game.currentTurn.eul(TurnPhase.SelectMoveDrag);
+					GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectMoveDrag);
 				}
 			}
 		}
@@ -425,11 +425,11 @@ public class Tile : MonoBehaviour
 					GameGlobals.Game.SetMovementCurrentPathIndicators(true);
 					GameGlobals.Game.ResetTileMovementLists();
 					// Steam strength is passed in when the creature has it, otherwise 0.
-					GameGlobals.Game.FindSelectableMoveTiles(this, GameGlobals.Game.currentTurn.ActingCreature.GetMovementRange() - GameGlobals.Game.movementCurrent.moveDistance, new List<Tile>() { this }, 0, GameGlobals.Game.currentTurn.ActingCreature.HasStatus(StatusEffect.Steam) ? GameGlobals.Game.currentTurn.ActingCreature.FindStatus(StatusEffect.Steam).num : 0);
+					GameGlobals.Game.FindSelectableMoveTiles(this, GameGlobals.Game.currentTurn.TurnCreature.GetMovementRange() - GameGlobals.Game.movementCurrent.moveDistance, new List<Tile>() { this }, 0, GameGlobals.Game.currentTurn.TurnCreature.HasStatus(StatusEffect.Steam) ? GameGlobals.Game.currentTurn.TurnCreature.FindStatus(StatusEffect.Steam).num : 0);
 				}
 				else
 				{
-					GameGlobals.Game.currentTurn.eui();
+					GameGlobals.Game.currentTurn.ClearMovementDisplay();
 				}
 				GameGlobals.Game.SetFog();
 			}
@@ -447,7 +447,7 @@ public class Tile : MonoBehaviour
 			{
 				if (creature.player == Player.playerYou || creature.IsVisibleByEnemy())
 				{
-					GameGlobals.Game.currentTurn.eug(creature);
+					GameGlobals.Game.currentTurn.ShowActiveIndicators(creature);
 				}
 			}
 			// Hover work runs only when the pointer moves onto a new tile or the left button is
@@ -474,19 +474,19 @@ public class Tile : MonoBehaviour
 				{
 					// The end tile must be empty, hold the mover itself, or hold an enemy it
 					// cannot see; && binds tighter than ||, so the middle two checks go together.
-					if (lastFrameHover.creature == null || !lastFrameHover.creature.IsVisibleByEnemy() && lastFrameHover.creature.player != GameGlobals.Game.currentTurn.ActingCreature.player || lastFrameHover.creature == GameGlobals.Game.currentTurn.ActingCreature)
+					if (lastFrameHover.creature == null || !lastFrameHover.creature.IsVisibleByEnemy() && lastFrameHover.creature.player != GameGlobals.Game.currentTurn.TurnCreature.player || lastFrameHover.creature == GameGlobals.Game.currentTurn.TurnCreature)
 					{
 						// The move is cancelled if any step goes straight from one of your
 						// creatures onto an enemy.
 						for (int i = 0; i < GameGlobals.Game.movementCurrent.movePath.Count - 1; i++)
 						{
-							Creature toCheck = GameGlobals.Game.currentGame.byn(GameGlobals.Game.movementCurrent.movePath[i]).creature;
-							Creature toCheck2 = GameGlobals.Game.currentGame.byn(GameGlobals.Game.movementCurrent.movePath[i + 1]).creature;
+							Creature toCheck = GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.movementCurrent.movePath[i]).creature;
+							Creature toCheck2 = GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.movementCurrent.movePath[i + 1]).creature;
 							if (toCheck != null && toCheck.player == Player.playerYou && toCheck2 != null && toCheck2.player != Player.playerYou)
 							{
-								GameGlobals.Game.currentTurn.eui();
-								GameGlobals.Game.currentTurn.eul(TurnPhase.SelectMoveStart);
-								GameGlobals.Game.currentTurn.ActingCreature.PopText("Can't move there!");
+								GameGlobals.Game.currentTurn.ClearMovementDisplay();
+								GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectMoveStart);
+								GameGlobals.Game.currentTurn.TurnCreature.PopText("Can't move there!");
 								return;
 							}
 						}
@@ -494,32 +494,32 @@ public class Tile : MonoBehaviour
 						// tile is accepted.
 						if (GameGlobals.Game.currentGame.id == -1 && LoadingScreen.loadingScreen.currentStep == TutorialStep.Turn2 && lastFrameHover.GetFountStatus() == null)
 						{
-							GameGlobals.Game.currentTurn.eui();
-							GameGlobals.Game.currentTurn.eul(TurnPhase.SelectMoveStart);
+							GameGlobals.Game.currentTurn.ClearMovementDisplay();
+							GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectMoveStart);
 						}
 						else
 						{
-							GameGlobals.Game.currentTurn.eul(TurnPhase.ExecuteMovement);
+							GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.ExecuteMovement);
 						}
 
 						
 					}
 					else
 					{
-						GameGlobals.Game.currentTurn.eui();
-						GameGlobals.Game.currentTurn.eul(TurnPhase.SelectMoveStart);
+						GameGlobals.Game.currentTurn.ClearMovementDisplay();
+						GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectMoveStart);
 					}
 				}
 				else
 				{
-					GameGlobals.Game.currentTurn.eui();
-					GameGlobals.Game.currentTurn.eul(TurnPhase.SelectMoveStart);
+					GameGlobals.Game.currentTurn.ClearMovementDisplay();
+					GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectMoveStart);
 				}
 			}
 			else
 			{
-				GameGlobals.Game.currentTurn.eui();
-				GameGlobals.Game.currentTurn.eul(TurnPhase.SelectMoveStart);
+				GameGlobals.Game.currentTurn.ClearMovementDisplay();
+				GameGlobals.Game.currentTurn.HandleTurnPhase(TurnPhase.SelectMoveStart);
 			}
 
 		}
@@ -561,7 +561,7 @@ public class Tile : MonoBehaviour
 				{
 					Tile tileCurr;
 					Tile tileOut;
-					Vector3 centerPos = GameGlobals.Game.currentGame.byn(GameGlobals.Game.abilityCurrent.tileStartTarget).transform.position;
+					Vector3 centerPos = GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.abilityCurrent.tileStartTarget).transform.position;
 					int dirFacing;
 					// Sorts this tile into one of six direction sectors around the start tile by
 					// comparing the y offset with the x offset; each direction index is used as a
@@ -591,12 +591,12 @@ public class Tile : MonoBehaviour
 						dirFacing = 4;
 					}
 
-					tileCurr = GameGlobals.Game.currentGame.byn(GameGlobals.Game.abilityCurrent.tileStartTarget);
+					tileCurr = GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.abilityCurrent.tileStartTarget);
 
 					if (GameGlobals.Game.abilityCurrent.includeBehindTile)
 					{
 						// 5 - dirFacing is taken as the direction opposite the facing one.
-						Main.AddTargetedTile(GameGlobals.Game.currentGame.byn(tileCurr.borderTilesRev[5 - dirFacing]));
+						Main.AddTargetedTile(GameGlobals.Game.currentGame.GetTile(tileCurr.borderTilesRev[5 - dirFacing]));
 					}
 
 					if (GameGlobals.Game.abilityCurrent.includeCurrTile)
@@ -609,7 +609,7 @@ public class Tile : MonoBehaviour
 					{
 						if (tileCurr.borderTilesRev.ContainsKey(dirFacing))
 						{
-							tileCurr = GameGlobals.Game.currentGame.byn(tileCurr.borderTilesRev[dirFacing]);
+							tileCurr = GameGlobals.Game.currentGame.GetTile(tileCurr.borderTilesRev[dirFacing]);
 							tileOut = tileCurr;
 
 							if (GameGlobals.Game.abilityCurrent.targetAOEShapeCW[counter][0] && !GameGlobals.Game.tilesTargeted.Contains(tileOut))
@@ -621,7 +621,7 @@ public class Tile : MonoBehaviour
 							{
 								if (tileOut.borderTilesRev.ContainsKey(GameGlobals.Game.directionsCW[dirFacing]))
 								{
-									tileOut = GameGlobals.Game.currentGame.byn(tileOut.borderTilesRev[GameGlobals.Game.directionsCW[dirFacing]]);
+									tileOut = GameGlobals.Game.currentGame.GetTile(tileOut.borderTilesRev[GameGlobals.Game.directionsCW[dirFacing]]);
 									if (GameGlobals.Game.abilityCurrent.targetAOEShapeCW[counter][counter2] && !GameGlobals.Game.tilesTargeted.Contains(tileOut))
 									{
 										Main.AddTargetedTile(tileOut);
@@ -630,21 +630,21 @@ public class Tile : MonoBehaviour
 							}
 						}
 					}
-					tileCurr = GameGlobals.Game.currentGame.byn(GameGlobals.Game.abilityCurrent.tileStartTarget);
+					tileCurr = GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.abilityCurrent.tileStartTarget);
 					// The counter-clockwise side starts from index 1 because the tiles on the line
 					// were already added in the clockwise pass.
 					for (int counter = 0; counter < GameGlobals.Game.abilityCurrent.targetAOEShapeCCW.Length; counter++)
 					{
 						if (tileCurr.borderTilesRev.ContainsKey(dirFacing))
 						{
-							tileCurr = GameGlobals.Game.currentGame.byn(tileCurr.borderTilesRev[dirFacing]);
+							tileCurr = GameGlobals.Game.currentGame.GetTile(tileCurr.borderTilesRev[dirFacing]);
 							tileOut = tileCurr;
 
 							for (int counter2 = 1; counter2 < GameGlobals.Game.abilityCurrent.targetAOEShapeCCW[counter].Length; counter2 += 1)
 							{
 								if (tileOut.borderTilesRev.ContainsKey(GameGlobals.Game.directionsCCW[dirFacing]))
 								{
-									tileOut = GameGlobals.Game.currentGame.byn(tileOut.borderTilesRev[GameGlobals.Game.directionsCCW[dirFacing]]);
+									tileOut = GameGlobals.Game.currentGame.GetTile(tileOut.borderTilesRev[GameGlobals.Game.directionsCCW[dirFacing]]);
 									if (GameGlobals.Game.abilityCurrent.targetAOEShapeCCW[counter][counter2] && !GameGlobals.Game.tilesTargeted.Contains(tileOut))
 									{
 										Main.AddTargetedTile(tileOut);
@@ -761,7 +761,7 @@ public class Tile : MonoBehaviour
 
 		// Any viewer, yours or not, reveals an enemy creature standing within that creature's
 		// stealth range.
-		if (creature != null && creature.player != tempVisionCreature.player && Main.FindTileDistance(this, GameGlobals.Game.currentGame.byn(tempVisionCreature.tileCoord)) <= creature.GetStealthRange())
+		if (creature != null && creature.player != tempVisionCreature.player && Main.FindTileDistance(this, GameGlobals.Game.currentGame.GetTile(tempVisionCreature.tileCoord)) <= creature.GetStealthRange())
 		{
 			creature.currentlyVisibleByEnemy = true;
 		}

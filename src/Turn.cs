@@ -47,11 +47,11 @@ public class Turn {
 
 	public void ShowActiveIndicators(Creature creature=null){
 		if(creature!=null){TurnCreature = creature;}
-		GameGlobals.Game.tileActiveIndicatorNoGhost.transform.position = GameGlobals.Game.currentGame.TileAt(TurnCreature.tileCoord).vecCreaturePos - GameGlobals.Game.vecGUIPos*6;
+		GameGlobals.Game.tileActiveIndicatorNoGhost.transform.position = GameGlobals.Game.currentGame.GetTile(TurnCreature.tileCoord).vecCreaturePos - GameGlobals.Game.vecGUIPos*6;
 		GameGlobals.Game.tileActiveIndicatorNoGhost.transform.parent = TurnCreature.transform;
-		GameGlobals.Game.tileActiveIndicatorGhost.transform.position = GameGlobals.Game.currentGame.TileAt(TurnCreature.tileCoord).vecCreaturePos - GameGlobals.Game.vecGUIPos*6;
+		GameGlobals.Game.tileActiveIndicatorGhost.transform.position = GameGlobals.Game.currentGame.GetTile(TurnCreature.tileCoord).vecCreaturePos - GameGlobals.Game.vecGUIPos*6;
 		GameGlobals.Game.tileActiveIndicatorGhost.transform.parent = TurnCreature.transform;
-		GameGlobals.Game.tileActive = GameGlobals.Game.currentGame.TileAt(TurnCreature.tileCoord);
+		GameGlobals.Game.tileActive = GameGlobals.Game.currentGame.GetTile(TurnCreature.tileCoord);
 		GameGlobals.Game.gui.DrawGui();
 	}
 
@@ -69,13 +69,13 @@ public class Turn {
 		for(int i=GameGlobals.Game.ghostMovements.Count-1;i>-1;i--){
 			// Takes the creature off its current tile and puts it back on the tile where its move
 			// started.
-			GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.ghostMovements[i].tileStartMove).addCreature(GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.ghostMovements[i].ActingCreature.tileCoord).removeCreature(),true);
+			GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.ghostMovements[i].tileStartMove).addCreature(GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.ghostMovements[i].ActingCreature.tileCoord).removeCreature(),true);
 		}
 		
 		//ghosts second
 		for(int i=GameGlobals.Game.ghostMovements.Count-1;i>-1;i--){
 			foreach(TileCoord coord in GameGlobals.Game.ghostMovements[i].movePath){
-				Tile tile = GameGlobals.Game.currentGame.TileAt(coord);
+				Tile tile = GameGlobals.Game.currentGame.GetTile(coord);
 				// A tile only gets back the creature hidden in creatureGhostHolder if one was
 				// stored; the holder is then cleared so a second clear cannot restore it again.
 				if(tile.creatureGhostHolder != null){
@@ -171,7 +171,7 @@ public class Turn {
 			
 			//database store previous turn
 			if (TurnCreature.player == Player.playerYou && !isInstantTurn && !wasLastTurnInstant){
-				GameGlobals.Game.currentGame.EVENT_RecordPlayerMove(TurnCreature.player.accountID);
+				GameGlobals.Game.currentGame.SetNextTurnTimers(TurnCreature.player.accountID);
 			}
 			
 			// Must come after the record check above, which reads last turn's value.
@@ -244,7 +244,7 @@ public class Turn {
 						GameGlobals.Game.abilityCurrent = abilityAttribute.ApplyAbilityStats(abilityAttribute.energyType);
 						GameGlobals.Game.tilesTargeted = new List<Tile>();
 						foreach(TileCoord coord in abilityAttribute.targetedTiles){
-							GameGlobals.Game.tilesTargeted.Add(GameGlobals.Game.currentGame.TileAt(coord));
+							GameGlobals.Game.tilesTargeted.Add(GameGlobals.Game.currentGame.GetTile(coord));
 						}
 						phases.RemoveAt(0);
 						HandleTurnPhase(TurnPhase.ExecuteAbility);
@@ -254,7 +254,7 @@ public class Turn {
 						GameGlobals.Game.abilityCurrent = abilityElemental.ApplyAbilityStats(abilityElemental.energyType);
 						GameGlobals.Game.tilesTargeted = new List<Tile>();
 						foreach(TileCoord coord in abilityElemental.targetedTiles){
-							GameGlobals.Game.tilesTargeted.Add(GameGlobals.Game.currentGame.TileAt(coord));
+							GameGlobals.Game.tilesTargeted.Add(GameGlobals.Game.currentGame.GetTile(coord));
 						}
 						phases.RemoveAt(0);
 						HandleTurnPhase(TurnPhase.ExecuteAbility); return;
@@ -300,8 +300,8 @@ public class Turn {
 			GameGlobals.Game.movementCurrent.BeginMove(GameGlobals.Game.currentTurn.TurnCreature);
 			// Steam's num is passed into the move search; the creature's movement range is the
 			// budget.
-			GameGlobals.Game.FindSelectableMoveTiles(GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.movementCurrent.tileStartMove),GameGlobals.Game.currentTurn.TurnCreature.GetMovementRange(),
-			                            new List<Tile>{GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.movementCurrent.tileStartMove)}, 0, 
+			GameGlobals.Game.FindSelectableMoveTiles(GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.movementCurrent.tileStartMove),GameGlobals.Game.currentTurn.TurnCreature.GetMovementRange(),
+			                            new List<Tile>{GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.movementCurrent.tileStartMove)}, 0, 
 			                            GameGlobals.Game.currentTurn.TurnCreature.HasStatus(StatusEffect.Steam) ? GameGlobals.Game.currentTurn.TurnCreature.FindStatus(StatusEffect.Steam).num : 0);
 			GameGlobals.Game.SetMovementCurrentPathIndicators(true); //prime path highlighting
 			GameGlobals.Game.SetFog();
@@ -346,8 +346,8 @@ public class Turn {
 				
 				for(int i = 1;i<GameGlobals.Game.movementCurrent.movePath.Count;i++){ 
 					GameGlobals.Game.currentTurn.TurnCreature.moveQueue.Enqueue(new MoveAnimation(GameData.dictCreatureWalkTime[GameGlobals.Game.currentTurn.TurnCreature.creatureName], 
-					                                                    GameGlobals.Game.currentGame.TileAt(tile).borderTiles[GameGlobals.Game.movementCurrent.movePath[i]], 
-					                                                    GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.movementCurrent.movePath[i]), true));
+					                                                    GameGlobals.Game.currentGame.GetTile(tile).borderTiles[GameGlobals.Game.movementCurrent.movePath[i]], 
+					                                                    GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.movementCurrent.movePath[i]), true));
 					tile = GameGlobals.Game.movementCurrent.movePath[i];
 				}
 				
@@ -364,7 +364,7 @@ public class Turn {
 			
 			if(GameGlobals.Game.abilityCurrent.isTargetCenteredElsewhere){
 				GameGlobals.Game.dictAllVisitedTilesSTR = new Dictionary<Tile, int>(); 
-				Main.FindSelectableTileRange(GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.currentTurn.TurnCreature.tileCoord), TileHighlight.TilesTargetable,
+				Main.FindSelectableTileRange(GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.currentTurn.TurnCreature.tileCoord), TileHighlight.TilesTargetable,
 				                             GameGlobals.Game.abilityCurrent.centeredElsewhereRange, GameGlobals.Game.abilityCurrent.canTargetUnlandableTiles);
 			}
 			else {this.HandleTurnPhase(TurnPhase.SelectTarget);} //avoid ienumerator bug
@@ -377,19 +377,19 @@ public class Turn {
 			// sideways using the CW and then the CCW shape masks, and every tile is added only
 			// once. Index [n][0] marks the ray tile itself, and only the CW mask checks it.
 			if(GameGlobals.Game.abilityCurrent.isTargetInLine){
-				if(GameGlobals.Game.abilityCurrent.includeCurrTile){GameGlobals.Game.tilesTargetable.Add(GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.abilityCurrent.tileStartTarget));}
+				if(GameGlobals.Game.abilityCurrent.includeCurrTile){GameGlobals.Game.tilesTargetable.Add(GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.abilityCurrent.tileStartTarget));}
 
 				Tile tile1, tile2;
 				
 				for(int i =0;i<6;i++){
-					tile1 = GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.abilityCurrent.tileStartTarget);
+					tile1 = GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.abilityCurrent.tileStartTarget);
 					
 					for(int n = 0; n<GameGlobals.Game.abilityCurrent.targetAOEShapeCW.Length;n++){
 						
 						// A ray stops growing at the map edge, since tile1 only moves when a
 						// neighbour exists in that direction.
 						if(tile1.borderTilesRev.ContainsKey(i)){ //if going in that direction
-							tile1 = GameGlobals.Game.currentGame.TileAt(tile1.borderTilesRev[i]);
+							tile1 = GameGlobals.Game.currentGame.GetTile(tile1.borderTilesRev[i]);
 							tile2 = tile1;
 							
 							//country centered
@@ -400,7 +400,7 @@ public class Turn {
 							for(int m = 1; m<GameGlobals.Game.abilityCurrent.targetAOEShapeCW[n].Length;m++){
 								
 								if(tile2.borderTilesRev.ContainsKey(GameGlobals.Game.directionsCW[i])){ // if going in slice-wise direction
-									tile2 = GameGlobals.Game.currentGame.TileAt(tile2.borderTilesRev[GameGlobals.Game.directionsCW[i]]);
+									tile2 = GameGlobals.Game.currentGame.GetTile(tile2.borderTilesRev[GameGlobals.Game.directionsCW[i]]);
 									//if possible and not in list
 									if(GameGlobals.Game.abilityCurrent.targetAOEShapeCW[n][m] && !GameGlobals.Game.tilesTargetable.Contains(tile2)){
 										GameGlobals.Game.tilesTargetable.Add(tile2);
@@ -412,15 +412,15 @@ public class Turn {
 					}
 					
 					//ccw
-					tile1 = GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.abilityCurrent.tileStartTarget);
+					tile1 = GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.abilityCurrent.tileStartTarget);
 					for(int n = 0; n<GameGlobals.Game.abilityCurrent.targetAOEShapeCCW.Length;n++){
 						if(tile1.borderTilesRev.ContainsKey(i)){ //if going in that direction
-							tile1 = GameGlobals.Game.currentGame.TileAt(tile1.borderTilesRev[i]);
+							tile1 = GameGlobals.Game.currentGame.GetTile(tile1.borderTilesRev[i]);
 							tile2 = tile1;
 							
 							for(int m = 1; m<GameGlobals.Game.abilityCurrent.targetAOEShapeCCW[n].Length;m++){
 								if(tile2.borderTilesRev.ContainsKey(GameGlobals.Game.directionsCCW[i])){ // if going in slice-wise direction
-									tile2 = GameGlobals.Game.currentGame.TileAt(tile2.borderTilesRev[GameGlobals.Game.directionsCCW[i]]);
+									tile2 = GameGlobals.Game.currentGame.GetTile(tile2.borderTilesRev[GameGlobals.Game.directionsCCW[i]]);
 									//if possible and not in list
 									if(GameGlobals.Game.abilityCurrent.targetAOEShapeCCW[n][m] && !GameGlobals.Game.tilesTargetable.Contains(tile2)){
 										GameGlobals.Game.tilesTargetable.Add(tile2);
@@ -435,13 +435,13 @@ public class Turn {
 			}
 			else{
 				GameGlobals.Game.dictAllVisitedTilesSTR = new Dictionary<Tile, int>(); 
-				Main.FindSelectableTileRange(GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.abilityCurrent.tileStartTarget), TileHighlight.TilesTargetable,
+				Main.FindSelectableTileRange(GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.abilityCurrent.tileStartTarget), TileHighlight.TilesTargetable,
 				                             GameGlobals.Game.abilityCurrent.targetSelectRange, GameGlobals.Game.abilityCurrent.canTargetUnlandableTiles);
 			}
 
 			// Drops the caster's own tile unless the ability may target itself.
-			if(!GameGlobals.Game.abilityCurrent.canTargetSelf && GameGlobals.Game.tilesTargetable.Contains(GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.currentTurn.TurnCreature.tileCoord))){
-				GameGlobals.Game.tilesTargetable.Remove(GameGlobals.Game.currentGame.TileAt(GameGlobals.Game.currentTurn.TurnCreature.tileCoord));
+			if(!GameGlobals.Game.abilityCurrent.canTargetSelf && GameGlobals.Game.tilesTargetable.Contains(GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.currentTurn.TurnCreature.tileCoord))){
+				GameGlobals.Game.tilesTargetable.Remove(GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.currentTurn.TurnCreature.tileCoord));
 			}
 			GameGlobals.Game.tileHovered.CheckTargetedTiles();
 			GameGlobals.Game.gui.DrawGui();

@@ -40,5 +40,6 @@ public enum TutorialStep {
     Terrain2,
     Freedom1,
     Freedom2,
+    AttackPhys1,
     End,
 }
