@@ -17,7 +17,7 @@ public partial class LoginManager : Coroutines
 	}
 
 	// The IP panel holds the field for the IP password that ConfirmIP sends.
-	void ShowIPPanel()
+	public void ShowIPPanel()
 	{
 		canvasLogin.transform.Find("IPPanel").gameObject.SetActive(true);
 	}

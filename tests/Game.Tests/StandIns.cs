@@ -1,0 +1,69 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+
+// Starts the server stand-in on a free loopback port and runs the program as a user does: one
+// command a line on its standard input, the screen read from what `show` prints.
+public sealed class StandIns : IDisposable
+{
+	readonly Process server;
+	public readonly string Url;
+
+	public StandIns(string latestVersion = null)
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+		probe.Stop();
+		ProcessStartInfo start = Start("GameServer.dll", Url);
+		if (latestVersion != null) start.Environment["LATEST_VERSION"] = latestVersion;
+		server = Process.Start(start);
+		if (!server.StandardOutput.ReadLine().StartsWith("listening")) throw new InvalidOperationException("server did not start");
+	}
+
+	static ProcessStartInfo Start(string dll, string arguments)
+	{
+		ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, dll) + " " + arguments);
+		start.RedirectStandardInput = start.RedirectStandardOutput = start.RedirectStandardError = true;
+		start.WorkingDirectory = AppContext.BaseDirectory;
+		return start;
+	}
+
+	// Runs the program with these commands, one a line, and returns what it printed.
+	public static string Run(string url, params string[] commands)
+	{
+		ProcessStartInfo start = Start("Host.dll", "");
+		start.Environment["GAME_SERVER_URL"] = url;
+		using (Process host = Process.Start(start))
+		{
+			Task<string> errors = host.StandardError.ReadToEndAsync();
+			Task<string> output = host.StandardOutput.ReadToEndAsync();
+			foreach (string command in commands) host.StandardInput.WriteLine(command);
+			host.StandardInput.Close();
+			if (!host.WaitForExit(120000)) { host.Kill(); throw new TimeoutException(output.Result); }
+			return output.Result;
+		}
+	}
+
+	public string Run(params string[] commands) { return Run(Url, commands); }
+
+	public static string[] Register(string name, string password = "secret")
+	{
+		return new[] { "click RegisterButton", "type MailField " + name + "@mail.test", "type UsernameField " + name,
+			"type PasswordFieldRegister " + password, "type ConfirmPasswordField " + password, "click CanvasRegister/RegisterButton", "click CanvasRegister/BackButton" };
+	}
+
+	public static string[] LogIn(string name, string password = "secret")
+	{
+		return new[] { "type LoginField " + name, "type PasswordField " + password, "click LoginButton" };
+	}
+
+	public void Dispose()
+	{
+		server.Kill();
+		server.Dispose();
+	}
+}
