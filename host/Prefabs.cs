@@ -9,5 +9,7 @@ static partial class Prefabs
 		Resources.RegisterPrefab("Sprite/Ability/abi_fab_database", () => Ui.Tagged("abi_fab_database", "Database", null, typeof(Database)));
 		foreach (string folder in new[] { "Music/Game", "Music/Menu", "SoundFX/Hits", "SoundFX/Game", "SoundFX/Menu", "SoundFX/Cry1", "SoundFX/Cry2" })
 			Resources.RegisterFolder(folder, Resources.Placeholder(typeof(AudioClip), folder + "/clip"));
+		Menu();
+		Game();
 	}
 }

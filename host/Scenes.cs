@@ -10,6 +10,8 @@ static partial class Scenes
 	{
 		Engine.RegisterScene("Login", Login);
 		Engine.RegisterScene("Example2", Example2);
+		Engine.RegisterScene("MainMenu", MainMenu);
+		Engine.RegisterScene("testscene", Game);
 	}
 
 	static void Login()
