@@ -39,6 +39,7 @@ public partial class Database : Coroutines
         getGameResult.versionID = int.Parse(results[4]);
         // Cleared first so that a turn list left from an earlier game is not attached to this one.
         getTurnsForGameResult = null;
+        afterTurnID = 0;
         yield return StartCoroutine("getTurnsForGame", gameID.ToString());
         getGameResult.turnList = getTurnsForGameResult;
         getGameResult.id = gameID;

@@ -14,7 +14,7 @@ public partial class Database : Coroutines {
 			// Settings must finish loading before the Account is built, because the constructor
 			// reads getAccountSettingsResult. Starting the coroutine by name means the string must
 			// match the method name exactly.
-			yield return StartCoroutine("getAccountSettingsByAccountID", int.Parse(responce[0]));
+			yield return StartCoroutine("GetAccountSettingsByAccountID", int.Parse(responce[0]));
 			getAccountResult = new Account(int.Parse(responce[0]), responce[1], DateTime.Parse(responce[2]), getAccountSettingsResult);
 		} else {
 			// Any reply without exactly three fields clears the previous result, so callers read
@@ -31,7 +31,7 @@ public partial class Database : Coroutines {
 
 		if(responce.Count == 3) {
 			// The settings are looked up by the id the server returned, not by the id passed in.
-			yield return StartCoroutine("getAccountSettingsByAccountID", int.Parse(responce[0]));
+			yield return StartCoroutine("GetAccountSettingsByAccountID", int.Parse(responce[0]));
 			getAccountResult = new Account(int.Parse(responce[0]), responce[1], DateTime.Parse(responce[2]), getAccountSettingsResult);
 		} else {
 			getAccountResult = null;

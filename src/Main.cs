@@ -187,6 +187,7 @@ public partial class Main : MonoBehaviour {
 
 		mirageCreature = null;
 
+		vecGUIPos = new Vector3 (0f, 0f, -10f);
 		currentGame.GenerateMap ();
 		tileFogColor = new Color (fogConstant, fogConstant, fogConstant);
 
@@ -195,8 +196,6 @@ public partial class Main : MonoBehaviour {
 		dirVectors = new List<Vector3>(new Vector3[] {new Vector3(-3f,3f,3f), new Vector3(3f,3f,3f),
 			                                                      new Vector3(-6f,0,0), new Vector3(6f,0,0),
 			                                                      new Vector3(-3f,-3f,-3f), new Vector3(3f,-3f,-3f)});
-
-		vecGUIPos = new Vector3 (0f, 0f, -10f);
 	
 		mousePos = Input.mousePosition;
 		cameraMoving = false;
@@ -221,7 +220,7 @@ public partial class Main : MonoBehaviour {
 		targetIndicatorHolder.SetActive(false);
 
 		//Queues up all the turns that have been loaded in. Turns usually are only only turn 1 this way.
-		foreach (Turn tempAutoTurnoo in currentGame.turnList) AddAutoTurn(tempAutoTurnoo);
+		foreach (Turn tempAutoTurnoo in currentGame.turnList) if (tempAutoTurnoo.turnFinished) AddAutoTurn(tempAutoTurnoo);
 
 		//Puts the first player in the center field of the map on opposite player's side
 		if (currentGame.id == -1) {
@@ -359,8 +358,19 @@ public partial class Main : MonoBehaviour {
 		return itemsToDisplay;
 	}
 
+	//Ghost mode lets the player try moves that are not kept; leaving it puts every creature back
 	public void ToggleGhostTurn(){
-
+		if (isGhostMode) {
+			Turn.ClearGhostMovements();
+		}
+		isGhostMode = !isGhostMode;
+		tileActiveIndicatorNoGhost.SetActive(!isGhostMode);
+		tileActiveIndicatorGhost.SetActive(isGhostMode);
+		currentTurn.ClearMovementDisplay();
+		currentTurn.ClearAbilityTargets();
+		turnPhase = TurnPhase.SelectAbility;
+		currentTurn.ShowActiveIndicators(creaturesTurnQueue[0]);
+		SetFog();
 	}
 		
 	public IEnumerator Wait(float t) {
@@ -383,8 +393,8 @@ public partial class Main : MonoBehaviour {
 					creaturesTurnQueue [0].player.timerBank = 0f;
 				}
 
+				Player.playerYou.lastViewedTurnID = currentTurn.id;
 				if (!Turn.isInstantTurn) { //I think if the turn is instant that means its not the real turn so we dont update database
-					Player.playerYou.lastViewedTurnID = currentTurn.id;
 					yield return Database.dbObj.GetComponent<Database>().StartCoroutine("AddPlayer", Player.playerYou);
 				}
 			
@@ -486,6 +496,13 @@ public partial class Main : MonoBehaviour {
 			cs.execute(AbilityCategory.Status);
 		}
 
+		if (creaturesToKill.Count > 0) {
+			yield return StartCoroutine("KillCreatures", true);
+		}
+		if (killedPlayer != null) {
+			yield break;
+		}
+
 		// Statuses ending on this tick are collected before they are removed, so execute/undo
 		// still run on them but they are no longer in the full lists while running.
 		List<FountStatus> tileStatusEnded = tileStatusFullList.FindAll (delegate(FountStatus ts) {
@@ -521,8 +538,28 @@ public partial class Main : MonoBehaviour {
 			}
 		}
 
-		StartCoroutine("WaitForOpponentTurns");
-		yield break;
+		// The clock ticks on until the creature at the head of the queue is due. Every tick runs
+		// the statuses that act each tick and pays out the founts.
+		if (creaturesTurnQueue[0].GetNextTurnTick() > gui.clock) {
+			yield return StartCoroutine("Wait", 0.1f);
+			gui.clock++;
+			foreach (CreatureStatus cs in creatureStatusFullList.FindAll(s => s.atEveryTick && s.endTick != gui.clock)) {
+				cs.execute(AbilityCategory.Status);
+			}
+			foreach (FountStatus ts in tileStatusFullList.FindAll(s => s.atEveryTick && s.endTick != gui.clock)) {
+				StatusEffects.IgniteBurningCreature(ts);
+			}
+			currentGame.player1.CollectFountEnergy();
+			currentGame.player2.CollectFountEnergy();
+			gui.DrawGui();
+			StartCoroutine("RunClock", new List<CreatureStatus>());
+		} else if (autoTurnQueue.Count > 0) {
+			StartAutoTurn();
+		} else {
+			//The creature at the head of the queue begins a turn; an opponent's turn waits for theirs to arrive
+			currentTurn = new Turn().InitializeForGame(currentGame.id).SetCreature(creaturesTurnQueue[0]);
+			currentTurn.HandleTurnPhase(TurnPhase.BeginTurn);
+		}
 	}
 
 	public IEnumerator WaitForOpponentTurns(){

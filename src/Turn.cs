@@ -288,6 +288,7 @@ public class Turn {
 					GameGlobals.Game.StartCoroutine("EndTurnPressed",true);
 				}
 				else if (GameGlobals.Game.creaturesTurnQueue[0].player != Player.playerYou){ //for opponent clicker
+					GameGlobals.Game.StopCoroutine("WaitForOpponentTurns");
 					GameGlobals.Game.StartCoroutine("WaitForOpponentTurns");
 				}
 

@@ -78,7 +78,7 @@ namespace GameServer
 			{ "GetGamesForAccount", GetGamesForAccount },
 			{ "HasExceededMaxGames", p => Reply((OpenGames(p.Int("account1ID")) >= MaxGames ? 1 : 0) | (OpenGames(p.Int("account2ID")) >= MaxGames ? 2 : 0)) },
 			{ "GetTurn", p => TurnReply(turns.Get(p.Int("id"))) },
-			{ "GetTurnsForGame", p => Groups(turns.All.Where(t => t.GameID == p.Int("gameID") && t.Id > p.Int("afterTurnID")), t => Reply(t.Id).Concat(TurnReply(t)).ToList()) },
+			{ "GetTurnsForGame", p => Groups(turns.All.Where(t => t.GameID == p.Int("gameID") && t.Id > p.Int("afterTurnID")), t => Reply(t.Id)) },
 			{ "AddTurn", AddTurn },
 			{ "GetAbility", p => AbilityReply(abilities.Get(p.Int("id"))) },
 			{ "AddAbility", AddAbility },
