@@ -119,6 +119,7 @@ public static class Program
 	// A Button's onClick as the EventSystem gives it, else the mouse messages of a left click.
 	static void Click(GameObject go)
 	{
+		if (!go.activeInHierarchy) throw new ArgumentException(go.name + " is not shown");
 		Button button = go.GetComponent<Button>();
 		if (button != null)
 		{

@@ -43,6 +43,18 @@ static class Ui
 		return button;
 	}
 
+	// Children in order: "Name:T" a Text, "Name:I" an Image, else a plain object.
+	public static void Children(Transform parent, params string[] specs)
+	{
+		foreach (string spec in specs)
+		{
+			string name = spec.Split(':')[0];
+			if (spec.EndsWith(":T")) Label(name, parent);
+			else if (spec.EndsWith(":I")) Obj(name, parent, typeof(Image));
+			else Obj(name, parent);
+		}
+	}
+
 	public static GameObject Hidden(GameObject go)
 	{
 		go.SetActive(false);

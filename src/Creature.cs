@@ -586,4 +586,52 @@ public class Creature : MonoBehaviour
         }
 		return i;
 	}
+
+	// Casts the ability on the targeted tiles: its damage, the status of the same name, a summon or
+	// a fount infusion. The energy is paid first, since the cost can depend on what the cast
+	// changes. A player's own cast is stored in the turn so the opponent can replay it.
+	public IEnumerator ExecuteAbility(AbilityCast cast)
+	{
+		Turn turn = GameGlobals.Game.currentTurn;
+		AbilityCast.creatureAtk = this;
+		player.SpendEnergy(cast.GetEnergyCost(), cast.energyType, this);
+		int numHits = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[cast.abilityName]);
+		StatusEffect status;
+		bool hasStatus = Enum.TryParse(cast.abilityName.ToString(), out status);
+		foreach (TileCoord coord in cast.targetedTiles)
+		{
+			Tile tile = GameGlobals.Game.currentGame.GetTile(coord);
+			if (cast.abilityName == AbilityName.Summon_Creature) { GameGlobals.Game.CreateCreature(cast.creatureToSummon, tile, player); continue; }
+			if (cast.abilityName == AbilityName.Infuse_Fount)
+			{
+				FountState fount = (FountState)Enum.Parse(typeof(FountState), (player == GameGlobals.Game.currentGame.player1 ? "Left_" : "Right_") + cast.energyType + "_Fount");
+				StatusEffects.AddTileStatus(coord, fount, int.MinValue, tile.GetFountStatus().num + 1);
+				continue;
+			}
+			if (tile.creature == null) { continue; }
+			if (cast.dmgStrengthRatio != 0 || cast.dmgFlat != 0)
+			{
+				for (int hit = 0; hit < numHits; hit++) { cast.ResolveAttack(true, tile.creature); }
+			}
+			if (hasStatus) { StatusEffects.AddCreatureStatus(tile.creature, status); }
+		}
+		GameGlobals.Game.SetFog();
+
+		if (!turn.isAutoTurn)
+		{
+			GameGlobals.Game.gui.guiTimer.GetChild(7).gameObject.SetActive(true);
+			bool isElemental = cast.abilityName == AbilityName.Infuse_Fount || GameData.dictTypeAbilities[types[0]].Contains(cast.abilityName);
+			if (isElemental) { turn.abilityElemental = cast; }
+			else { turn.abilityAttribute = cast; }
+			turn.phaseOrder.Add(isElemental ? AbilityCategory.AbilityElemental : AbilityCategory.AbilityAttribute);
+			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addAbility", cast);
+			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("addTurn", turn);
+			GameGlobals.Game.gui.guiTimer.GetChild(7).gameObject.SetActive(false);
+		}
+
+		while (moveQueue.Count > 0) { yield return null; }
+		yield return GameGlobals.Game.StartCoroutine("Wait", 0.5f);
+		yield return GameGlobals.Game.StartCoroutine("KillCreatures", false);
+		if (GameGlobals.Game.killedPlayer == null) { turn.HandleTurnPhase(TurnPhase.SelectAbility); }
+	}
 }

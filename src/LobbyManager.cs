@@ -51,6 +51,9 @@ public class LobbyManager : MonoBehaviour {
         mouseTextboxXflip = false;
         mouseTextboxYflip = false;
         gridActive = false;
+        // The audio sources outlive this overlay, so they start again from its labels' state.
+        MusicPlayer.Instance.sourceMusicGame.mute = false;
+        MusicPlayer.Instance.sourceSoundFX.mute = false;
         alertStack = new List<Notification>();
         status = MatchmakingState.NotSearching;
         removedAlerts = new List<int>();

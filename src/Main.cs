@@ -549,8 +549,12 @@ public partial class Main : MonoBehaviour {
 			foreach (FountStatus ts in tileStatusFullList.FindAll(s => s.atEveryTick && s.endTick != gui.clock)) {
 				StatusEffects.IgniteBurningCreature(ts);
 			}
-			currentGame.player1.CollectFountEnergy();
-			currentGame.player2.CollectFountEnergy();
+			foreach (Player p in new Player[] { currentGame.player1, currentGame.player2 }) {
+				int[] income = p.CollectFountEnergy();
+				for (int i = 0; i < 4; i++) {
+					p.energy[i] += income[i];
+				}
+			}
 			gui.DrawGui();
 			StartCoroutine("RunClock", new List<CreatureStatus>());
 		} else if (autoTurnQueue.Count > 0) {

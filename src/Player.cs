@@ -16,7 +16,7 @@ public class Player
 	/// One bit per combo energy, indexed by combo ElementType minus 4; it holds the odd half unit a
 	/// combo pool can have on top of twice its smaller base pair.
 	/// </summary>
-	public bool[] extraEnergy; //forest, decay, astral, machine, frost, desert
+	public bool[] extraEnergy; //forest, decay, machine, frost, desert, astral
 	public float timerBank;
 	public int lastViewedTurnID;
 	public Dictionary<CreatureSpecies, List<AbilityName>> creatureAbilities;
@@ -103,13 +103,13 @@ public class Player
 		case ElementType.Decay:
 			return (Mathf.Min(energy[0], energy[2]) * 2) + (extraEnergy[1] ? 1 : 0);
 		case ElementType.Machine:
-			return (Mathf.Min(energy[2], energy[3]) * 2) + (extraEnergy[3] ? 1 : 0);
+			return (Mathf.Min(energy[2], energy[3]) * 2) + (extraEnergy[2] ? 1 : 0);
 		case ElementType.Frost:
-			return (Mathf.Min(energy[1], energy[3]) * 2) + (extraEnergy[4] ? 1 : 0);
+			return (Mathf.Min(energy[1], energy[3]) * 2) + (extraEnergy[3] ? 1 : 0);
 		case ElementType.Desert:
-			return (Mathf.Min(energy[0], energy[1]) * 2) + (extraEnergy[5] ? 1 : 0);
+			return (Mathf.Min(energy[0], energy[1]) * 2) + (extraEnergy[4] ? 1 : 0);
 		case ElementType.Astral:
-			return (Mathf.Min(energy[1], energy[2]) * 2) + (extraEnergy[2] ? 1 : 0);
+			return (Mathf.Min(energy[1], energy[2]) * 2) + (extraEnergy[5] ? 1 : 0);
 		}
 		return 0;
 	}

@@ -66,6 +66,8 @@ namespace UnityEngine
 		public void Stop() { isPlaying = false; }
 	}
 
+	public class ParticleSystemRenderer : Renderer { }
+
 	public class Light : Behaviour
 	{
 		public float intensity = 1f;

@@ -215,6 +215,9 @@ namespace UnityEngine
 				string s = sceneToLoad;
 				sceneToLoad = null;
 				LoadScene(s);
+				// What the new scene's Awake destroyed is gone before its first Start, as in Unity.
+				foreach (var d in toDestroy.ToList())
+					if (d.Value <= Time.time) { toDestroy.Remove(d); DestroyNow(d.Key); }
 			}
 			Time.Advance();
 			Input.EndFrame();

@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -65,7 +66,7 @@ namespace UnityEngine
 		static object Remap(object value, Dictionary<Object, Object> map)
 		{
 			if (value is Object o) return map.TryGetValue(o, out Object copy) ? copy : o;
-			if (value is Events.UnityEvent e) return e.Copy();
+			if (value is Events.UnityEvent e) return e.Copy(l => l.Target == null ? l : (Events.UnityAction)Delegate.CreateDelegate(typeof(Events.UnityAction), RemapTarget(l.Target, map), l.Method));
 			if (value is Array a)
 			{
 				Array n = Array.CreateInstance(a.GetType().GetElementType(), a.Length);
@@ -79,6 +80,17 @@ namespace UnityEngine
 				return n;
 			}
 			return value;
+		}
+
+		// A listener on an object of the copied tree, or a closure over such objects, calls the
+		// copy: Unity points a prefab's persistent calls at the instance.
+		static object RemapTarget(object target, Dictionary<Object, Object> map)
+		{
+			if (target is Object o) return map.TryGetValue(o, out Object copy) ? copy : o;
+			if (target == null || !target.GetType().IsDefined(typeof(CompilerGeneratedAttribute), false)) return target;
+			object closure = RuntimeHelpers.GetUninitializedObject(target.GetType());
+			foreach (FieldInfo f in target.GetType().GetFields(Fields)) f.SetValue(closure, RemapTarget(f.GetValue(target), map));
+			return closure;
 		}
 	}
 }

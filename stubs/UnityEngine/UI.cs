@@ -16,7 +16,7 @@ namespace UnityEngine.Events
 		public void RemoveListener(UnityAction call) { listeners.Remove(call); }
 		public void RemoveAllListeners() { listeners.Clear(); }
 		public void Invoke() { foreach (UnityAction a in listeners.ToList()) a(); }
-		internal UnityEvent Copy() { UnityEvent e = (UnityEvent)MemberwiseClone(); e.listeners = new List<UnityAction>(listeners); return e; }
+		internal UnityEvent Copy(Func<UnityAction, UnityAction> remap) { UnityEvent e = (UnityEvent)MemberwiseClone(); e.listeners = listeners.Select(remap).ToList(); return e; }
 	}
 }
 

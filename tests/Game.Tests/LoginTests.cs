@@ -40,13 +40,14 @@ public class LoginTests
 			string output = s.Run(StandIns.Register("carol").Concat(new[] { "type LoginField carol", "type PasswordField wrong", "click LoginButton", "show",
 				"type PasswordField secret", "key Return", "show" }).ToArray());
 			Assert.Contains("AlertMessage: Wrong username or password.", output);
-			Assert.Contains("[scene MainMenu]", output);
+			// A first login goes on from the menu to the tutorial game.
+			Assert.Matches(@"\[scene (MainMenu|testscene)\]", output);
 		}
 		using (StandIns s = new StandIns(latestVersion: "99"))
 		{
 			string output = s.Run(StandIns.Register("dave").Concat(StandIns.LogIn("dave")).Concat(new[] { "show" }).ToArray());
 			Assert.Contains("loading/ErrorPanel/Text: Download latest version", output);
-			Assert.DoesNotContain("[scene MainMenu]", output);
+			Assert.DoesNotMatch(@"\[scene (MainMenu|testscene)\]", output);
 		}
 	}
 

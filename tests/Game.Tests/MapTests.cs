@@ -11,7 +11,7 @@ public class MapTests
 	static GameBoard Generate(int seed)
 	{
 		Engine.Reset();
-		Resources.RegisterPrefab("Sprite/Terrain/ter_fab_terrain", () => new GameObject("ter_fab_terrain", typeof(SpriteRenderer), typeof(Tile)));
+		Prefabs.Register();
 		new GameObject("TileHolder");
 		new GameObject("GridHolder");
 		GameObject camera = new GameObject("Main Camera");
