@@ -29,7 +29,7 @@ public class Player
 		// Every player starts with 50 of each base energy, so each combo reads 100 at start.
 		energy = new int[] {50, 50, 50, 50};
 		extraEnergy = new bool[6];
-		timerBank = 0.0f;
+		timerBank = timeBankRemaining;
 		lastViewedTurnID = mostRecentTurn;
 		creatureAbilities = ParseCreatureAbilities(_creatureAbilities);
 	}

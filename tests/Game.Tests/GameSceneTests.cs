@@ -12,7 +12,7 @@ public class GameSceneTests
 	// What the program has done when the menu opens the tutorial: the Login scene made the
 	// database object, the loading overlay and the music player; the account is logged in; the
 	// menu left its lobby overlay and built the tutorial game as MainMenuManager.StartTutorial does.
-	static void OpenTutorial(int frames)
+	internal static void OpenTutorial(int frames)
 	{
 		GameServerConfig.URLtoServer = "http://127.0.0.1:9/";
 		Engine.Reset();
