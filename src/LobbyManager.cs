@@ -351,10 +351,10 @@ public class LobbyManager : MonoBehaviour {
     public IEnumerator HasExceededMaxGames(LobbyInvite ar)
     {
         // Reset to 0 so callers can tell that no result has arrived yet. The database coroutine
-        // writes its answer into ar.accountSendID, which is copied once it finishes.
+        // writes its answer into hasExceededMaxGamesResult, which is copied once it finishes.
         HasExceededMaxGamesResult = 0;
         yield return Database.dbObj.GetComponent<Database>().StartCoroutine("HasExceededMaxGames", ar);
-        HasExceededMaxGamesResult = ar.accountSendID;
+        HasExceededMaxGamesResult = Database.hasExceededMaxGamesResult;
 
     }
 

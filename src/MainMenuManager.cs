@@ -289,6 +289,8 @@ public class MainMenuManager : Coroutines
 			if (menuInfo.parent.GetChild(4).GetChild(i).GetComponent<MenuAccountInfo>().accountFriend.accountReceiveID == account.accountReceiveID)
 			{
 				menuInfo.GetChild(3).GetComponent<Text>().text = "Unfriend";
+				// A searched account carries no friend row id; the list entry's is the one to remove.
+				account.id = menuInfo.parent.GetChild(4).GetChild(i).GetComponent<MenuAccountInfo>().accountFriend.id;
 				break;
 			}
 		}

@@ -226,7 +226,8 @@ namespace UnityEngine
 		static IEnumerable<Behaviour> Behaviours() { return Objects.ToList().SelectMany(g => g.components.OfType<Behaviour>()); }
 		static bool Runnable(Behaviour b) { return !b.destroyed && b.awoken && b.enabled && b.gameObject.activeInHierarchy; }
 
-		public static int PendingRequests { get { Requests.RemoveAll(r => r.isDone); return Requests.Count; } }
+		// A request counts until it has answered and the coroutine waiting on it has gone on.
+		public static int PendingRequests { get { Requests.RemoveAll(r => r.isDone && !coroutines.Any(c => c.waitingOn == r)); return Requests.Count; } }
 		// Blocks until every request under way has its answer.
 		public static void WaitForRequests() { foreach (WWW r in Requests.ToList()) r.Wait(); }
 

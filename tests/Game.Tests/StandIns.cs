@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
@@ -61,9 +62,55 @@ public sealed class StandIns : IDisposable
 		return new[] { "type LoginField " + name, "type PasswordField " + password, "click LoginButton" };
 	}
 
+	public const string MenuBar = "LobbyManagerHolder/LobbyManager/Bar/MenuBar", Alerts = "LobbyManagerHolder/LobbyManager/Bar/Alerts";
+
+	// A new account into the menu: its first login opens the tutorial game, whose first box marks
+	// the first login done; the menu's Exit leaves the game for the menu.
+	public static string[] Enter(string name)
+	{
+		return Register(name).Concat(LogIn(name)).Concat(new[] { "wait 1", "click loading/TutorialBox/Box", "click " + MenuBar + "/MenuButton", "click " + MenuBar + "/Options/ExitButton" }).ToArray();
+	}
+
 	public void Dispose()
 	{
 		server.Kill();
 		server.Dispose();
+	}
+
+	// A program kept running, for users acting in turn: Show writes the commands and `show` twice,
+	// and returns the first of the two screens.
+	public sealed class Host : IDisposable
+	{
+		readonly Process process;
+
+		public Host(string url)
+		{
+			ProcessStartInfo start = Start("Host.dll", "");
+			start.Environment["GAME_SERVER_URL"] = url;
+			process = Process.Start(start);
+			process.ErrorDataReceived += (sender, e) => { };
+			process.BeginErrorReadLine();
+		}
+
+		public string Show(params string[] commands)
+		{
+			foreach (string command in commands.Concat(new[] { "show", "show" })) process.StandardInput.WriteLine(command);
+			string screen = null;
+			while (true)
+			{
+				Task<string> line = process.StandardOutput.ReadLineAsync();
+				if (!line.Wait(120000) || line.Result == null) throw new TimeoutException(screen);
+				if (line.Result.StartsWith("[scene ") && screen != null) return screen;
+				if (line.Result.StartsWith("[scene ")) screen = "";
+				if (screen != null) screen += line.Result + "\n";
+			}
+		}
+
+		public void Dispose()
+		{
+			process.StandardInput.Close();
+			if (!process.WaitForExit(10000)) process.Kill();
+			process.Dispose();
+		}
 	}
 }
