@@ -58,6 +58,8 @@ namespace GameServer
 		static readonly Table<FriendRow> friends = new Table<FriendRow>();
 
 		static readonly int latestVersion = Environment.GetEnvironmentVariable("LATEST_VERSION") is string text && text.Length > 0 ? int.Parse(text) : GameData.versions.Count;
+		// The map of every new game comes from this seed when it is set, else from a random one.
+		static readonly string mapSeed = Environment.GetEnvironmentVariable("MAP_SEED");
 
 		static readonly Dictionary<string, Func<Post, List<string>>> actions = new Dictionary<string, Func<Post, List<string>>>
 		{
@@ -205,9 +207,14 @@ namespace GameServer
 			return player == null ? 0 : player.AccountID;
 		}
 
+		static IEnumerable<GameRow> GamesOf(int accountID)
+		{
+			return games.All.Where(g => AccountOfPlayer(g.Player1ID) == accountID || AccountOfPlayer(g.Player2ID) == accountID);
+		}
+
 		static IEnumerable<GameRow> OpenGamesOf(int accountID)
 		{
-			return games.All.Where(g => g.WinnerID == 0 && (AccountOfPlayer(g.Player1ID) == accountID || AccountOfPlayer(g.Player2ID) == accountID));
+			return GamesOf(accountID).Where(g => g.WinnerID == 0);
 		}
 
 		static int OpenGames(int accountID)
@@ -311,7 +318,8 @@ namespace GameServer
 		static List<string> GetGamesForAccount(Post p)
 		{
 			int accountID = p.Int("accountID");
-			return Groups(OpenGamesOf(accountID), g =>
+			// Ended games stay listed, so the player who lost by time can see it.
+			return Groups(GamesOf(accountID), g =>
 			{
 				int opponent = AccountOfPlayer(g.Player1ID) == accountID ? AccountOfPlayer(g.Player2ID) : AccountOfPlayer(g.Player1ID);
 				return Reply(Username(opponent), g.Id, g.TurnExpire, g.Forfeit, g.UpNextID);
@@ -409,7 +417,7 @@ namespace GameServer
 			game.Player1ID = CreatePlayer(account1ID).Id;
 			game.Player2ID = CreatePlayer(account2ID).Id;
 			game.WinnerID = 0;
-			game.MapSeed = Random.Shared.Next(1, 1000000);
+			game.MapSeed = string.IsNullOrEmpty(mapSeed) ? Random.Shared.Next(1, 1000000) : int.Parse(mapSeed);
 			game.VersionID = GameData.versions.Count;
 			game.Quick = quick;
 			game.UpNextID = account2ID;

@@ -90,4 +90,23 @@ public class GameSceneTests
 		Assert.NotNull(GameObject.Find("CanvasGame/Timer"));
 		Assert.DoesNotContain("Exception", errors.ToString());
 	}
+
+	[Fact]
+	public void TheCameraPansWithTheRightButtonAndZoomsWithTheWheel()
+	{
+		OpenTutorial(100);
+		Camera camera = LobbyManager.cam;
+		float size = camera.orthographicSize;
+		Input.SetAxis("Mouse ScrollWheel", -0.2f);
+		Engine.Frame();
+		Assert.True(camera.orthographicSize > size);
+		Vector3 position = camera.transform.position;
+		Input.mousePosition = new Vector3(800, 500);
+		Input.SetMouseButton(1, true);
+		Engine.Frame();
+		Input.mousePosition = new Vector3(900, 500);
+		Engine.Frame();
+		Input.SetMouseButton(1, false);
+		Assert.True(camera.transform.position.x < position.x);
+	}
 }

@@ -8,7 +8,7 @@ using Xunit;
 public class MapTests
 {
 	// Both players' clients build the board from the game's seed alone.
-	static GameBoard Generate(int seed)
+	internal static GameBoard Generate(int seed)
 	{
 		Engine.Reset();
 		Prefabs.Register();

@@ -13,7 +13,7 @@ public sealed class StandIns : IDisposable
 	readonly Process server;
 	public readonly string Url;
 
-	public StandIns(string latestVersion = null)
+	public StandIns(string latestVersion = null, int mapSeed = 0)
 	{
 		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
 		probe.Start();
@@ -21,6 +21,7 @@ public sealed class StandIns : IDisposable
 		probe.Stop();
 		ProcessStartInfo start = Start("GameServer.dll", Url);
 		if (latestVersion != null) start.Environment["LATEST_VERSION"] = latestVersion;
+		if (mapSeed != 0) start.Environment["MAP_SEED"] = mapSeed.ToString();
 		server = Process.Start(start);
 		if (!server.StandardOutput.ReadLine().StartsWith("listening")) throw new InvalidOperationException("server did not start");
 	}
