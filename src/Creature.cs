@@ -609,7 +609,7 @@ public class Creature : MonoBehaviour
 				continue;
 			}
 			if (tile.creature == null) { continue; }
-			if (cast.dmgStrengthRatio != 0 || cast.dmgFlat != 0)
+			if (cast.dmgStrengthRatio > 0 || cast.dmgFlat > 0)
 			{
 				for (int hit = 0; hit < numHits; hit++) { cast.ResolveAttack(true, tile.creature); }
 			}

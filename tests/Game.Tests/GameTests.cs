@@ -10,7 +10,7 @@ public class GameTests
 	static readonly GameBoard board = MapTests.Generate(5);
 
 	// amy searches first, so she is player 1 and bob, player 2, acts first.
-	static void Open(StandIns s, StandIns.Host amy, StandIns.Host bob)
+	internal static void Open(StandIns s, StandIns.Host amy, StandIns.Host bob)
 	{
 		amy.Show(StandIns.Enter("amy"));
 		bob.Show(StandIns.Enter("bob"));
