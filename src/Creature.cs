@@ -616,6 +616,10 @@ public class Creature : MonoBehaviour
 			if (hasStatus) { StatusEffects.AddCreatureStatus(tile.creature, status); }
 		}
 		GameGlobals.Game.SetFog();
+		if (LoadingScreen.loadingScreen.currentStep == TutorialStep.Turn4 && cast.abilityName == AbilityName.Summon_Creature)
+		{
+			LoadingScreen.loadingScreen.TutorialBoxClick();
+		}
 
 		if (!turn.isAutoTurn)
 		{

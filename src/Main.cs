@@ -541,6 +541,10 @@ public partial class Main : MonoBehaviour {
 		// The clock ticks on until the creature at the head of the queue is due. Every tick runs
 		// the statuses that act each tick and pays out the founts.
 		if (creaturesTurnQueue[0].GetNextTurnTick() > gui.clock) {
+			// The clock stands still while a tutorial box is being read.
+			while (LoadingScreen.loadingScreen.transformTutorial.gameObject.activeSelf) {
+				yield return null;
+			}
 			yield return StartCoroutine("Wait", 0.1f);
 			gui.clock++;
 			foreach (CreatureStatus cs in creatureStatusFullList.FindAll(s => s.atEveryTick && s.endTick != gui.clock)) {

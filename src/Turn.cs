@@ -209,6 +209,9 @@ public class Turn {
 			if(LoadingScreen.loadingScreen.currentStep==TutorialStep.Freedom1 && TurnCreature == Player.playerYou.playerCreature){
 				LoadingScreen.loadingScreen.TutorialBoxClick();
 			}
+			if(LoadingScreen.loadingScreen.currentStep==TutorialStep.Turn6 && TurnCreature.player == Player.playerYou){
+				LoadingScreen.loadingScreen.TutorialBoxClick();
+			}
 
 
 			// BeginTurn always goes straight on to SelectAbility.

@@ -110,6 +110,7 @@ public class AbilityTests
 	static Creature Beside(CreatureSpecies species)
 	{
 		GameSceneTests.OpenTutorial(100);
+		LoadingScreen.loadingScreen.ResetTutorial();
 		LoadingScreen.loadingScreen.currentStep = TutorialStep.End;
 		Creature you = Player.playerYou.playerCreature, opponent = Game.currentGame.player1.playerCreature;
 		Tile near = Free(you.tileCoord);
@@ -185,6 +186,7 @@ public class AbilityTests
 	public void ASummonCannotBeChosenWithoutEnoughEnergy()
 	{
 		GameSceneTests.OpenTutorial(100);
+		LoadingScreen.loadingScreen.ResetTutorial();
 		LoadingScreen.loadingScreen.currentStep = TutorialStep.End;
 		Player.playerYou.energy[0] = 19;
 		Game.abilityCurrent = new AbilityCast().SetAbility(AbilityName.Summon_Creature).WithTurn(Game.currentTurn);

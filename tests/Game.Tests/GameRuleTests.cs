@@ -75,6 +75,7 @@ public class GameRuleTests
 	public void ARunOutTimerSpendsTheBankThenEndsTheTurn()
 	{
 		GameSceneTests.OpenTutorial(100);
+		LoadingScreen.loadingScreen.ResetTutorial();
 		LoadingScreen.loadingScreen.currentStep = TutorialStep.End;
 		Player.playerYou.timerBank = 2f;
 		Game.gui.timer = 0.01f;
