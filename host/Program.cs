@@ -16,13 +16,7 @@ public static class Program
 
 	public static void Main(string[] args)
 	{
-		GameServerConfig.URLtoServer = Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "http://127.0.0.1:8080/";
-		Engine.Reset();
-		Application.dataPath = Path.Combine(AppContext.BaseDirectory, "Assets");
-		Scenes.Register();
-		Prefabs.Register();
-		Engine.LoadScene("Login");
-		RunUntilIdle();
+		Start(Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "http://127.0.0.1:8080/");
 		string line;
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 		{
@@ -33,8 +27,20 @@ public static class Program
 		}
 	}
 
+	internal static void Start(string serverUrl)
+	{
+		GameServerConfig.URLtoServer = serverUrl;
+		hovered = null;
+		Engine.Reset();
+		Application.dataPath = Path.Combine(AppContext.BaseDirectory, "Assets");
+		Scenes.Register();
+		Prefabs.Register();
+		Engine.LoadScene("Login");
+		RunUntilIdle();
+	}
+
 	// Runs frames until every request under way has answered and what it started has settled.
-	static void RunUntilIdle()
+	internal static void RunUntilIdle()
 	{
 		for (int round = 0; round < 200; round++)
 		{
@@ -54,7 +60,7 @@ public static class Program
 		Engine.Frame();
 	}
 
-	static void Execute(string line)
+	internal static void Execute(string line)
 	{
 		string[] words = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
 		switch (words[0])

@@ -5,62 +5,29 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The game scene opened on the tutorial game, run in this process through the host's scene and
-// prefabs, with no server.
+// The game scene opened on the tutorial game, run in this process through the host.
 public class GameSceneTests
 {
-	// What the program has done when the menu opens the tutorial: the Login scene made the
-	// database object, the loading overlay and the music player; the account is logged in; the
-	// menu left its lobby overlay and built the tutorial game as MainMenuManager.StartTutorial does.
-	internal static void OpenTutorial(int frames)
+	static StandIns server;
+
+	static GameSceneTests()
 	{
-		GameServerConfig.URLtoServer = "http://127.0.0.1:9/";
-		Engine.Reset();
-		Scenes.Register();
-		Prefabs.Register();
-		Engine.LoadScene("Login");
-		Engine.Frame();
-		SessionCredentials.username = "alice";
-		SessionCredentials.password = "secret";
-		Account.myAccount = new Account(7, "alice", DateTime.Now, new AccountSettings(7, true, true, true, false, Player.ParseCreatureAbilities(GameData.defaultCreatureAbilities), true));
-		Lobby();
-
-		LobbyManager.newGameTemp = new GameBoard();
-		LobbyManager.newGameTemp.InitGame(true);
-		LobbyManager.newGameTemp.playerWinnerID = 0;
-		LobbyManager.newGameTemp.mapSeed = 5;
-		LobbyManager.newGameTemp.versionID = GameData.versions.Count;
-		LobbyManager.newGameTemp.turnList = new List<Turn>();
-		LobbyManager.newGameTemp.id = -1;
-		LobbyManager.newGameTemp.player1 = new Player(-1, 30f, 0, GameData.defaultCreatureAbilities);
-		LobbyManager.newGameTemp.player1.id = -1;
-		LobbyManager.newGameTemp.player1.playerName = "Opponent";
-		LobbyManager.newGameTemp.player2 = new Player(Account.myAccount.accountID, 30f, 0, GameData.defaultCreatureAbilities);
-		LobbyManager.newGameTemp.player2.id = -1;
-		LobbyManager.newGameTemp.player2.playerName = Account.myAccount.username;
-
-		Engine.LoadScene("testscene");
-		for (int i = 0; i < frames; i++) Engine.Frame();
+		AppDomain.CurrentDomain.ProcessExit += (sender, e) => server?.Dispose();
 	}
 
-	// The MainMenu's lobby overlay, kept across scenes: the bar (energies, menu, alerts, loading
-	// icon) and the mouse text box, at the indices LobbyManager reads.
-	static void Lobby()
+	// The program in this process, as a new user: register and log in, which opens the tutorial
+	// game; the server stand-in runs until the next test opens its own.
+	internal static void OpenTutorial(int frames)
 	{
-		GameObject holder = new GameObject("LobbyManagerHolder");
-		UnityEngine.Object.DontDestroyOnLoad(holder);
-		Transform lobby = Ui.Tagged("LobbyManager", "LobbyManager", holder.transform).transform;
-		Transform bar = Ui.Obj("Bar", lobby).transform;
-		Transform energies = Ui.Obj("Energies", bar).transform;
-		for (int i = 0; i < 10; i++) Ui.Children(Ui.Obj("Energy" + i, energies).transform, "Amount:T", "Icon:I");
-		Transform menu = Ui.Obj("Menu", bar).transform;
-		Ui.Obj("Button", menu);
-		Ui.Children(Ui.Hidden(Ui.Obj("Options", menu)).transform, "0", "1", "2", "3", "4", "5", "Version:T");
-		Ui.Children(Ui.Obj("Alerts", bar).transform, "0", "Text:T", "2", "3", "4", "5");
-		Ui.Obj("Loading", bar);
-		Ui.Children(Ui.Obj("MouseTextBox", lobby).transform, "Title:T", "Text:T", "Icon:I");
-		// Its alert poll, which needs the server, is not due while the test runs.
-		lobby.gameObject.AddComponent<LobbyManager>().timeSinceUpdate = 1000f;
+		server?.Dispose();
+		server = new StandIns();
+		Program.Start(server.Url);
+		foreach (string command in StandIns.Register("alice").Concat(StandIns.LogIn("alice")))
+		{
+			Program.Execute(command);
+			Program.RunUntilIdle();
+		}
+		for (int i = 0; i < frames; i++) Engine.Frame();
 	}
 
 	[Fact]
