@@ -219,7 +219,7 @@ public partial class Main : MonoBehaviour {
 		currentGame.tileHolder.SetActive(false);
 		targetIndicatorHolder.SetActive(false);
 
-		//Queues up all the turns that have been loaded in. Turns usually are only only turn 1 this way.
+		//Queues up the finished turns that have been loaded in; an unfinished one is played again as a new turn.
 		foreach (Turn tempAutoTurnoo in currentGame.turnList) if (tempAutoTurnoo.turnFinished) AddAutoTurn(tempAutoTurnoo);
 
 		//Puts the first player in the center field of the map on opposite player's side
