@@ -39,18 +39,14 @@ public static class Program
 		RunUntilIdle();
 	}
 
-	// Runs frames until every request under way has answered and what it started has settled.
+	// Runs frames until every request under way has answered and three frames have passed with
+	// none, so that what the answers started (a scene's Start, the next request) has settled.
 	internal static void RunUntilIdle()
 	{
-		for (int round = 0; round < 200; round++)
+		for (int frame = 0, idle = 0; idle < 3 && frame < 10000; frame++)
 		{
-			for (int i = 0; i < 3; i++) Frame();
-			if (Engine.PendingRequests == 0) return;
-			while (Engine.PendingRequests > 0)
-			{
-				Engine.WaitForRequests();
-				Frame();
-			}
+			Frame();
+			idle = Engine.PendingRequests == 0 ? idle + 1 : 0;
 		}
 	}
 
@@ -88,7 +84,6 @@ public static class Program
 				for (float t = 0; t < seconds; t += Engine.FrameTime)
 				{
 					Frame();
-					if (Engine.PendingRequests > 0) Engine.WaitForRequests();
 				}
 				break;
 			case "show":

@@ -194,10 +194,12 @@ namespace UnityEngine
 			if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
 		}
 
-		// One frame: Start, Update, coroutines, LateUpdate, then the end of the frame (destroyed
-		// objects go, a requested scene loads) and time moves on by one step.
+		// One frame: the answers to the requests made before, Start, Update, coroutines, LateUpdate,
+		// then the end of the frame (destroyed objects go, a requested scene loads) and time moves
+		// on by one step.
 		public static void Frame()
 		{
+			foreach (WWW r in Requests.ToList()) r.Wait();
 			foreach (Behaviour b in Behaviours().Where(x => !x.started).ToList())
 				if (!b.started && Runnable(b)) { b.started = true; Call(b, "Start"); }
 			foreach (Behaviour b in Behaviours().ToList())
@@ -227,9 +229,8 @@ namespace UnityEngine
 		static bool Runnable(Behaviour b) { return !b.destroyed && b.awoken && b.enabled && b.gameObject.activeInHierarchy; }
 
 		// A request counts until it has answered and the coroutine waiting on it has gone on.
+		// Requests whose answers the next frame hands over, or whose coroutines have yet to go on.
 		public static int PendingRequests { get { Requests.RemoveAll(r => r.isDone && !coroutines.Any(c => c.waitingOn == r)); return Requests.Count; } }
-		// Blocks until every request under way has its answer.
-		public static void WaitForRequests() { foreach (WWW r in Requests.ToList()) r.Wait(); }
 
 		internal static Coroutine Run(MonoBehaviour owner, IEnumerator routine, string methodName)
 		{

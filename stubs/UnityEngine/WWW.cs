@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: WWW and WWWForm. A WWW made with a form is a real HTTP POST of the
-// fields (application/x-www-form-urlencoded); its answer arrives in the background.
+// fields (application/x-www-form-urlencoded); its answer is handed over at the start of the next
+// frame, so a run takes the same frames however fast the server answers.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -19,6 +20,7 @@ namespace UnityEngine
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 		readonly Task task;
 		string answer = "", failure;
+		internal bool answered;
 
 		public WWW(string url) : this(url, null) { }
 		public WWW(string url, WWWForm form)
@@ -39,10 +41,10 @@ namespace UnityEngine
 		}
 
 		public string url { get; private set; }
-		public bool isDone { get { return task.IsCompleted; } }
+		public bool isDone { get { return answered; } }
 		public string text { get { return isDone ? answer : ""; } }
 		public string error { get { return isDone ? failure : null; } }
-		internal void Wait() { task.Wait(); }
+		internal void Wait() { task.Wait(); answered = true; }
 		public void Dispose() { }
 	}
 }

@@ -79,7 +79,7 @@ public class GameTests
 			bob.Show(MoveBob);
 			Assert.Contains("Timer/EnemyTurn: Opponent's turn", bob.Show("wait 65"));
 			bob.Show("click " + StandIns.MenuBar + "/MenuButton", "click " + StandIns.MenuBar + "/Options/ExitButton");
-			string reopened = bob.Show("click journal/opponents/1", "hover " + BobTarget);
+			string reopened = bob.Show("click journal/opponents/1", "wait 1", "hover " + BobTarget);
 			Assert.Contains("HoveredInfo/Name: bob", reopened);
 			Assert.Contains("Timer/EnemyTurn: Opponent's turn", reopened);
 		}
