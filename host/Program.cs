@@ -81,10 +81,7 @@ public static class Program
 				break;
 			case "wait":
 				float seconds = float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture);
-				for (float t = 0; t < seconds; t += Engine.FrameTime)
-				{
-					Frame();
-				}
+				for (float t = 0; t < seconds; t += Engine.FrameTime) Frame();
 				break;
 			case "show":
 				Show();

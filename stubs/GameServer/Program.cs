@@ -12,12 +12,11 @@ using System.Threading;
 namespace GameServer
 {
 	/// <summary>
-	/// One client's handshake: its AES key and IV, and the account it logged in with.
+	/// One client's handshake: its AES key and IV.
 	/// </summary>
 	class Session
 	{
 		public readonly Aes Aes = Aes.Create();
-		public int AccountID;
 
 		public string Encrypt(string text)
 		{
@@ -127,12 +126,7 @@ namespace GameServer
 					return Actions.Register(post);
 				case "Login":
 					AccountRow account = Actions.Login(post);
-					if (account == null)
-					{
-						return "Wrong username or password.";
-					}
-					session.AccountID = account.Id;
-					return "Connexion granted. Welcome " + account.Username + "!";
+					return account == null ? "Wrong username or password." : "Connexion granted. Welcome " + account.Username + "!";
 				case "Resend":
 					return Actions.Resend(post);
 				case "IPValidation":

@@ -93,15 +93,11 @@ namespace UnityEngine
 	}
 
 	public class GUIStyle { }
-}
 
-namespace UnityEngine
-{
 	public class Animator : Behaviour
 	{
-		readonly System.Collections.Generic.Dictionary<string, int> integers = new System.Collections.Generic.Dictionary<string, int>();
+		readonly Dictionary<string, int> integers = new Dictionary<string, int>();
 		public void SetInteger(string name, int value) { integers[name] = value; }
-		public int GetInteger(string name) { int v; return integers.TryGetValue(name, out v) ? v : 0; }
 	}
 }
 

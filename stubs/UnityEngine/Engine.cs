@@ -210,25 +210,28 @@ namespace UnityEngine
 				if (b.started && Runnable(b)) Call(b, "LateUpdate");
 			foreach (Coroutine c in coroutines.ToList())
 				if (!c.done && c.waitingOn is WaitForEndOfFrame) { c.waitingOn = null; Step(c); }
-			foreach (var d in toDestroy.ToList())
-				if (d.Value <= Time.time) { toDestroy.Remove(d); DestroyNow(d.Key); }
+			DestroyDue();
 			if (sceneToLoad != null)
 			{
 				string s = sceneToLoad;
 				sceneToLoad = null;
 				LoadScene(s);
 				// What the new scene's Awake destroyed is gone before its first Start, as in Unity.
-				foreach (var d in toDestroy.ToList())
-					if (d.Value <= Time.time) { toDestroy.Remove(d); DestroyNow(d.Key); }
+				DestroyDue();
 			}
 			Time.Advance();
 			Input.EndFrame();
 		}
 
+		static void DestroyDue()
+		{
+			foreach (var d in toDestroy.ToList())
+				if (d.Value <= Time.time) { toDestroy.Remove(d); DestroyNow(d.Key); }
+		}
+
 		static IEnumerable<Behaviour> Behaviours() { return Objects.ToList().SelectMany(g => g.components.OfType<Behaviour>()); }
 		static bool Runnable(Behaviour b) { return !b.destroyed && b.awoken && b.enabled && b.gameObject.activeInHierarchy; }
 
-		// A request counts until it has answered and the coroutine waiting on it has gone on.
 		// Requests whose answers the next frame hands over, or whose coroutines have yet to go on.
 		public static int PendingRequests { get { Requests.RemoveAll(r => r.isDone && !coroutines.Any(c => c.waitingOn == r)); return Requests.Count; } }
 

@@ -65,7 +65,7 @@ namespace UnityEngine
 
 		static object Remap(object value, Dictionary<Object, Object> map)
 		{
-			if (value is Object o) return map.TryGetValue(o, out Object copy) ? copy : o;
+			if (value is Object) return RemapTarget(value, map);
 			if (value is Events.UnityEvent e) return e.Copy(l => l.Target == null ? l : (Events.UnityAction)Delegate.CreateDelegate(typeof(Events.UnityAction), RemapTarget(l.Target, map), l.Method));
 			if (value is Array a)
 			{
