@@ -18,12 +18,16 @@ public static class Program
 	{
 		Start(Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "http://127.0.0.1:8080/");
 		string line;
+		System.Diagnostics.Stopwatch sinceLast = System.Diagnostics.Stopwatch.StartNew();
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 		{
 			if (line.Trim().Length == 0 || line.StartsWith("#")) continue;
+			// Unity runs frames all the time: first those of the real time since the last command.
+			for (double t = sinceLast.Elapsed.TotalSeconds; t >= Engine.FrameTime; t -= Engine.FrameTime) Frame();
 			try { Execute(line.Trim()); }
 			catch (Exception e) { Console.WriteLine("error: " + e.Message); }
 			RunUntilIdle();
+			sinceLast.Restart();
 		}
 	}
 
