@@ -43,6 +43,8 @@ public partial class Database : Coroutines
         yield return StartCoroutine("getTurnsForGame", gameID.ToString());
         getGameResult.turnList = getTurnsForGameResult;
         getGameResult.id = gameID;
+        // The turn and forfeit times are known before the game's first turn begins.
+        yield return StartCoroutine("GetGameTime", getGameResult);
     }
 
     public IEnumerator AddGame(GameBoard newGame)

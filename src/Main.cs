@@ -562,6 +562,8 @@ public partial class Main : MonoBehaviour {
 			gui.DrawGui();
 			StartCoroutine("RunClock", new List<CreatureStatus>());
 		} else if (autoTurnQueue.Count > 0) {
+			//A replayed turn begins on the next frame, once the EndTurnPressed that ended the last one is over
+			yield return null;
 			StartAutoTurn();
 		} else {
 			//The creature at the head of the queue begins a turn; an opponent's turn waits for theirs to arrive

@@ -322,6 +322,11 @@ namespace GameServer
 			return Groups(GamesOf(accountID), g =>
 			{
 				int opponent = AccountOfPlayer(g.Player1ID) == accountID ? AccountOfPlayer(g.Player2ID) : AccountOfPlayer(g.Player1ID);
+				// A game with a winner is listed as over: its loser is up next, past the forfeit time.
+				if (g.WinnerID != 0)
+				{
+					return Reply(Username(opponent), g.Id, g.TurnExpire, DateTime.MinValue, g.WinnerID == accountID ? opponent : accountID);
+				}
 				return Reply(Username(opponent), g.Id, g.TurnExpire, g.Forfeit, g.UpNextID);
 			});
 		}

@@ -7,6 +7,7 @@ public class GameTests
 {
 	const string Poll = "wait 11", MatchOk = "click " + StandIns.Alerts + "/MatchFoundButton", EndTurn = "click CanvasGame/Timer";
 	const string Movement = "click CanvasGame/StepButtons/9", Ghost = "click CanvasGame/Queue/GhostButton";
+	static readonly string[] Exit = { "click " + StandIns.MenuBar + "/MenuButton", "click " + StandIns.MenuBar + "/Options/ExitButton" };
 	static readonly GameBoard board = MapTests.Generate(5);
 
 	// amy searches first, so she is player 1 and bob, player 2, acts first.
@@ -67,6 +68,8 @@ public class GameTests
 		}
 	}
 
+	// Reopening replays every saved turn, one with no action too, and your turn that follows goes
+	// on with the time it has left (bob's bank is spent by then).
 	[Fact]
 	public void ATurnRunOutOfTimeEndsAndReopeningTheGameReplaysIt()
 	{
@@ -78,10 +81,11 @@ public class GameTests
 			bob.Show("click journal/opponents/1");
 			bob.Show(MoveBob);
 			Assert.Contains("Timer/EnemyTurn: Opponent's turn", bob.Show("wait 65"));
-			bob.Show("click " + StandIns.MenuBar + "/MenuButton", "click " + StandIns.MenuBar + "/Options/ExitButton");
+			Assert.Contains("Timer/EnemyTurn: Opponent's turn", amy.Show("wait 140"));
+			bob.Show(Exit);
 			string reopened = bob.Show("click journal/opponents/1", "wait 1", "hover " + BobTarget);
 			Assert.Contains("HoveredInfo/Name: bob", reopened);
-			Assert.Contains("Timer/EnemyTurn: Opponent's turn", reopened);
+			Assert.Contains("Timer/Time: ", reopened);
 		}
 	}
 
@@ -110,9 +114,15 @@ public class GameTests
 		using (StandIns.Host bob = new StandIns.Host(s.Url))
 		{
 			Open(s, amy, bob);
-			Assert.Contains("ResultsScreen/Panel/Win: Victory!", amy.Show("wait 200"));
-			Assert.Contains("vs. amy - Defeat... (out of time)", bob.Show("wait 200", "click journal/Refresh"));
-			Assert.Contains("ResultsScreen/Panel/Lose: Defeat", bob.Show("click journal/opponents/1", "wait 1"));
+			bob.Show("click journal/opponents/1");
+			bob.Show(MoveBob);
+			bob.Show(EndTurn, EndTurn, "wait 2");
+			amy.Show(Exit);
+			Assert.Contains("ResultsScreen/Panel/Win: Victory!", bob.Show("wait 200"));
+			// The game's winner is recorded: amy's list shows it lost before her own clock has
+			// passed the forfeit time.
+			Assert.Contains("vs. bob - Defeat... (out of time)", amy.Show("click journal/Refresh"));
+			Assert.Contains("ResultsScreen/Panel/Lose: Defeat", amy.Show("wait 200", "click journal/opponents/1", "wait 1"));
 		}
 	}
 }
