@@ -77,6 +77,20 @@ public static class Program
 			case "rclick":
 				Press(1);
 				break;
+			case "drag":
+				// The right button goes down, then Press holds it through the move's frame and lets go.
+				Input.SetMouseButton(1, true);
+				Frame();
+				Input.mousePosition += new Vector3(int.Parse(words[1]), int.Parse(words[2]));
+				Press(1);
+				break;
+			case "wheel":
+				for (int notches = int.Parse(words[1]), i = 0; i < Math.Abs(notches); i++)
+				{
+					Input.SetAxis("Mouse ScrollWheel", Math.Sign(notches) * 0.1f);
+					Frame();
+				}
+				break;
 			case "key":
 				KeyCode key = (KeyCode)Enum.Parse(typeof(KeyCode), words[1], true);
 				Input.SetKey(key, true);
@@ -156,10 +170,11 @@ public static class Program
 		Frame();
 	}
 
-	// The screen: the path and text of every active Text and InputField.
+	// The screen: the camera, then the path and text of every active Text and InputField.
 	static void Show()
 	{
 		Console.WriteLine("[scene " + Engine.ActiveScene + "]");
+		if (Camera.main != null) Console.WriteLine("[camera " + Camera.main.transform.position + " size " + Camera.main.orthographicSize.ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + "]");
 		foreach (Transform root in UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null).ToList())
 			foreach (Text text in root.GetComponentsInChildren<Text>())
 				Print(text.transform, text.text);

@@ -68,6 +68,9 @@ static partial class Scenes
 	static void Example2()
 	{
 		new GameObject("EventSystem", typeof(EventSystem));
+		GameObject camera = new GameObject("Main Camera", typeof(Camera));
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0f, 0f, -10f);
 		Transform canvas = Ui.Obj("Canvas", null).transform;
 		Ui.Label("AlertMessage", canvas);
 		Example2Manager manager = new GameObject("Example2Manager").AddComponent<Example2Manager>();

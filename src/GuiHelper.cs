@@ -367,9 +367,9 @@ public class GuiHelper : MonoBehaviour {
     /// "5". At one hour or more seconds are dropped, so 3725 s gives "1:02".
     /// </summary>
     public static string GetTimeSpanShortString(TimeSpan t, bool shortHand) {
-        return (t.Hours > 0 ? t.Hours.ToString() + (shortHand ? "h" : ":") : string.Empty) +
-               ((t.Minutes > 0 || t.Hours > 0) ? (t.TotalSeconds < 600 ? t.Minutes.ToString() : t.Minutes.ToString("D2")) + (shortHand ? "m" : string.Empty) : string.Empty) +
-               (t.Hours < 1 ? (t.Minutes > 0 ? (shortHand ? string.Empty : ":") : string.Empty) + (t.TotalSeconds < 10 ? t.Seconds.ToString() : t.Seconds.ToString("D2")) + (shortHand ? "s" : string.Empty) : string.Empty);
+        return (t.TotalHours >= 1 ? ((int)t.TotalHours).ToString() + (shortHand ? "h" : ":") : string.Empty) +
+               ((t.Minutes > 0 || t.TotalHours >= 1) ? (t.TotalSeconds < 600 ? t.Minutes.ToString() : t.Minutes.ToString("D2")) + (shortHand ? "m" : string.Empty) : string.Empty) +
+               (t.TotalHours < 1 ? (t.Minutes > 0 ? (shortHand ? string.Empty : ":") : string.Empty) + (t.TotalSeconds < 10 ? t.Seconds.ToString() : t.Seconds.ToString("D2")) + (shortHand ? "s" : string.Empty) : string.Empty);
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: WWW and WWWForm. A WWW made with a form is a real HTTP POST of the
 // fields (application/x-www-form-urlencoded); its answer is handed over at the start of the next
-// frame, so a run takes the same frames however fast the server answers.
+// frame, so a run takes the same frames however fast the server answers. Each request has a
+// connection of its own (Connection: close): none sits idle until the server drops it.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -17,7 +18,7 @@ namespace UnityEngine
 
 	public class WWW : IDisposable
 	{
-		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30), DefaultRequestHeaders = { ConnectionClose = true } };
 		readonly Task task;
 		string answer = "", failure;
 		internal bool answered;

@@ -154,4 +154,13 @@ public class GameRuleTests
 		Assert.Contains(step3, Game.tilesTargetable);
 		Assert.DoesNotContain(step1, Game.tilesTargetable);
 	}
+
+	// A daily game's turn lasts a day, and its forfeit comes up to three days on: the hours keep the days.
+	[Fact]
+	public void TimesOfADayOrMoreKeepTheirDays()
+	{
+		Assert.Equal("24h00m", GuiHelper.GetTimeSpanShortString(new System.TimeSpan(1, 0, 0, 8), true));
+		Assert.Equal("71:59", GuiHelper.GetTimeSpanShortString(new System.TimeSpan(2, 23, 59, 59), false));
+		Assert.Equal("1h02m", GuiHelper.GetTimeSpanShortString(System.TimeSpan.FromSeconds(3725), true));
+	}
 }
