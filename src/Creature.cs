@@ -587,20 +587,43 @@ public class Creature : MonoBehaviour
 		return i;
 	}
 
-	// Casts the ability on the targeted tiles: its damage, the status of the same name, a summon or
-	// a fount infusion. The energy is paid first, since the cost can depend on what the cast
-	// changes. A player's own cast is stored in the turn so the opponent can replay it.
+	// Casts the ability on the targeted tiles: what its text in GameData says, built on the statuses
+	// and the damage and health rules, a summon or a fount infusion. The energy is paid first, since
+	// the cost can depend on what the cast changes. A player's own cast is stored in the turn so the
+	// opponent can replay it.
 	public IEnumerator ExecuteAbility(AbilityCast cast)
 	{
 		Turn turn = GameGlobals.Game.currentTurn;
 		AbilityCast.creatureAtk = this;
 		player.SpendEnergy(cast.GetEnergyCost(), cast.energyType, this);
-		int numHits = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[cast.abilityName]);
+		int numHits = cast.abilityName == AbilityName.Doublestrike ? 2 : GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[cast.abilityName]);
+		int armorLoss = cast.abilityName == AbilityName.Armor_Rend || cast.abilityName == AbilityName.Corrosive_Ooze ? 5 : cast.abilityName == AbilityName.Armor_Shredder || cast.abilityName == AbilityName.Corrosive_Breath ? 1 : 0;
 		StatusEffect status;
 		bool hasStatus = Enum.TryParse(cast.abilityName.ToString(), out status);
-		foreach (TileCoord coord in cast.targetedTiles)
+		List<Tile> tiles = cast.targetedTiles.Select(c => GameGlobals.Game.currentGame.GetTile(c)).ToList();
+		Player opponent = player == GameGlobals.Game.currentGame.player1 ? GameGlobals.Game.currentGame.player2 : GameGlobals.Game.currentGame.player1;
+		// What acts on the caster alone.
+		switch (cast.abilityName)
 		{
-			Tile tile = GameGlobals.Game.currentGame.GetTile(coord);
+		case AbilityName.Trample: trampleAbility = cast; break;
+		case AbilityName.Boil: StatusEffects.AddCreatureStatus(this, StatusEffect.Steam, int.MinValue, 20); break;
+		case AbilityName.Manhunt: StatusEffects.AddCreatureStatus(opponent.playerCreature, StatusEffect.Manhunted); break;
+		case AbilityName.Sniff_Out:
+			Tile nearest = tiles.Where(t => t.creature != null && t.creature.player == opponent).OrderBy(t => Main.FindTileDistance(t, GameGlobals.Game.currentGame.GetTile(tileCoord))).FirstOrDefault();
+			if (nearest != null) { StatusEffects.AddCreatureStatus(nearest.creature, StatusEffect.Sniffed_Out); }
+			break;
+		case AbilityName.Glimpse:
+			StatusEffects.AddCreatureStatus(this, StatusEffect.Glimpsing);
+			GameGlobals.Game.tilesTempVisible[this] = tiles;
+			break;
+		case AbilityName.Piercing_Gaze:
+			StatusEffects.AddCreatureStatus(this, StatusEffect.Gazing);
+			GameGlobals.Game.tilesTempVisibleStealth[this] = tiles;
+			break;
+		}
+		foreach (Tile tile in tiles)
+		{
+			TileCoord coord = tile.tileCoord;
 			if (cast.abilityName == AbilityName.Summon_Creature) { GameGlobals.Game.CreateCreature(cast.creatureToSummon, tile, player); continue; }
 			if (cast.abilityName == AbilityName.Infuse_Fount)
 			{
@@ -608,12 +631,80 @@ public class Creature : MonoBehaviour
 				StatusEffects.AddTileStatus(coord, fount, int.MinValue, tile.GetFountStatus().num + 1);
 				continue;
 			}
-			if (tile.creature == null) { continue; }
-			if (cast.dmgStrengthRatio > 0 || cast.dmgFlat > 0)
+			Creature target = tile.creature;
+			// An area around the caster spares the caster.
+			if (target == null || (target == this && cast.targetSelectRange == 0 && cast.targetAOESize > 0)) { continue; }
+			int dealt = 0;
+			if (cast.abilityName == AbilityName.Go_For_The_Throat && target.currentHealth * 2 < target.maxHealth)
 			{
-				for (int hit = 0; hit < numHits; hit++) { cast.ResolveAttack(true, tile.creature); }
+				dealt = cast.ResolveAttack(true, target, target.currentHealth, true, true);
 			}
-			if (hasStatus) { StatusEffects.AddCreatureStatus(tile.creature, status); }
+			else if (cast.abilityName == AbilityName.Frostbite)
+			{
+				// 1 / (5 - stacks) of the health and the max health, then half of the stacks go.
+				CreatureStatus frost = target.FindStatus(StatusEffect.Frost);
+				int part = 5 - Mathf.Min(frost == null ? 0 : frost.num, 4);
+				dealt = cast.ResolveAttack(true, target, Mathf.CeilToInt(target.currentHealth / (float)part), true, true);
+				target.maxHealth -= target.maxHealth / part;
+				if (frost != null && frost.num > 1) { StatusEffects.AddCreatureStatus(target, StatusEffect.Frost, int.MinValue, -(frost.num / 2), false); }
+			}
+			else if ((cast.dmgStrengthRatio > 0 || cast.dmgFlat > 0) && cast.abilityName != AbilityName.Trample)
+			{
+				for (int hit = 0; hit < numHits; hit++)
+				{
+					dealt += Mathf.Max(0, cast.ResolveAttack(true, target, -99, true, cast.abilityName == AbilityName.Probing_Strike));
+					if (armorLoss > 0) { StatusEffects.AddCreatureStatus(target, StatusEffect.Reduced_Armor, 50, armorLoss); }
+				}
+			}
+			// The status and health rules that the ability's text gives, for the ticks and stacks it
+			// names.
+			switch (cast.abilityName)
+			{
+			case AbilityName.Camouflage: StatusEffects.AddCreatureStatus(target, StatusEffect.Camouflaged, 50); break;
+			case AbilityName.Venom_Spit: case AbilityName.Impure_Belch: StatusEffects.AddCreatureStatus(target, StatusEffect.Poisoned, 15, 1); break;
+			case AbilityName.Blinding_Acid: StatusEffects.AddCreatureStatus(target, StatusEffect.Blinded, 50); break;
+			case AbilityName.Toxic_Secretion: StatusEffects.AddCreatureStatus(target, StatusEffect.Toxic_Skin); break;
+			case AbilityName.Intimidate: StatusEffects.AddCreatureStatus(target, StatusEffect.Intimidated, 50); break;
+			case AbilityName.Antenna_Tickle: StatusEffects.AddCreatureStatus(target, StatusEffect.Weakened, 50); break;
+			case AbilityName.Battle_Cry: StatusEffects.AddCreatureStatus(target, StatusEffect.Invigorated, 50); break;
+			case AbilityName.Constrict: case AbilityName.Crippling_Strike: StatusEffects.AddCreatureStatus(target, StatusEffect.Immobilized, 30); break;
+			case AbilityName.Splatter: StatusEffects.AddCreatureStatus(target, StatusEffect.Immobilized, 20); break;
+			case AbilityName.Body_Slam: case AbilityName.Hoofstomp: case AbilityName.Psychic_Slam: StatusEffects.AddCreatureStatus(target, StatusEffect.Paralyzed, 10); break;
+			case AbilityName.Traumatic_Blow: case AbilityName.Dizzy_Spin: case AbilityName.Echoing_Melody: StatusEffects.AddCreatureStatus(target, StatusEffect.Confused, int.MinValue, 2); break;
+			case AbilityName.Lacerate: case AbilityName.Maim: StatusEffects.AddCreatureStatus(target, StatusEffect.Bleeding, 30, 1); break;
+			case AbilityName.Blood_Scent:
+				StatusEffects.AddCreatureStatus(target, StatusEffect.Bleeding, 30, 1);
+				StatusEffects.AddCreatureStatus(target, StatusEffect.Blood_Tracked, 30);
+				break;
+			case AbilityName.Calcify: StatusEffects.AddCreatureStatus(target, StatusEffect.Calcified, 50); break;
+			case AbilityName.Withdraw: StatusEffects.AddCreatureStatus(target, StatusEffect.Withdrawn, 20); break;
+			case AbilityName.Lullaby: StatusEffects.AddCreatureStatus(target, StatusEffect.Asleep, int.MinValue, 50); break;
+			case AbilityName.Song_Of_Soothing: StatusEffects.AddCreatureStatus(target, StatusEffect.Soothed, 50); break;
+			case AbilityName.Take_Flight: StatusEffects.AddCreatureStatus(target, StatusEffect.Flying); break;
+			case AbilityName.Chill:
+				TerrainType terrain = tile.terrainType;
+				StatusEffects.AddCreatureStatus(target, StatusEffect.Frost, int.MinValue, terrain == TerrainType.Snowfield || terrain == TerrainType.Glacier || terrain == TerrainType.Taiga ? 2 : 1);
+				break;
+			case AbilityName.Chomp: HealDamage(Mathf.Min(dealt / 2, maxHealth - currentHealth)); break;
+			case AbilityName.Limb_From_Limb:
+				target.maxHealth -= dealt;
+				target.DrawHealth();
+				break;
+			case AbilityName.Vital_Reckoning:
+				float average = ((float)currentHealth / maxHealth + (float)target.currentHealth / target.maxHealth) / 2f;
+				TakeDamage(currentHealth - Mathf.RoundToInt(average * maxHealth), ElementType.Null, true, false);
+				target.TakeDamage(target.currentHealth - Mathf.RoundToInt(average * target.maxHealth), ElementType.Null, true, false);
+				break;
+			case AbilityName.Masochistic_Fury: target.TakeDamage(target.currentHealth / 2, ElementType.Null, true, false); break;
+			case AbilityName.Shed_Skin:
+				foreach (StatusEffect debuff in new[] { StatusEffect.Immobilized, StatusEffect.Reduced_Armor, StatusEffect.Bleeding, StatusEffect.Burning, StatusEffect.Poisoned }) { StatusEffects.RemoveCreatureStatusOfType(target, debuff); }
+				break;
+			default:
+				if (hasStatus) { StatusEffects.AddCreatureStatus(target, status, cast.abilityName == AbilityName.Enhanced_Vision ? 50 : int.MinValue); }
+				break;
+			}
+			// Recoil: half of the damage dealt, as true damage.
+			if (cast.abilityName == AbilityName.Body_Slam || cast.abilityName == AbilityName.Aerial_Assault) { TakeDamage(dealt / 2, ElementType.Null, true, false); }
 		}
 		GameGlobals.Game.SetFog();
 		if (LoadingScreen.loadingScreen.currentStep == TutorialStep.Turn4 && cast.abilityName == AbilityName.Summon_Creature)

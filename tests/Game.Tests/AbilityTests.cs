@@ -182,6 +182,69 @@ public class AbilityTests
 		Assert.Contains("Victory!", GameObject.Find("ResultsScreen/Panel/Win").GetComponent<UnityEngine.UI.Text>().text);
 	}
 
+	// Ends each of your turns until the clock has passed the tick.
+	static void RunClockTo(int tick)
+	{
+		for (int i = 0; i < 5000 && Game.gui.clock < tick; i++)
+		{
+			if (Game.turnPhase == TurnPhase.SelectAbility && !Game.currentTurn.isAutoTurn && Game.creaturesTurnQueue[0].player == Player.playerYou && !Game.endTurnPressedRunning)
+			{
+				Game.StartCoroutine("EndTurnPressed", true);
+			}
+			Engine.Frame();
+		}
+	}
+
+	[Fact]
+	public void AStatusFromAnAbilityIsTheOneItsTextNamesAndLastsTheTicksItGives()
+	{
+		Creature mine = Beside(CreatureSpecies.Jellyfish);
+		Creature opponent = Game.currentGame.player1.playerCreature;
+		int health = opponent.currentHealth, clock = Game.gui.clock;
+		Cast(mine, AbilityName.Venom_Spit, ElementType.Fire, opponent);
+		Assert.Equal(clock + 15, opponent.FindStatus(StatusEffect.Poisoned).endTick);
+		Cast(mine, AbilityName.Enhanced_Vision, ElementType.Fire, mine);
+		Assert.Equal(9, mine.GetVisionRange());
+		RunClockTo(clock + 51);
+		Assert.False(opponent.HasStatus(StatusEffect.Poisoned));
+		Assert.Equal(health - 15, opponent.currentHealth);
+		Assert.Equal(6, mine.GetVisionRange());
+	}
+
+	[Fact]
+	public void HealthRulesChompHealsHalfTheDamageAndGoForTheThroatKillsBelowHalfHealth()
+	{
+		Creature mine = Beside(CreatureSpecies.Jellyfish);
+		Creature opponent = Game.currentGame.player1.playerCreature;
+		mine.TakeDamage(20, ElementType.Null, true);
+		int health = opponent.currentHealth;
+		Cast(mine, AbilityName.Chomp, ElementType.Forest, opponent);
+		Assert.Equal(mine.maxHealth - 20 + (health - opponent.currentHealth) / 2, mine.currentHealth);
+		opponent.TakeDamage(opponent.currentHealth - opponent.maxHealth / 2, ElementType.Null, true);
+		Cast(mine, AbilityName.Go_For_The_Throat, ElementType.Forest, opponent);
+		Assert.True(opponent.currentHealth > 0);
+		Cast(mine, AbilityName.Go_For_The_Throat, ElementType.Forest, opponent);
+		Assert.Equal(0, opponent.currentHealth);
+	}
+
+	[Fact]
+	public void AnAreaAroundTheCasterSparesItAndTrampleGivesItsStatusInsteadOfDamage()
+	{
+		Creature mine = Beside(CreatureSpecies.Jellyfish);
+		Creature opponent = Game.currentGame.player1.playerCreature;
+		int health = opponent.currentHealth;
+		Game.abilityCurrent = new AbilityCast().SetAbility(AbilityName.Radial_Sweep).WithTurn(Game.currentTurn).ApplyAbilityStats(ElementType.Astral);
+		Game.tilesTargeted = new List<Tile> { Game.currentGame.GetTile(mine.tileCoord), Game.currentGame.GetTile(opponent.tileCoord) };
+		Game.currentTurn.HandleTurnPhase(TurnPhase.ExecuteAbility);
+		for (int i = 0; i < 80; i++) Engine.Frame();
+		Assert.Equal(mine.maxHealth, mine.currentHealth);
+		Assert.True(opponent.currentHealth < health);
+		Cast(mine, AbilityName.Trample, ElementType.Earth, mine);
+		Assert.Equal(mine.maxHealth, mine.currentHealth);
+		Assert.True(mine.HasStatus(StatusEffect.Trample));
+		Assert.Equal(AbilityName.Trample, mine.trampleAbility.abilityName);
+	}
+
 	[Fact]
 	public void ASummonCannotBeChosenWithoutEnoughEnergy()
 	{
