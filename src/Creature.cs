@@ -587,10 +587,45 @@ public class Creature : MonoBehaviour
 		return i;
 	}
 
-	// Casts the ability on the targeted tiles: what its text in GameData says, built on the statuses
-	// and the damage and health rules, a summon or a fount infusion. The energy is paid first, since
-	// the cost can depend on what the cast changes. A player's own cast is stored in the turn so the
-	// opponent can replay it.
+	// Moves this creature up to steps tiles toward dir, stopping before a tile it can't land on or
+	// that holds a creature; each creature traveling with it takes the tile the one ahead left. A
+	// Steadfast creature isn't moved by another creature's ability.
+	public void Push(int dir, int steps, params Creature[] travelingWith)
+	{
+		if (currentHealth == 0 || (HasStatus(StatusEffect.Steadfast) && AbilityCast.creatureAtk != this)) { return; }
+		for (Tile at = GameGlobals.Game.currentGame.GetTile(tileCoord), next; steps > 0 && at.borderTilesRev.ContainsKey(dir); steps--, at = next)
+		{
+			next = GameGlobals.Game.currentGame.GetTile(at.borderTilesRev[dir]);
+			if (!next.canLandOn || next.creature != null) { break; }
+			MoveTile(next);
+			Tile left = at;
+			foreach (Creature cre in travelingWith)
+			{
+				Tile from = GameGlobals.Game.currentGame.GetTile(cre.tileCoord);
+				cre.MoveTile(left);
+				left = from;
+			}
+		}
+		foreach (Creature cre in travelingWith.Append(this)) { pushback_tilecre(cre); }
+	}
+
+	// Switches tiles with another creature, unless it stands Steadfast.
+	bool SwitchTiles(Creature other)
+	{
+		if (other.currentHealth == 0 || other.HasStatus(StatusEffect.Steadfast)) { return false; }
+		Tile mine = GameGlobals.Game.currentGame.GetTile(tileCoord), theirs = GameGlobals.Game.currentGame.GetTile(other.tileCoord);
+		theirs.removeCreature();
+		mine.addCreature(other);
+		theirs.addCreature(this);
+		pushback_tilecre(this);
+		pushback_tilecre(other);
+		return true;
+	}
+
+	// Casts the ability on the targeted tiles: what its text in GameData says, built on the statuses,
+	// the damage and health rules, the tiles and the creatures of the game. The energy is paid first,
+	// since the cost can depend on what the cast changes. A player's own cast is stored in the turn so
+	// the opponent can replay it.
 	public IEnumerator ExecuteAbility(AbilityCast cast)
 	{
 		Turn turn = GameGlobals.Game.currentTurn;
@@ -602,7 +637,12 @@ public class Creature : MonoBehaviour
 		bool hasStatus = Enum.TryParse(cast.abilityName.ToString(), out status);
 		List<Tile> tiles = cast.targetedTiles.Select(c => GameGlobals.Game.currentGame.GetTile(c)).ToList();
 		Player opponent = player == GameGlobals.Game.currentGame.player1 ? GameGlobals.Game.currentGame.player2 : GameGlobals.Game.currentGame.player1;
-		// What acts on the caster alone.
+		Tile here = GameGlobals.Game.currentGame.GetTile(tileCoord);
+		int at = tiles.IndexOf(here);
+		// Creatures are moved once the hits are over.
+		List<Action> moves = new List<Action>();
+		// What acts on the caster or on the whole line; the tiles whose creatures the cast then
+		// hits may be fewer.
 		switch (cast.abilityName)
 		{
 		case AbilityName.Trample: trampleAbility = cast; break;
@@ -620,6 +660,75 @@ public class Creature : MonoBehaviour
 			StatusEffects.AddCreatureStatus(this, StatusEffect.Gazing);
 			GameGlobals.Game.tilesTempVisibleStealth[this] = tiles;
 			break;
+		case AbilityName.Seismic_Detection:
+			Tile fount = GameGlobals.Game.currentGame.fountTiles.Where(t => Main.FindTileDistance(t, here) > GetVisionRange()).OrderBy(t => Main.FindTileDistance(t, here)).FirstOrDefault();
+			if (fount != null) { GameGlobals.Game.tilesTempVisible[this] = new List<Tile> { fount }; }
+			break;
+		case AbilityName.Gale:
+		case AbilityName.Railroad:
+			// Wind along the line carries fire and sandstorms on; a railroad joins each tile to the next.
+			for (int i = 1; i < tiles.Count; i++)
+			{
+				Tile from = tiles[i - 1], to = tiles[i];
+				if (!from.borderTiles.ContainsKey(to.tileCoord)) { continue; }
+				if (cast.abilityName == AbilityName.Railroad)
+				{
+					if (from.railroadBorders == null) { from.railroadBorders = new List<TileCoord>(); }
+					if (to.railroadBorders == null) { to.railroadBorders = new List<TileCoord>(); }
+					from.railroadBorders.Add(to.tileCoord);
+					to.railroadBorders.Add(from.tileCoord);
+					continue;
+				}
+				from.galeDir = to.galeDir = from.borderTiles[to.tileCoord];
+				if (i == 1) { StatusEffects.AddTileStatus(from.tileCoord, FountState.Gale); }
+				StatusEffects.AddTileStatus(to.tileCoord, FountState.Gale);
+				if (from.HasStatus(FountState.Burning)) { StatusEffects.AddTileStatus(to.tileCoord, FountState.Burning, 20); }
+				if (from.HasStatus(FountState.Sandstorm)) { StatusEffects.AddTileStatus(to.tileCoord, FountState.Sandstorm); }
+			}
+			break;
+		case AbilityName.Mirage:
+			// The image, the same as the caster to the enemy, is queued with the caster's next tick by EndTurnPressed.
+			Creature image = GameGlobals.Game.CreateCreature(creatureName, tiles[0], player);
+			if (image != null)
+			{
+				image.MatchOtherCreature(this, true);
+				StatusEffects.AddCreatureStatus(image, StatusEffect.Mirage);
+				GameGlobals.Game.mirageCreature = image;
+			}
+			tiles = new List<Tile>();
+			break;
+		case AbilityName.Charge:
+			// One step back, then along the line into the first creature, which is hit for 5 more
+			// per tile travelled (dump_move), with recoil.
+			List<Tile> path = new List<Tile>();
+			if (at > 0 && tiles[at - 1].canLandOn && tiles[at - 1].creature == null && here.borderTiles.ContainsKey(tiles[at - 1].tileCoord)) { path.Add(tiles[at - 1]); path.Add(here); }
+			int travelled = path.Count / 2;
+			for (int i = at + 1; i < tiles.Count && tiles[i].canLandOn; i++)
+			{
+				path.Add(tiles[i]);
+				if (tiles[i].creature != null) { break; }
+				travelled++;
+			}
+			cast.dmgFlat = 5 * travelled;
+			for (Tile from = here; path.Count > 0; path.RemoveAt(0)) { moveQueue.Enqueue(new MoveAnimation(0.1f, from.borderTiles[path[0].tileCoord], path[0])); from = path[0]; }
+			tiles = new List<Tile>();
+			break;
+		case AbilityName.Vise_Grip:
+			// The first creature along the line is dragged back next to the caster.
+			Tile gripped = tiles.Skip(at + 1).FirstOrDefault(t => t.creature != null);
+			tiles = gripped == null ? new List<Tile>() : new List<Tile> { gripped };
+			if (gripped != null) { moves.Add(() => gripped.creature.Push(5 - here.borderTiles[cast.targetedTiles[at + 1]], Main.FindTileDistance(gripped, here) - 1)); }
+			break;
+		case AbilityName.Arcane_Force:
+			// The creature on the chosen tile is tossed along the line.
+			Creature tossed = tiles[0].creature;
+			if (tossed != null && tiles.Count > 1 && tiles[0].borderTiles.ContainsKey(tiles[1].tileCoord))
+			{
+				int toward = tiles[0].borderTiles[tiles[1].tileCoord];
+				moves.Add(() => tossed.Push(toward, 3));
+			}
+			tiles = tiles.Take(1).ToList();
+			break;
 		}
 		foreach (Tile tile in tiles)
 		{
@@ -632,6 +741,46 @@ public class Creature : MonoBehaviour
 				continue;
 			}
 			Creature target = tile.creature;
+			// What the cast makes of the tile: its terrain, a tile status, a creature made on it.
+			TerrainType terrain = tile.terrainType, changed = terrain;
+			switch (cast.abilityName)
+			{
+			case AbilityName.Tectonics:
+				if (target == null && terrain != TerrainType.Sea && terrain != TerrainType.Beach) { changed = TerrainType.Mountain; }
+				break;
+			case AbilityName.Wildfire: StatusEffects.AddTileStatus(coord, FountState.Burning, 20); break;
+			case AbilityName.Downpour:
+				StatusEffects.RemoveTileStatusOfType(tile, FountState.Burning);
+				StatusEffects.RemoveCreatureStatusOfType(target, StatusEffect.Burning);
+				changed = terrain == TerrainType.Plain || terrain == TerrainType.Prairie || terrain == TerrainType.Drylands ? TerrainType.Marsh : terrain == TerrainType.Forest ? TerrainType.Swamp : terrain == TerrainType.Snowfield ? TerrainType.Glacier : terrain;
+				break;
+			case AbilityName.Fertilize:
+				changed = terrain == TerrainType.Plain || terrain == TerrainType.Prairie ? TerrainType.Forest : terrain == TerrainType.Marsh ? TerrainType.Swamp : terrain == TerrainType.Snowfield ? TerrainType.Taiga : terrain;
+				break;
+			case AbilityName.Snowfall:
+				if (!tile.HasStatus(FountState.Burning)) { changed = terrain == TerrainType.Plain || terrain == TerrainType.Prairie ? TerrainType.Snowfield : terrain == TerrainType.Marsh ? TerrainType.Glacier : terrain == TerrainType.Forest ? TerrainType.Taiga : terrain; }
+				break;
+			case AbilityName.Sandstorm: StatusEffects.AddTileStatus(coord, FountState.Sandstorm); break;
+			case AbilityName.Pitfall: StatusEffects.AddTileStatus(coord, FountState.Pitfall); break;
+			case AbilityName.Fission:
+				// Each of the two keeps half of the health and of the maximum health.
+				Creature twin = GameGlobals.Game.CreateCreature(creatureName, tile, player);
+				if (twin != null)
+				{
+					twin.maxHealth = maxHealth / 2;
+					twin.currentHealth = currentHealth / 2;
+					maxHealth -= twin.maxHealth;
+					currentHealth -= twin.currentHealth;
+					twin.DrawHealth();
+					DrawHealth();
+				}
+				continue;
+			case AbilityName.Animate:
+				// Each summoner's own minion.
+				GameGlobals.Game.CreateCreature(creatureName == CreatureSpecies.Bird_Pharaoh ? CreatureSpecies.Mummy : creatureName == CreatureSpecies.Satyr ? CreatureSpecies.Ent : creatureName == CreatureSpecies.Phoenix ? CreatureSpecies.Phoenix_Egg : creatureName == CreatureSpecies.Harpy ? CreatureSpecies.Crow : CreatureSpecies.Soldier_Ant, tile, player);
+				continue;
+			}
+			if (changed != terrain) { tile.ChangeTileTerrain(changed); }
 			// An area around the caster spares the caster.
 			if (target == null || (target == this && cast.targetSelectRange == 0 && cast.targetAOESize > 0)) { continue; }
 			int dealt = 0;
@@ -681,10 +830,7 @@ public class Creature : MonoBehaviour
 			case AbilityName.Lullaby: StatusEffects.AddCreatureStatus(target, StatusEffect.Asleep, int.MinValue, 50); break;
 			case AbilityName.Song_Of_Soothing: StatusEffects.AddCreatureStatus(target, StatusEffect.Soothed, 50); break;
 			case AbilityName.Take_Flight: StatusEffects.AddCreatureStatus(target, StatusEffect.Flying); break;
-			case AbilityName.Chill:
-				TerrainType terrain = tile.terrainType;
-				StatusEffects.AddCreatureStatus(target, StatusEffect.Frost, int.MinValue, terrain == TerrainType.Snowfield || terrain == TerrainType.Glacier || terrain == TerrainType.Taiga ? 2 : 1);
-				break;
+			case AbilityName.Chill: StatusEffects.AddCreatureStatus(target, StatusEffect.Frost, int.MinValue, terrain == TerrainType.Snowfield || terrain == TerrainType.Glacier || terrain == TerrainType.Taiga ? 2 : 1); break;
 			case AbilityName.Chomp: HealDamage(Mathf.Min(dealt / 2, maxHealth - currentHealth)); break;
 			case AbilityName.Limb_From_Limb:
 				target.maxHealth -= dealt;
@@ -696,6 +842,42 @@ public class Creature : MonoBehaviour
 				target.TakeDamage(target.currentHealth - Mathf.RoundToInt(average * target.maxHealth), ElementType.Null, true, false);
 				break;
 			case AbilityName.Masochistic_Fury: target.TakeDamage(target.currentHealth / 2, ElementType.Null, true, false); break;
+			case AbilityName.Fusion:
+				if (target != this && target.creatureName == creatureName)
+				{
+					maxHealth += target.maxHealth;
+					currentHealth += target.maxHealth;
+					DrawHealth();
+					GameGlobals.Game.creaturesToKill.Add(target);
+				}
+				break;
+			case AbilityName.Dissolution:
+				player.SpendEnergy(-(GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureSummonCost[creatureName]) / 2), (ElementType)types[0], this);
+				GameGlobals.Game.creaturesToKill.Add(this);
+				break;
+			case AbilityName.Blood_Pact:
+				// Each of the two sends the other its share of any damage.
+				if (target != this && !HasStatus(StatusEffect.Blood_Pact) && !target.HasStatus(StatusEffect.Blood_Pact))
+				{
+					GameGlobals.Game.deathBondSenders.AddRange(new[] { this, target });
+					GameGlobals.Game.deathBondReceivers.AddRange(new[] { target, this });
+					StatusEffects.AddCreatureStatus(this, StatusEffect.Blood_Pact);
+					StatusEffects.AddCreatureStatus(target, StatusEffect.Blood_Pact);
+				}
+				break;
+			case AbilityName.Soul_Swap:
+				// The enemy sees each where the other was until one of them is hit (UndoSoulSwap).
+				if (target != this)
+				{
+					moves.Add(() =>
+					{
+						if (!SwitchTiles(target)) { return; }
+						SwapSprites(target);
+						StatusEffects.AddCreatureStatus(this, StatusEffect.Soul_Swapped);
+						StatusEffects.AddCreatureStatus(target, StatusEffect.Soul_Swapped);
+					});
+				}
+				break;
 			case AbilityName.Shed_Skin:
 				foreach (StatusEffect debuff in new[] { StatusEffect.Immobilized, StatusEffect.Reduced_Armor, StatusEffect.Bleeding, StatusEffect.Burning, StatusEffect.Poisoned }) { StatusEffects.RemoveCreatureStatusOfType(target, debuff); }
 				break;
@@ -703,10 +885,27 @@ public class Creature : MonoBehaviour
 				if (hasStatus) { StatusEffects.AddCreatureStatus(target, status, cast.abilityName == AbilityName.Enhanced_Vision ? 50 : int.MinValue); }
 				break;
 			}
+			// A creature next to the caster is pushed away from it, or switches tiles with it.
+			if (target != this && here.borderTiles.ContainsKey(target.tileCoord))
+			{
+				int away = here.borderTiles[target.tileCoord];
+				switch (cast.abilityName)
+				{
+				case AbilityName.Shove: moves.Add(() => target.Push(away, 3, this)); break;
+				case AbilityName.Wingflap_Flurry: moves.Add(() => target.Push(away, 3)); break;
+				case AbilityName.Radial_Sweep: moves.Add(() => target.Push(away, 1)); break;
+				case AbilityName.Terrifying_Roar: if (target.player != player) { moves.Add(() => target.Push(away, 1)); } break;
+				case AbilityName.Chokeslam: moves.Add(() => SwitchTiles(target)); break;
+				}
+			}
 			// Recoil: half of the damage dealt, as true damage.
 			if (cast.abilityName == AbilityName.Body_Slam || cast.abilityName == AbilityName.Aerial_Assault) { TakeDamage(dealt / 2, ElementType.Null, true, false); }
 		}
+		foreach (Action move in moves) { move(); }
 		GameGlobals.Game.SetFog();
+		// Automate repeats the last attribute ability, paid with steam.
+		bool isElemental = cast.abilityName == AbilityName.Infuse_Fount || cast.energyType == ElementType.Steam || GameData.dictTypeAbilities[types[0]].Contains(cast.abilityName);
+		if (!isElemental && GameData.dictAbilityType[cast.abilityName] != TraitType.None) { GameGlobals.Game.dictCreatureAutomateAbility[this] = cast.abilityName; }
 		if (LoadingScreen.loadingScreen.currentStep == TutorialStep.Turn4 && cast.abilityName == AbilityName.Summon_Creature)
 		{
 			LoadingScreen.loadingScreen.TutorialBoxClick();
@@ -715,7 +914,6 @@ public class Creature : MonoBehaviour
 		if (!turn.isAutoTurn)
 		{
 			GameGlobals.Game.gui.guiTimer.GetChild(7).gameObject.SetActive(true);
-			bool isElemental = cast.abilityName == AbilityName.Infuse_Fount || GameData.dictTypeAbilities[types[0]].Contains(cast.abilityName);
 			if (isElemental) { turn.abilityElemental = cast; }
 			else { turn.abilityAttribute = cast; }
 			turn.phaseOrder.Add(isElemental ? AbilityCategory.AbilityElemental : AbilityCategory.AbilityAttribute);

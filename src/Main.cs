@@ -523,12 +523,8 @@ public partial class Main : MonoBehaviour {
 		//Execute the status that goes by the clock
 		foreach (FountStatus ts in tileStatusEnded) {
 			if (ts.endTick == gui.clock) {
-				// A tile status that ends on an empty tile is dropped without running execute or
-				// undo.
-				if (currentGame.GetTile(ts.tile).creature != null) {
-					ts.execute (AbilityCategory.Status);
-					ts.undo ();
-				}
+				ts.execute (AbilityCategory.Status);
+				ts.undo ();
 			}
 		}
 		foreach (CreatureStatus currentCS in creatureStatusEnded) {

@@ -127,8 +127,13 @@ public class AbilityTests
 
 	static void Cast(Creature caster, AbilityName ability, ElementType energy, Creature target)
 	{
+		Cast(ability, energy, Game.currentGame.GetTile(target.tileCoord));
+	}
+
+	static void Cast(AbilityName ability, ElementType energy, params Tile[] tiles)
+	{
 		Game.abilityCurrent = new AbilityCast().SetAbility(ability).WithTurn(Game.currentTurn).ApplyAbilityStats(energy);
-		Game.tilesTargeted = new List<Tile> { Game.currentGame.GetTile(target.tileCoord) };
+		Game.tilesTargeted = tiles.ToList();
 		Game.currentTurn.HandleTurnPhase(TurnPhase.ExecuteAbility);
 		for (int i = 0; i < 80; i++) Engine.Frame();
 	}
@@ -243,6 +248,69 @@ public class AbilityTests
 		Assert.Equal(mine.maxHealth, mine.currentHealth);
 		Assert.True(mine.HasStatus(StatusEffect.Trample));
 		Assert.Equal(AbilityName.Trample, mine.trampleAbility.abilityName);
+	}
+
+	static int Distance(TileCoord a, TileCoord b) { return Main.FindTileDistance(Game.currentGame.GetTile(a), Game.currentGame.GetTile(b)); }
+
+	// The tile dir steps from at, or null past the board's edge.
+	static Tile Step(Tile at, int dir)
+	{
+		return at != null && at.borderTilesRev.ContainsKey(dir) ? Game.currentGame.GetTile(at.borderTilesRev[dir]) : null;
+	}
+
+	[Fact]
+	public void ShoveMovesTheTargetWithItsCasterButNotASteadfastOne()
+	{
+		Creature worm = Beside(CreatureSpecies.Worm);
+		Creature opponent = Game.currentGame.player1.playerCreature;
+		// The worm goes behind the opponent, facing three free land tiles.
+		Tile start = Game.currentGame.GetTile(opponent.tileCoord);
+		System.Func<Tile, bool> open = t => t != null && t.canLandOn && (t.creature == null || t.creature == worm);
+		int d = Enumerable.Range(0, 6).First(dir => open(Step(start, 5 - dir)) && open(Step(start, dir)) && open(Step(Step(start, dir), dir)) && open(Step(Step(Step(start, dir), dir), dir)));
+		Step(start, 5 - d).addCreature(Game.currentGame.GetTile(worm.tileCoord).removeCreature(), true);
+		TileCoord from = opponent.tileCoord, wormFrom = worm.tileCoord;
+		Cast(worm, AbilityName.Shove, ElementType.Earth, opponent);
+		Assert.Equal(3, Distance(from, opponent.tileCoord));
+		Assert.Equal(3, Distance(wormFrom, worm.tileCoord));
+		Assert.Equal(1, Distance(worm.tileCoord, opponent.tileCoord));
+		Assert.Same(opponent, Game.currentGame.GetTile(opponent.tileCoord).creature);
+		StatusEffects.AddCreatureStatus(opponent, StatusEffect.Steadfast);
+		from = opponent.tileCoord;
+		Cast(worm, AbilityName.Shove, ElementType.Earth, opponent);
+		Assert.Equal(from, opponent.tileCoord);
+	}
+
+	[Fact]
+	public void WildfireBurnsOutIntoDrylandsAndDownpourPutsItOutIntoWetland()
+	{
+		Creature bull = Beside(CreatureSpecies.Bull);
+		List<Tile> grass = Game.currentGame.tileMap.Cast<Tile>().Where(t => t.terrainType == TerrainType.Prairie && t.creature == null && !t.HasStatus(FountState.Unclaimed_Fount)).OrderBy(t => Distance(t.tileCoord, bull.tileCoord)).Take(2).ToList();
+		Cast(AbilityName.Wildfire, ElementType.Fire, grass[0]);
+		Cast(AbilityName.Wildfire, ElementType.Fire, grass[1]);
+		Assert.True(grass[0].HasStatus(FountState.Burning));
+		Cast(AbilityName.Downpour, ElementType.Water, grass[1]);
+		Assert.False(grass[1].HasStatus(FountState.Burning));
+		Assert.Equal(TerrainType.Marsh, grass[1].terrainType);
+		RunClockTo(Game.gui.clock + 21);
+		Assert.Equal(TerrainType.Drylands, grass[0].terrainType);
+		Assert.False(grass[0].HasStatus(FountState.Burning));
+	}
+
+	[Fact]
+	public void FissionSplitsTheHealthInTwoAndFusionJoinsTheTwoAgain()
+	{
+		Creature golem = Beside(CreatureSpecies.Golem);
+		golem.TakeDamage(10, ElementType.Null, true);
+		Tile free = Free(golem.tileCoord);
+		Cast(AbilityName.Fission, ElementType.Desert, free);
+		Creature twin = free.creature;
+		Assert.Equal(CreatureSpecies.Golem, twin.creatureName);
+		Assert.Equal(new[] { 25, 20 }, new[] { twin.maxHealth, twin.currentHealth });
+		Assert.Equal(new[] { 25, 20 }, new[] { golem.maxHealth, golem.currentHealth });
+		Assert.Contains(twin, Game.creaturesTurnQueue);
+		Cast(golem, AbilityName.Fusion, ElementType.Desert, twin);
+		Assert.True(twin == null);
+		Assert.Equal(new[] { 50, 45 }, new[] { golem.maxHealth, golem.currentHealth });
 	}
 
 	[Fact]
