@@ -119,10 +119,10 @@ public class GameTests
 			bob.Show(EndTurn, EndTurn, "wait 2");
 			amy.Show(Exit);
 			Assert.Contains("ResultsScreen/Panel/Win: Victory!", bob.Show("wait 200"));
-			// The game's winner is recorded: amy's list shows it lost before her own clock has
-			// passed the forfeit time.
+			// The game's winner is recorded: amy's list, then the game she opens, show it lost before
+			// her own clock has passed the forfeit time.
 			Assert.Contains("vs. bob - Defeat... (out of time)", amy.Show("click journal/Refresh"));
-			Assert.Contains("ResultsScreen/Panel/Lose: Defeat", amy.Show("wait 200", "click journal/opponents/1", "wait 1"));
+			Assert.Contains("ResultsScreen/Panel/Lose: Defeat", amy.Show("click journal/opponents/1", "wait 1"));
 		}
 	}
 }
