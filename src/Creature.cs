@@ -649,7 +649,7 @@ public class Creature : MonoBehaviour
 		case AbilityName.Boil: StatusEffects.AddCreatureStatus(this, StatusEffect.Steam, int.MinValue, 20); break;
 		case AbilityName.Manhunt: StatusEffects.AddCreatureStatus(opponent.playerCreature, StatusEffect.Manhunted); break;
 		case AbilityName.Sniff_Out:
-			Tile nearest = tiles.Where(t => t.creature != null && t.creature.player == opponent).OrderBy(t => Main.FindTileDistance(t, GameGlobals.Game.currentGame.GetTile(tileCoord))).FirstOrDefault();
+			Tile nearest = tiles.Where(t => t.creature != null && t.creature.player == opponent).OrderBy(t => Main.FindTileDistance(t, here)).FirstOrDefault();
 			if (nearest != null) { StatusEffects.AddCreatureStatus(nearest.creature, StatusEffect.Sniffed_Out); }
 			break;
 		case AbilityName.Glimpse:
