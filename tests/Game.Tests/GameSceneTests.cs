@@ -21,6 +21,7 @@ public class GameSceneTests
 	{
 		server?.Dispose();
 		server = new StandIns();
+		GameGlobals.Game = null; // a new program has no game yet, not the board another test generated
 		Program.Start(server.Url);
 		foreach (string command in StandIns.Register("alice").Concat(StandIns.LogIn("alice")))
 		{
