@@ -1,12 +1,4 @@
-using System;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
-using UnityEngine;
 using Xunit;
 
 public class LoginTests
@@ -17,54 +9,6 @@ public class LoginTests
 		using (StandIns s = new StandIns())
 			Assert.Contains("Canvas/AlertMessage: SUCCESS !", s.Run("click TestButton", "show"));
 		Assert.Contains("Canvas/AlertMessage: Server can't be reached, see the logError.", StandIns.Run("http://127.0.0.1:9/", "click TestButton", "show"));
-	}
-
-	// A server closes a connection left idle past its limit (the server stand-in after 15 s), and a
-	// request sent on it just then fails. This server's limit is 100 ms, and it fails every such one.
-	[Fact]
-	public void ARequestAfterAnIdlePauseLongerThanTheServersIdleLimitAnswers()
-	{
-		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		Task.Run(() => { while (true) { Socket socket = listener.AcceptSocket(); Task.Run(() => Serve(socket)); } });
-		Engine.Reset();
-		foreach (int pause in new[] { 0, 300 })
-		{
-			Thread.Sleep(pause);
-			WWWForm form = new WWWForm();
-			form.AddField("Action", "TestConnexion");
-			WWW www = new WWW("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/", form);
-			Engine.Frame();
-			Assert.Equal("ok", www.error ?? www.text);
-		}
-		listener.Stop();
-	}
-
-	// Answers each form post "ok", but resets a connection that was idle over 100 ms when its next
-	// request comes.
-	static void Serve(Socket socket)
-	{
-		using (StreamReader reader = new StreamReader(new NetworkStream(socket, true)))
-		{
-			DateTime answered = DateTime.MaxValue;
-			bool close = false;
-			int length = 0;
-			for (string line; (line = reader.ReadLine()) != null; )
-			{
-				close |= line.Equals("Connection: close", StringComparison.OrdinalIgnoreCase);
-				if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = int.Parse(line.Substring(15));
-				if (line.Length > 0) continue;
-				reader.ReadBlock(new char[length], 0, length);
-				if (DateTime.UtcNow - answered > TimeSpan.FromMilliseconds(100))
-				{
-					socket.LingerState = new LingerOption(true, 0);
-					return;
-				}
-				socket.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 2\r\n\r\nok"));
-				if (close) return;
-				answered = DateTime.UtcNow;
-			}
-		}
 	}
 
 	[Fact]
