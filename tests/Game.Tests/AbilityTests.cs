@@ -238,10 +238,7 @@ public class AbilityTests
 		Creature mine = Beside(CreatureSpecies.Jellyfish);
 		Creature opponent = Game.currentGame.player1.playerCreature;
 		int health = opponent.currentHealth;
-		Game.abilityCurrent = new AbilityCast().SetAbility(AbilityName.Radial_Sweep).WithTurn(Game.currentTurn).ApplyAbilityStats(ElementType.Astral);
-		Game.tilesTargeted = new List<Tile> { Game.currentGame.GetTile(mine.tileCoord), Game.currentGame.GetTile(opponent.tileCoord) };
-		Game.currentTurn.HandleTurnPhase(TurnPhase.ExecuteAbility);
-		for (int i = 0; i < 80; i++) Engine.Frame();
+		Cast(AbilityName.Radial_Sweep, ElementType.Astral, Game.currentGame.GetTile(mine.tileCoord), Game.currentGame.GetTile(opponent.tileCoord));
 		Assert.Equal(mine.maxHealth, mine.currentHealth);
 		Assert.True(opponent.currentHealth < health);
 		Cast(mine, AbilityName.Trample, ElementType.Earth, mine);
