@@ -52,6 +52,7 @@ static partial class Scenes
 		Ui.Field("UsernameField", register);
 		Ui.Field("PasswordFieldRegister", register);
 		Ui.Field("ConfirmPasswordField", register);
+		Ui.Field("IPPasswordFieldRegister", register);
 		Ui.Btn("RegisterButton", register, "Register", () => managers.GetComponent<RegisterManager>().registrationLaunched());
 		Ui.Btn("BackButton", register, "Back", () => managers.GetComponent<RegisterManager>().backLaunched());
 		foreach (string name in new[] { "CanvasModify", "CanvasForgot" })

@@ -10,5 +10,5 @@ public static class GameServerConfig{
 	ENTRE THE SERVER LINK 
 	-after you've uploaded the server folder to your server, type the link below.
 	*/
-	public static string URLtoServer = "http://203.0.113.10/LoginAccount+ProSecure/Game/Server.php";
+	public static string URLtoServer = "https://203.0.113.10/LoginAccount+ProSecure/Game/Server.php";
 }

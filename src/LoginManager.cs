@@ -155,6 +155,7 @@ public partial class LoginManager : Coroutines
             {
 				alertField.text = "Server can't be reached, try again.";
                 Debug.LogError("Server can't be reached. Did you configure the AccountServerSettings.cs script ?\nMake sure the Server.php script is well placed, and your AccountServerSettings.cs (in game) AND AccountServerSettings.php (on server) scripts are corrects.\n" + w.error);
+                w.Dispose();
                 yield return false;
             }
             else
@@ -183,7 +184,10 @@ public partial class LoginManager : Coroutines
 						Application.LoadLevel(Example1);
                     }
                     else
+                    {
+                        w.Dispose();
                         yield break;
+                    }
                 }
                 else
                 {
@@ -234,6 +238,7 @@ public partial class LoginManager : Coroutines
 			{
 				alertField.text = "Server can't be reached8.";
                 Debug.LogError("Server can't be reached. Did you configure the AccountServerSettings.cs script ?\nMake sure the Server.php script is well placed, and your AccountServerSettings.cs (in game) AND AccountServerSettings.php (on server) scripts are corrects.\n" + w.error);
+                w.Dispose();
                 yield return false;
 			}
 			else
@@ -257,7 +262,7 @@ public partial class LoginManager : Coroutines
 			yield return CreateRsaHandshakeRoutine();
 		}
 
-		if(username.Length >= 3)
+		if(username.Length < 3)
         {
             alertField.text = "Please enter your username to activate your IP address for your account.";
         }
@@ -300,6 +305,7 @@ public partial class LoginManager : Coroutines
 					Application.LoadLevel(Example1);
 				}
 			}
+			w.Dispose();
 		}
 	}
 
@@ -310,9 +316,9 @@ public partial class LoginManager : Coroutines
         ClearAlerts();
         ConnexionData();
 
-        // Save account infos in PlayerPrefs
+        // Save the username in PlayerPrefs; the password is not kept there
         PlayerPrefs.SetString("username", username);
-        PlayerPrefs.SetString("password", password);
+        PlayerPrefs.DeleteKey("password");
 
         StartCoroutine(DoConnexion());
     }

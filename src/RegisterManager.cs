@@ -10,6 +10,7 @@ public class RegisterManager : Coroutines
 	InputField usernameField;
 	InputField passwordField;
 	InputField confirmPasswordField;
+	InputField ipPasswordField;
 	string loginMenu = "Login";
 	string mail = string.Empty;
 	string username = string.Empty;
@@ -24,6 +25,7 @@ public class RegisterManager : Coroutines
 		usernameField = GameObject.Find("UsernameField").GetComponent<InputField>();
 		passwordField = GameObject.Find("PasswordFieldRegister").GetComponent<InputField>();
 		confirmPasswordField = GameObject.Find("ConfirmPasswordField").GetComponent<InputField>();
+		ipPasswordField = GameObject.Find("IPPasswordFieldRegister").GetComponent<InputField>();
 		alertField = GameObject.Find("AlertMessage").GetComponent<Text>();
 	}
 	
@@ -38,6 +40,7 @@ public class RegisterManager : Coroutines
 		username = usernameField.text;
 		password = passwordField.text;
 		confirmPassword = confirmPasswordField.text;
+		IPPassword = ipPasswordField.text;
 		
 		if(mail.Contains("@") == false)
 		{
@@ -67,7 +70,7 @@ public class RegisterManager : Coroutines
 						
 						//Temporarily stocking the account informations for the next time we're connecting to the server ...
 						PlayerPrefs.SetString("username", username);
-						PlayerPrefs.SetString("password", password);
+						PlayerPrefs.DeleteKey("password");
 						#endregion
 						//Making a register request to the server for creating a new account :
 						StartCoroutine(register());
@@ -91,7 +94,7 @@ public class RegisterManager : Coroutines
 			form.AddField("Mail", CryptoHelper.encryptSomeString(mail, false));
 			form.AddField("Username", CryptoHelper.encryptSomeString(username, false));
 			form.AddField("Password", CryptoHelper.encryptSomeString(password, true));
-			form.AddField("IPPassword", CryptoHelper.encryptSomeString("fluttershy", true));
+			form.AddField("IPPassword", CryptoHelper.encryptSomeString(IPPassword, true));
 
 			WWW server = new WWW(GameServerConfig.URLtoServer, form);
 			alertField.text = "Sending data to server...";
@@ -101,6 +104,7 @@ public class RegisterManager : Coroutines
 			if (server.error != null) {
 				alertField.text = "Server can't be reacheda.";
 				Debug.LogError("Server can't be reached. Did you configure the AccountServerSettings.cs script ?\nMake sure the Server.php script is correctly placed, and your AccountServerSettings.cs (in game) AND AccountServerSettings.php (on server) scripts are corrects.\n" + server.error);
+				server.Dispose();
 				yield return false;
 			} 
 			//The request is delivered to the server.php script :

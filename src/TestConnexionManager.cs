@@ -48,5 +48,6 @@ public class TestConnexionManager : Coroutines
 			alertField.text = "SUCCESS !";
 
 		}
+		server.Dispose();
 	}
 }

@@ -33,6 +33,7 @@ public class Coroutines : MonoBehaviour
 		if (lines.Length < 5)
 		{
 			Debug.LogError("Handshake failed: " + (w.error ?? w.text));
+			w.Dispose();
 			yield break;
 		}
 		SessionCredentials.session_id = lines[0].Trim();
@@ -40,6 +41,7 @@ public class Coroutines : MonoBehaviour
 		SessionCredentials.publicExponent = lines[2].Trim();
 		SessionCredentials.AES_Key = lines[3].Trim();
 		SessionCredentials.AES_IV = lines[4].Trim();
+		w.Dispose();
 	}
 
 	/// <summary>
@@ -68,6 +70,7 @@ public class Coroutines : MonoBehaviour
 		if (w.error != null)
 		{
 			Debug.LogError(action + ": server can't be reached. " + w.error);
+			w.Dispose();
 			yield break;
 		}
 		try

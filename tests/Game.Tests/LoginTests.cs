@@ -22,13 +22,16 @@ public class LoginTests
 				"type UsernameField bo", "click CanvasRegister/RegisterButton", "show", "type UsernameField bob",
 				"type PasswordFieldRegister se", "click CanvasRegister/RegisterButton", "show", "type PasswordFieldRegister secret",
 				"type ConfirmPasswordField other", "click CanvasRegister/RegisterButton", "show", "type ConfirmPasswordField secret",
-				"click CanvasRegister/RegisterButton", "show", "click CanvasRegister/RegisterButton", "show" }).ToArray());
+				"click CanvasRegister/RegisterButton", "show", "click CanvasRegister/RegisterButton", "show", "load Login", "show" }).ToArray());
 			Assert.Contains("AlertMessage: Your email address is not valid.", output);
 			Assert.Contains("AlertMessage: Your username must be 3 characters at least.", output);
 			Assert.Contains("AlertMessage: Your password must be 3 characters at least.", output);
 			Assert.Contains("AlertMessage: Your password confirmation do not match.", output);
 			Assert.Contains("AlertMessage: Your account has been created", output);
 			Assert.Contains("AlertMessage: This username is already taken.", output);
+			// The next login screen gives the username back, not the password.
+			Assert.Contains("CanvasLogin/LoginField: bob", output);
+			Assert.DoesNotContain("CanvasLogin/PasswordField: secret", output);
 		}
 	}
 
@@ -38,16 +41,22 @@ public class LoginTests
 		using (StandIns s = new StandIns())
 		{
 			string output = s.Run(StandIns.Register("carol").Concat(new[] { "type LoginField carol", "type PasswordField wrong", "click LoginButton", "show",
-				"type PasswordField secret", "key Return", "show" }).ToArray());
+				"load Login", "show", "type PasswordField secret", "key Return", "show" }).ToArray());
 			Assert.Contains("AlertMessage: Wrong username or password.", output);
+			Assert.DoesNotContain("CanvasLogin/PasswordField: wrong", output.Split("[scene ")[2]);
 			// A first login goes on from the menu to the tutorial game.
 			Assert.Matches(@"\[scene (MainMenu|testscene)\]", output);
 		}
 		using (StandIns s = new StandIns(latestVersion: "99"))
 		{
-			string output = s.Run(StandIns.Register("dave").Concat(StandIns.LogIn("dave")).Concat(new[] { "show" }).ToArray());
-			Assert.Contains("loading/ErrorPanel/Text: Download latest version", output);
-			Assert.DoesNotMatch(@"\[scene (MainMenu|testscene)\]", output);
+			// The account's IP password is the one given at registration; the login, kept on this
+			// screen by the version, gives ConfirmIP the password.
+			string output = s.Run(new[] { "click RegisterButton", "type IPPasswordFieldRegister mine" }.Concat(StandIns.Register("dave")).Concat(StandIns.LogIn("dave")).Concat(new[] { "show",
+				"click IPButton", "type IPPasswordField fluttershy", "click ConfirmIPButton", "show", "type IPPasswordField mine", "click ConfirmIPButton", "show" }).ToArray());
+			string[] screens = output.Split("[scene ");
+			Assert.Contains("loading/ErrorPanel/Text: Download latest version", screens[1]);
+			Assert.Contains("AlertMessage: Wrong username, password or IP password.", screens[2]);
+			Assert.Matches("^(MainMenu|testscene)]", screens[3]);
 		}
 	}
 
