@@ -409,6 +409,12 @@ public class Creature : MonoBehaviour
 			if (!GameGlobals.Game.creaturesToKill.Contains(this)) { GameGlobals.Game.creaturesToKill.Add(this); }
 		}
 
+		// Healing stops at max health.
+		if (damage < 0 && currentHealth - damage > maxHealth)
+		{
+			damage = Mathf.Min(0, currentHealth - maxHealth);
+		}
+
 		// Subtraction.
 		currentHealth -= damage;
 

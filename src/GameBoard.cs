@@ -473,6 +473,7 @@ public class GameBoard {
 			foreach (Transform child in gridHolder.transform) {
 				UnityEngine.Object.Destroy(child.gameObject);
 			}
+			this.grid.Clear();
 			for (int row = 0; row < this.fieldHeight; row++) {
 				for (int col = 0; col < this.fieldWidth; col++) {
 					// rowOffset maps the trimmed tile rows back into landMap.

@@ -544,9 +544,8 @@ public class GuiHelper : MonoBehaviour {
                 }
             }
             // tile cards
-            List<FountStatus> cs = tile.tileStatusList;
-            // This removes a pitfall at count 2 from the tile's own list, not a copy, so it is
-            // gone from tileStatusList for every later reader as well.
+            List<FountStatus> cs = new List<FountStatus>(tile.tileStatusList);
+            // A pitfall at count 2 is left out of this copy only, not the tile's own list.
             FountStatus pitfalll = cs.Find(x => x.type == FountState.Pitfall);
             if (pitfalll!=null && pitfalll.num == 2)
                 cs.Remove(pitfalll); // banish countdown 2 does not display

@@ -835,11 +835,11 @@ public class LobbyManager : MonoBehaviour {
     {
         // b holds the old state, and every label and saved value below is derived from it.
         bool b = lobbyManager.mouseTextBoxOn;
-        lobbyManager.mouseTextBoxOn = !b;
         if (b)
         {
             lobbyManager.UpdateMouseBoxVisible(false);
         }
+        lobbyManager.mouseTextBoxOn = !b;
         transform.GetChild(0).GetChild(1).GetChild(1).GetChild(4).GetChild(0).GetComponent<Text>().text =
             b ? "Tooltips Off" : "Tooltips On";
         if (x)

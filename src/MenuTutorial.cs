@@ -26,9 +26,9 @@ public class MenuTutorial : MonoBehaviour {
                     MainMenuManager.manager.BackToMainMenu();
                 }
             }
-            // A right click on the first page hides it and leaves currentPage at -1, with no page
-            // shown.
-            if (Input.GetMouseButtonUp(1)) {    // RIGHT CLICK
+            // A right click on the first page leaves it to MainMenuManager, which goes back to the
+            // main menu.
+            if (Input.GetMouseButtonUp(1) && currentPage > 0) {    // RIGHT CLICK
                 transform.GetChild(currentPage).gameObject.SetActive(false);
                 currentPage--;
                 if (currentPage > -1) {

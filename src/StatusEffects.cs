@@ -76,7 +76,7 @@ public static class StatusEffects
 			s.creature.TakeDamage(2, ElementType.Fire, true, false);
 			break;
 		case StatusEffect.Bleeding:
-			s.creature.TakeDamage(s.num, ElementType.Fire, true, false);
+			s.creature.TakeDamage(s.num, ElementType.Null, true, false);
 			break;
 		case StatusEffect.Poisoned:
 			s.creature.TakeDamage(s.num, ElementType.Decay, true, false);

@@ -593,7 +593,7 @@ public class Tile : MonoBehaviour
 
 					tileCurr = GameGlobals.Game.currentGame.GetTile(GameGlobals.Game.abilityCurrent.tileStartTarget);
 
-					if (GameGlobals.Game.abilityCurrent.includeBehindTile)
+					if (GameGlobals.Game.abilityCurrent.includeBehindTile && tileCurr.borderTilesRev.ContainsKey(5 - dirFacing))
 					{
 						// 5 - dirFacing is taken as the direction opposite the facing one.
 						Main.AddTargetedTile(GameGlobals.Game.currentGame.GetTile(tileCurr.borderTilesRev[5 - dirFacing]));

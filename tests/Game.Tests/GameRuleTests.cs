@@ -107,6 +107,9 @@ public class GameRuleTests
 	{
 		GameSceneTests.OpenTutorial(100);
 		int armor = Opponent.GetArmor(), health = Opponent.currentHealth;
+		// Healing at full health leaves the health at its maximum.
+		StatusEffects.ApplyCreatureStatusTick(StatusEffects.AddCreatureStatus(Opponent, StatusEffect.Soothed, 50));
+		Assert.Equal(health, Opponent.currentHealth);
 		Opponent.TakeDamage(armor + 3, ElementType.Fire);
 		Assert.Equal(health - 3, Opponent.currentHealth);
 		Opponent.TakeDamage(armor, ElementType.Fire);
@@ -134,6 +137,12 @@ public class GameRuleTests
 		StatusEffects.AddCreatureStatus(Opponent, StatusEffect.Asleep, int.MinValue, 3);
 		StatusEffects.AddCreatureStatus(Opponent, StatusEffect.Asleep, int.MinValue, 9);
 		Assert.Equal(3, Opponent.FindStatus(StatusEffect.Asleep).num);
+		// The hovered panel leaves out a pitfall at count 2, but the tile keeps it.
+		Tile pit = FreeNeighbour(You);
+		StatusEffects.AddTileStatus(pit.tileCoord, FountState.Pitfall, int.MinValue, 2);
+		pit.SetToTileHovered();
+		Engine.Frame();
+		Assert.True(pit.HasStatus(FountState.Pitfall));
 	}
 
 	[Fact]

@@ -44,5 +44,10 @@ public class MapTests
 
 		Assert.Equal(map, Describe(Generate(1234)));
 		Assert.NotEqual(map, Describe(Generate(99)));
+
+		// The tutorial's seed fails its first try: the map made again keeps only its own grid cells.
+		GameBoard again = Generate(5);
+		Engine.Frame();
+		Assert.DoesNotContain(again.grid, g => g == null);
 	}
 }
