@@ -54,7 +54,9 @@ public class LoginTests
 			string output = s.Run(new[] { "click RegisterButton", "type IPPasswordFieldRegister mine" }.Concat(StandIns.Register("dave")).Concat(StandIns.LogIn("dave")).Concat(new[] { "show",
 				"click IPButton", "type IPPasswordField fluttershy", "click ConfirmIPButton", "show", "type IPPasswordField mine", "click ConfirmIPButton", "show" }).ToArray());
 			string[] screens = output.Split("[scene ");
+			Assert.StartsWith("Login]", screens[1]);
 			Assert.Contains("loading/ErrorPanel/Text: Download latest version", screens[1]);
+			Assert.StartsWith("Login]", screens[2]);
 			Assert.Contains("AlertMessage: Wrong username, password or IP password.", screens[2]);
 			Assert.Matches("^(MainMenu|testscene)]", screens[3]);
 		}
