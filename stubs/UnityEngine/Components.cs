@@ -101,7 +101,7 @@ namespace UnityEngine
 	}
 }
 
-// Database.10.cs imports this namespace and uses none of its types.
+// Database.FriendsAndFiles.cs imports this namespace and uses none of its types.
 namespace UnityEngine.Networking
 {
 	internal static class Namespace { }
