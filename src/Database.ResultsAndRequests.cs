@@ -81,25 +81,25 @@ public partial class Database : Coroutines {
 	}
 
 	public class AccountLobbyForSendRequest : Request {
-		public int accountSendID, TotalRows;
+		public int accountSendID;
 		public Database Owner;
 		protected override IEnumerator Run() { return Owner.GetAccountLobbyForAccountSend(accountSendID); }
 	}
 
 	public class RemoveAccountLobbySearchesEnumerator : Request {
-		public LobbyInvite Transfer, PendingTransfer;
+		public LobbyInvite invite;
 		public Database Owner;
-		protected override IEnumerator Run() { return Owner.RemoveAccountLobbySearch(Transfer); }
+		protected override IEnumerator Run() { return Owner.RemoveAccountLobbySearch(invite); }
 	}
 
 	public class AbilityRequest : Request {
-		public int abilityID, pendingIndex;
+		public int abilityID;
 		public Database owner;
 		protected override IEnumerator Run() { return owner.getAbility(abilityID); }
 	}
 
 	public class ListIterator : Request {
-		public string gameID, key;
+		public string gameID;
 		public Database owner;
 		protected override IEnumerator Run() { return owner.getTurnsForGame(gameID); }
 	}
@@ -110,37 +110,37 @@ public partial class Database : Coroutines {
 	}
 
 	public class AddGameIterator : Request {
-		public GameBoard newGame, savedGame;
+		public GameBoard newGame;
 		public Database owner;
 		protected override IEnumerator Run() { return owner.AddGame(newGame); }
 	}
 
 	public class AccountSettingsEnumerator : Request {
-		public int id, reserved;
+		public int id;
 		public Database owner;
 		protected override IEnumerator Run() { return owner.GetAccountSettingsByAccountID(id); }
 	}
 
 	public class AccountLobbyRequest : Request {
-		public int accountLobbyID, RowIndex;
+		public int accountLobbyID;
 		public Database Owner;
 		protected override IEnumerator Run() { return Owner.GetAccountLobby(accountLobbyID); }
 	}
 
 	public class GetPlayerIterator : Request {
-		public int playerID, playerIdCopy;
+		public int playerID;
 		public Database database;
 		protected override IEnumerator Run() { return database.GetPlayer(playerID); }
 	}
 
 	public class GetMovementEnumerator : Request {
-		public int movementID, pendingIndex;
+		public int movementID;
 		public Database owner;
 		protected override IEnumerator Run() { return owner.getMovement(movementID); }
 	}
 
 	public class AddGameTimeRequest : Request {
-		public GameBoard game, gameCopy;
+		public GameBoard game;
 		public Database owner;
 		protected override IEnumerator Run() { return owner.AddGameTime(game); }
 	}

@@ -20,10 +20,10 @@ public partial class Database : Coroutines {
 	}
 
 
-	public IEnumerator RemoveAccountLobbySearch(LobbyInvite Transfer) {
+	public IEnumerator RemoveAccountLobbySearch(LobbyInvite invite) {
 		Dictionary<string, string> fields = new Dictionary<string, string>();
-		fields.Add("account1ID", "" + Transfer.accountSendID);
-		fields.Add("account2ID", "" + Transfer.accountReceiveID);
+		fields.Add("account1ID", "" + invite.accountSendID);
+		fields.Add("account2ID", "" + invite.accountReceiveID);
 
 		List<string> boolean = new List<string>();
 		yield return StartCoroutine(CreateServerRequestRoutine("RemoveAccountLobbySearches", fields, boolean));

@@ -4,22 +4,20 @@ using System.Collections.Generic;
 
 public partial class Database : Coroutines
 {
-	public IEnumerator GetAccountRequest(int accountSendID)
+	public IEnumerator GetAccountLobbyForAccountSendRequest(int accountSendID)
 	{
 		// Unlike the routines below, this returns a prebuilt enumerator object instead of
-		// yielding, and the same ID goes to both accountSendID and TotalRows.
+		// yielding.
 		AccountLobbyForSendRequest request = new AccountLobbyForSendRequest();
 		request.accountSendID = accountSendID;
-		request.TotalRows = accountSendID;
 		request.Owner = this;
 		return request;
 	}
 
-	public IEnumerator GetPlayerRequest(LobbyInvite invite)
+	public IEnumerator RemoveAccountLobbySearchRequest(LobbyInvite invite)
 	{
 		RemoveAccountLobbySearchesEnumerator request = new RemoveAccountLobbySearchesEnumerator();
-		request.Transfer = invite;
-		request.PendingTransfer = invite;
+		request.invite = invite;
 		request.Owner = this;
 		return request;
 	}
@@ -43,25 +41,23 @@ public partial class Database : Coroutines
 		doFindMatchResult = int.Parse(serverResults[0]);
 	}
 
-	public IEnumerator UseAbilityRequest(int abilityID)
+	public IEnumerator GetAbilityRequest(int abilityID)
 	{
 		AbilityRequest request = new AbilityRequest();
 		request.abilityID = abilityID;
-		request.pendingIndex = abilityID;
 		request.owner = this;
 		return request;
 	}
 
-	public IEnumerator GetGameByIdRequest(string gameID)
+	public IEnumerator GetTurnsForGameRequest(string gameID)
 	{
 		ListIterator request = new ListIterator();
 		request.gameID = gameID;
-		request.key = gameID;
 		request.owner = this;
 		return request;
 	}
 
-	public IEnumerator GetServerTimeRequest()
+	public IEnumerator TestInsertRequest()
 	{
 		TestInsertCoroutine request = new TestInsertCoroutine();
 		request.owner = this;
@@ -72,18 +68,15 @@ public partial class Database : Coroutines
 	{
 		AddGameIterator request = new AddGameIterator();
 		request.newGame = newGame;
-		request.savedGame = newGame;
 		request.owner = this;
 		return request;
 	}
 
-	public IEnumerator GetPlayerStatusRequest(LobbyInvite invite)
+	public IEnumerator RemoveAccountLobbySearchesRequest(LobbyInvite invite)
 	{
-		// Builds the same enumerator as GetPlayerRequest, with the invite set on both Transfer and
-		// PendingTransfer.
+		// Builds the same enumerator as RemoveAccountLobbySearchRequest.
 		RemoveAccountLobbySearchesEnumerator request = new RemoveAccountLobbySearchesEnumerator();
-		request.Transfer = invite;
-		request.PendingTransfer = invite;
+		request.invite = invite;
 		request.Owner = this;
 		return request;
 	}
@@ -114,20 +107,18 @@ public partial class Database : Coroutines
         getGamesForAccountResult.Sort((a, b) => a.timeNextTurnExpire.CompareTo(b.timeNextTurnExpire));
 	}
 
-	public IEnumerator GetByIdRequest(int id)
+	public IEnumerator GetAccountSettingsByAccountIDRequest(int id)
 	{
 		AccountSettingsEnumerator request = new AccountSettingsEnumerator();
 		request.id = id;
-		request.reserved = id;
 		request.owner = this;
 		return request;
 	}
 
-	public IEnumerator AcceptChallengeRequest(int accountLobbyID)
+	public IEnumerator GetAccountLobbyRequest(int accountLobbyID)
 	{
 		AccountLobbyRequest request = new AccountLobbyRequest();
 		request.accountLobbyID = accountLobbyID;
-		request.RowIndex = accountLobbyID;
 		request.Owner = this;
 		return request;
 	}
@@ -136,25 +127,22 @@ public partial class Database : Coroutines
 	{
 		GetPlayerIterator request = new GetPlayerIterator();
 		request.playerID = playerID;
-		request.playerIdCopy = playerID;
 		request.database = this;
 		return request;
 	}
 
-	public IEnumerator MakeMovementRequest(int movementID)
+	public IEnumerator GetMovementRequest(int movementID)
 	{
 		GetMovementEnumerator request = new GetMovementEnumerator();
 		request.movementID = movementID;
-		request.pendingIndex = movementID;
 		request.owner = this;
 		return request;
 	}
 
-	public IEnumerator SubmitGameRequest(GameBoard game)
+	public IEnumerator SubmitGameTimeRequest(GameBoard game)
 	{
 		AddGameTimeRequest request = new AddGameTimeRequest();
 		request.game = game;
-		request.gameCopy = game;
 		request.owner = this;
 		return request;
 	}
