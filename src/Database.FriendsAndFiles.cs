@@ -60,7 +60,7 @@ public partial class Database : Coroutines
         af.id = int.Parse(dataReceived[0]);
     }
 
-    public IEnumerator DoRemveAccountFriend(int accountFriendID)
+    public IEnumerator DoRemoveAccountFriend(int accountFriendID)
     {
         Dictionary<string, string> postArgs = new Dictionary<string, string>();
         postArgs.Add("id", accountFriendID.ToString());

@@ -4,11 +4,11 @@ using System.Collections.Generic;
 
 public partial class Database : Coroutines
 {
-    public IEnumerator HasExceededMaxGames(LobbyInvite account)
+    public IEnumerator HasExceededMaxGames(LobbyInvite invite)
     {
         Dictionary<string, string> parameters = new Dictionary<string, string>();
-        parameters.Add("account1ID", account.accountSendID.ToString());
-        parameters.Add("account2ID", account.accountReceiveID.ToString());
+        parameters.Add("account1ID", invite.accountSendID.ToString());
+        parameters.Add("account2ID", invite.accountReceiveID.ToString());
         List<string> results = new List<string>();
         // Waits for the request to finish, so results is filled before it is read below.
         yield return StartCoroutine(CreateServerRequestRoutine("HasExceededMaxGames", parameters, results));
@@ -28,7 +28,7 @@ public partial class Database : Coroutines
         getGameResult = new GameBoard();
         getGameResult.InitGame(results[5] == "1");
 
-        // getPlayer writes into the shared getPlayerResult, so each player is copied out before
+        // GetPlayer writes into the shared getPlayerResult, so each player is copied out before
         // the next call overwrites it.
         yield return StartCoroutine("GetPlayer", int.Parse(results[0]));
         getGameResult.player1 = getPlayerResult;

@@ -23,7 +23,7 @@ public partial class Database : Coroutines
 		
 		// Get the account info that goes with that player
 		yield return StartCoroutine ("GetAccountByID", getPlayerResult.accountID);
-		// Reads the field written by getAccountByID, so it must come after the yield above.
+		// Reads the field written by GetAccountByID, so it must come after the yield above.
 		getPlayerResult.playerName = getAccountResult.username;
 
 	}

@@ -11,24 +11,24 @@ public partial class Database : Coroutines
 		// ends without contacting the server and newTurn.id is left unchanged.
 		if (newTurn.gameID > -1) {
 			// Construct data dictionary
-			Dictionary<string, string> abilityDat = new Dictionary<string, string>();
-			abilityDat.Add ("id", newTurn.id.ToString());
-			abilityDat.Add ("gameID", newTurn.gameID.ToString());
-			abilityDat.Add ("turnFinished", newTurn.turnFinished ? "1" : "0");
+			Dictionary<string, string> turnData = new Dictionary<string, string>();
+			turnData.Add ("id", newTurn.id.ToString());
+			turnData.Add ("gameID", newTurn.gameID.ToString());
+			turnData.Add ("turnFinished", newTurn.turnFinished ? "1" : "0");
 			string phaseOrder = string.Empty;
 			foreach (AbilityCategory p in newTurn.phaseOrder)
 				phaseOrder += ((int)p).ToString () + ",";
 			if (phaseOrder.Length > 0)
 				phaseOrder = phaseOrder.Trim (new char[]{','});
-			abilityDat.Add ("phaseOrder", phaseOrder);
+			turnData.Add ("phaseOrder", phaseOrder);
 			// A missing ability or movement is sent as id -1.
-			abilityDat.Add ("abilityAttributeID", (newTurn.abilityAttribute != null) ? newTurn.abilityAttribute.id.ToString() : "-1");
-			abilityDat.Add ("abilityElementalID", (newTurn.abilityElemental != null) ? newTurn.abilityElemental.id.ToString() : "-1");
-			abilityDat.Add ("movementID", (newTurn.movement != null) ? newTurn.movement.id.ToString() : "-1");
+			turnData.Add ("abilityAttributeID", (newTurn.abilityAttribute != null) ? newTurn.abilityAttribute.id.ToString() : "-1");
+			turnData.Add ("abilityElementalID", (newTurn.abilityElemental != null) ? newTurn.abilityElemental.id.ToString() : "-1");
+			turnData.Add ("movementID", (newTurn.movement != null) ? newTurn.movement.id.ToString() : "-1");
 			// Create datalist (with callback option)
 			List<string> dataCallback = new List<string>();
 			// Call AddTurn command
-			yield return StartCoroutine(CreateServerRequestRoutine ("AddTurn", abilityDat, dataCallback));
+			yield return StartCoroutine(CreateServerRequestRoutine ("AddTurn", turnData, dataCallback));
 			// Now pull out any returns from the AddTurn call
 			newTurn.id = int.Parse(dataCallback[0]);
 		}
@@ -82,12 +82,12 @@ public partial class Database : Coroutines
 	private IEnumerator getMovement(int movementID)
 	{
 		// Construct data dictionary
-		Dictionary<string, string> abilityDat = new Dictionary<string, string>();
-		abilityDat.Add("id", movementID.ToString());
+		Dictionary<string, string> movementData = new Dictionary<string, string>();
+		movementData.Add("id", movementID.ToString());
 		// Create datalist (with callback option)
 		List<string> dataCallback = new List<string>();
 		// Call GetMovement command
-		yield return StartCoroutine(CreateServerRequestRoutine ("GetMovement", abilityDat, dataCallback));
+		yield return StartCoroutine(CreateServerRequestRoutine ("GetMovement", movementData, dataCallback));
 		// Now pull out any returns from the GetMovement call
 		// Create the new movement result
     	getMovementResult = new CreatureMove();

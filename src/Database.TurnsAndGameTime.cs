@@ -30,10 +30,9 @@ public partial class Database : Coroutines
 		if (results[3].Length>0) {
 			phaseOrder=results[3].Split(new char[]{','});
 			for (int i=0; i<phaseOrder.Length; i++) {
-				string str = phaseOrder [i];
 				// Each comma-separated entry is an integer cast to AbilityCategory; a non-numeric
 				// entry makes int.Parse throw.
-				AbilityCategory p=(AbilityCategory)(int.Parse (str));
+				AbilityCategory p=(AbilityCategory)(int.Parse (phaseOrder [i]));
 				Database.getTurnResult.phaseOrder.Add (p);
 				// The ID for each category comes from a fixed slot: results[4] for attribute,
 				// results[5] for elemental, results[6] for movement. The category's place in

@@ -68,8 +68,8 @@ public class Example2Manager : Coroutines
                     // (4.3.2) It decides where to create the file. dataPath is a variable that points to the folder Assets
                     string SavePath = Application.dataPath + "\\Account" + "+ Pro Secure\\On Client\\Resources\\SimpleFileReceived.txt";
                     // (4.3.3) Now it just creates the file from the decoded content
-                    string bytes = CryptoHelper.getReadableFormFromEncodedContent(rawFileData);
-                    CryptoHelper.createFile(SavePath, bytes);
+                    string fileContent = CryptoHelper.getReadableFormFromEncodedContent(rawFileData);
+                    CryptoHelper.createFile(SavePath, fileContent);
                 }
                 else
                 {

@@ -15,7 +15,7 @@ public partial class LoginManager : Coroutines
 
     private UnityEngine.EventSystems.EventSystem system;
 
-    string Example1 = "MainMenu";
+    string mainMenu = "MainMenu";
 
     string registerMenu = "Register";
     string forgotMenu = "Forgot";
@@ -181,7 +181,7 @@ public partial class LoginManager : Coroutines
                         // Sync server time locally
                         yield return LoadingScreen.loadingScreen.StartCoroutine("SyncServerTime");
 
-						Application.LoadLevel(Example1);
+						Application.LoadLevel(mainMenu);
                     }
                     else
                     {
@@ -302,7 +302,7 @@ public partial class LoginManager : Coroutines
 					// Connexion and password save part
 					SessionCredentials.username = username;
 					SessionCredentials.password = password;
-					Application.LoadLevel(Example1);
+					Application.LoadLevel(mainMenu);
 				}
 			}
 			w.Dispose();

@@ -101,7 +101,7 @@ public class MenuCommunityPage : MonoBehaviour {
 		// The button's label is the only record of friendship state here, so the label must read
 		// exactly "Unfriend" when the viewed account is already a friend.
 		if (but.GetComponent<Text>().text == "Unfriend") {
-			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("DoRemveAccountFriend", currentlyViewingAccount.id);
+			yield return Database.dbObj.GetComponent<Database>().StartCoroutine("DoRemoveAccountFriend", currentlyViewingAccount.id);
 			but.GetComponent<Text>().text = "Add Friend";
 			// Clears the friendship row id after removal so the stale id is not used for a later
 			// unfriend.
