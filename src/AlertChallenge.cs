@@ -24,9 +24,9 @@ public class AlertChallenge: MonoBehaviour
 	public IEnumerator Init (LobbyInvite invite)
 	{
 		this.lobby = invite;
-		// Yielding the started coroutine makes Init wait until getAccountByID finishes, so
+		// Yielding the started coroutine makes Init wait until GetAccountByID finishes, so
 		// getAccountResult is filled before the label reads it.
-		yield return (object)Database.dbObj.GetComponent<Database> ().StartCoroutine ("GetAccountByID", this.lobby.accountSendID);
+		yield return Database.dbObj.GetComponent<Database> ().StartCoroutine ("GetAccountByID", this.lobby.accountSendID);
 		// Child index 1 must hold a Text component.
 		this.transform.GetChild (1).GetComponent<Text> ().text = Database.getAccountResult.username + "\nhas challenged you!";
 	}

@@ -14,7 +14,7 @@ public class MenuAbilityButton : MonoBehaviour {
 	/// Holds the potential ability picked last; null means no pick is pending, and
 	/// SelectActiveAbility does nothing.
 	/// </summary>
-	private static MenuAbilityButton clickedAbilityName;
+	private static MenuAbilityButton clickedAbilityButton;
 	
 	private void Start() {
 
@@ -60,26 +60,26 @@ public class MenuAbilityButton : MonoBehaviour {
 		// button.
 		GameObject.Find("abilitySelected").transform.parent = transform;
 		GameObject.Find("abilitySelected").transform.localPosition = new Vector3(0,0);
-		clickedAbilityName = this;
+		clickedAbilityButton = this;
 		SetHover(true);
 	}
 	
 	public void SelectActiveAbility() {
-		if(clickedAbilityName != null) {
+		if(clickedAbilityButton != null) {
 			// Choosing the ability this slot already holds changes nothing, so nothing is saved
 			// and the selection stays.
-			if(clickedAbilityName.abilityName == abilityName) return;
+			if(clickedAbilityButton.abilityName == abilityName) return;
 			for(int i = 1; i < 5; i++) {
 				// Children 11 to 14 of the shared parent are the four active slots, so i runs 1 to
 				// 4 and matches the 1-based position passed to SetAbility.
-				MenuAbilityButton receivedData = transform.parent.GetChild((11-1)+i).GetComponent<MenuAbilityButton>();
+				MenuAbilityButton slotButton = transform.parent.GetChild((11-1)+i).GetComponent<MenuAbilityButton>();
 				// If the chosen ability already sits in another active slot, that slot takes this
 				// slot's old ability, so the four slots swap rather than hold a duplicate.
-				if(receivedData.abilityName == clickedAbilityName.abilityName) receivedData.SetAbility(abilityName, creatureName, i);
+				if(slotButton.abilityName == clickedAbilityButton.abilityName) slotButton.SetAbility(abilityName, creatureName, i);
 			}
 			// This runs after the swap loop, which reads this slot's abilityName before it is
 			// overwritten here.
-			SetAbility(clickedAbilityName.abilityName, creatureName, pos);
+			SetAbility(clickedAbilityButton.abilityName, creatureName, pos);
 			// Settings are sent only after every slot change has been written to accountSettings.
 			Database.dbObj.GetComponent<Database>().StartCoroutine("AddAccountSettings", Account.myAccount.accountSettings);
 			ResetPotentialAbility();
@@ -90,13 +90,13 @@ public class MenuAbilityButton : MonoBehaviour {
 	/// A position of 0 updates only the icon and fields, which suits potential abilities; 1 to 4
 	/// also writes creatureAbilities at index position-1.
 	/// </summary>
-	public void SetAbility(AbilityName ability, CreatureSpecies creatureNameHDR, int position = 0) {
+	public void SetAbility(AbilityName ability, CreatureSpecies species, int position = 0) {
 		abilityName = ability;
-		creatureName = creatureNameHDR;
+		creatureName = species;
 		GetComponent<Image>().sprite = GameData.dictAbilitySprite[ability];
 		if(position > 0) {
 			pos = position;
-			Account.myAccount.accountSettings.creatureAbilities[creatureNameHDR][pos-1] = ability;
+			Account.myAccount.accountSettings.creatureAbilities[species][pos-1] = ability;
 		}
 	}
 
@@ -104,7 +104,7 @@ public class MenuAbilityButton : MonoBehaviour {
 		// Placing the selector at (0,1000) hides it from view, and the pending selection is
 		// cleared.
 		GameObject.Find("abilitySelected").transform.position = new Vector3(0,1000);
-		clickedAbilityName = null;
+		clickedAbilityButton = null;
 	}
 	
 	public void SetSelectorPositionTopRight() {
@@ -126,7 +126,7 @@ public class MenuAbilityButton : MonoBehaviour {
 	
 	public void ReturnSelectorToOrigin() {
 		GameObject.Find("abilitySelected").transform.position = new Vector3(866,339);
-		clickedAbilityName = null;
+		clickedAbilityButton = null;
 	}
 
 	public void SetSelectorPositionFarRight() {
@@ -145,7 +145,7 @@ public class MenuAbilityButton : MonoBehaviour {
 	public void SelectAbilityAtRight() {
 		GameObject.Find("abilitySelected").transform.parent = transform;
 		GameObject.Find("abilitySelected").transform.localPosition = new Vector3(796,714);
-		clickedAbilityName = this;
+		clickedAbilityButton = this;
 		SetHover(true);
 	}
 
@@ -159,13 +159,13 @@ public class MenuAbilityButton : MonoBehaviour {
 	public void SelectAbilityAtBottomLeft() {
 		GameObject.Find("abilitySelected").transform.parent = transform;
 		GameObject.Find("abilitySelected").transform.localPosition = new Vector3(83,480);
-		clickedAbilityName = this;
+		clickedAbilityButton = this;
 		SetHover(false);
 	}
 
 	public void ClearSelectorFarAway() {
 		GameObject.Find("abilitySelected").transform.position = new Vector3(1382,1854);
-		clickedAbilityName = null;
+		clickedAbilityButton = null;
 	}
 	
 	public void HideSelector() {
@@ -175,7 +175,7 @@ public class MenuAbilityButton : MonoBehaviour {
 	public void SelectAbilityAtTop() {
 		GameObject.Find("abilitySelected").transform.parent = transform;
 		GameObject.Find("abilitySelected").transform.localPosition = new Vector3(328,205);
-		clickedAbilityName = this;
+		clickedAbilityButton = this;
 		SetHover(true);
 	}
 	
@@ -186,7 +186,7 @@ public class MenuAbilityButton : MonoBehaviour {
 	
 	public void ReturnSelectorToSlot804() {
 		GameObject.Find("abilitySelected").transform.position = new Vector3(804,695);
-		clickedAbilityName = null;
+		clickedAbilityButton = null;
 	}
 	
 	public void AttachSelectorToLowerSlot() {

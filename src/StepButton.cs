@@ -19,11 +19,11 @@ public class StepButton : MonoBehaviour
 	/// Must be re-run whenever the turn state changes, since interactability and colours are
 	/// recomputed here from the current turn and energy.
 	/// </summary>
-	public void Init(ActionType a, Creature f, AbilityName m = AbilityName.Basic_Attack)
+	public void Init(ActionType actionType, Creature turnCreature, AbilityName ability = AbilityName.Basic_Attack)
 	{
-		type = a;
-		creature = f;
-		abilityName = m;
+		type = actionType;
+		creature = turnCreature;
+		abilityName = ability;
 
 		// Every optional child is reset first so a reused button shows nothing left over from its
 		// previous ability; only the branches below switch the relevant ones back on.
@@ -47,15 +47,15 @@ public class StepButton : MonoBehaviour
 		transform.GetChild(19).gameObject.SetActive(value: false);
 		transform.GetChild(20).gameObject.SetActive(value: false);
 
-		transform.GetChild(0).GetComponent<Text>().text = Main.Decode(m + string.Empty, showSpaces: true);
-		transform.GetChild(1).GetComponent<Image>().sprite = GameData.dictAbilitySprite[m];
+		transform.GetChild(0).GetComponent<Text>().text = Main.Decode(ability + string.Empty, showSpaces: true);
+		transform.GetChild(1).GetComponent<Image>().sprite = GameData.dictAbilitySprite[ability];
 		// A negative calculated delay is shown as "?" rather than a number.
-		transform.GetChild(2).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityDelay[m]) >= 0) ? (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityDelay[m]) + string.Empty) : "?");
+		transform.GetChild(2).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityDelay[ability]) >= 0) ? (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityDelay[ability]) + string.Empty) : "?");
 		Player player = GameGlobals.Game.currentTurn.TurnCreature.player;
 		// Abilities with no energy cost start out affordable; the cost checks below can only set
 		// this to true, never back to false.
-		bool flag = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[m]) <= 0;
-		switch (m)
+		bool isAffordable = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[ability]) <= 0;
+		switch (ability)
 		{
 		case AbilityName.Movement:
 			break;
@@ -65,10 +65,10 @@ public class StepButton : MonoBehaviour
 		case AbilityName.Infuse_Fount:
 		{
 			ElementType energyType = ElementType.Earth;
-			int num = AbilityCast.CalculateEnergyCost(m, energyType, f.types[0], CreatureSpecies.Null);
-			if (num <= player.GetEnergyAmount(energyType))
+			int cost = AbilityCast.CalculateEnergyCost(ability, energyType, turnCreature.types[0], CreatureSpecies.Null);
+			if (cost <= player.GetEnergyAmount(energyType))
 			{
-				flag = true;
+				isAffordable = true;
 				transform.GetChild(13).GetComponent<Button>().interactable = true;
 			}
 			else
@@ -78,10 +78,10 @@ public class StepButton : MonoBehaviour
 			transform.GetChild(9).gameObject.SetActive(value: true);
 			GuiHelper.SetImageToEnergyTypeSprite(transform.GetChild(9).GetComponent<Image>(), energyType);
 			energyType = ElementType.Sky;
-			num = AbilityCast.CalculateEnergyCost(m, energyType, f.types[0], CreatureSpecies.Null);
-			if (num <= player.GetEnergyAmount(energyType))
+			cost = AbilityCast.CalculateEnergyCost(ability, energyType, turnCreature.types[0], CreatureSpecies.Null);
+			if (cost <= player.GetEnergyAmount(energyType))
 			{
-				flag = true;
+				isAffordable = true;
 				transform.GetChild(14).GetComponent<Button>().interactable = true;
 			}
 			else
@@ -91,10 +91,10 @@ public class StepButton : MonoBehaviour
 			transform.GetChild(10).gameObject.SetActive(value: true);
 			GuiHelper.SetImageToEnergyTypeSprite(transform.GetChild(10).GetComponent<Image>(), energyType);
 			energyType = ElementType.Fire;
-			num = AbilityCast.CalculateEnergyCost(m, energyType, f.types[0], CreatureSpecies.Null);
-			if (num <= player.GetEnergyAmount(energyType))
+			cost = AbilityCast.CalculateEnergyCost(ability, energyType, turnCreature.types[0], CreatureSpecies.Null);
+			if (cost <= player.GetEnergyAmount(energyType))
 			{
-				flag = true;
+				isAffordable = true;
 				transform.GetChild(15).GetComponent<Button>().interactable = true;
 			}
 			else
@@ -104,10 +104,10 @@ public class StepButton : MonoBehaviour
 			transform.GetChild(11).gameObject.SetActive(value: true);
 			GuiHelper.SetImageToEnergyTypeSprite(transform.GetChild(11).GetComponent<Image>(), energyType);
 			energyType = ElementType.Water;
-			num = AbilityCast.CalculateEnergyCost(m, energyType, f.types[0], CreatureSpecies.Null);
-			if (num <= player.GetEnergyAmount(energyType))
+			cost = AbilityCast.CalculateEnergyCost(ability, energyType, turnCreature.types[0], CreatureSpecies.Null);
+			if (cost <= player.GetEnergyAmount(energyType))
 			{
-				flag = true;
+				isAffordable = true;
 				transform.GetChild(16).GetComponent<Button>().interactable = true;
 			}
 			else
@@ -119,7 +119,7 @@ public class StepButton : MonoBehaviour
 			transform.GetChild(6).gameObject.SetActive(value: true);
 			// This shows the Water cost with no trait, taken as the cost for all four types; it is
 			// not recomputed per type.
-			transform.GetChild(6).GetComponent<Text>().text = AbilityCast.CalculateEnergyCost(m, energyType, TraitType.None, CreatureSpecies.Null).ToString();
+			transform.GetChild(6).GetComponent<Text>().text = AbilityCast.CalculateEnergyCost(ability, energyType, TraitType.None, CreatureSpecies.Null).ToString();
 			break;
 		}
 		// Automate hides delay and cost and shows the stored automate ability name instead, or
@@ -142,25 +142,25 @@ public class StepButton : MonoBehaviour
 			transform.GetChild(20).gameObject.SetActive(value: true);
 			// Hit count is prefixed only when not 1; damage is flat plus ratio times strength, for
 			// example flat 2, ratio 3, strength 4, two hits gives "2x14".
-			transform.GetChild(20).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[m]) != 1) ? (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[m]) + "x") : string.Empty) + (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[m]) + GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[m]) * f.GetStrength());
+			transform.GetChild(20).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[ability]) != 1) ? (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[ability]) + "x") : string.Empty) + (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[ability]) + GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[ability]) * turnCreature.GetStrength());
 			break;
 		default:
 			// Damage text appears only when the ability has any flat or strength-scaled part; a
 			// negative ratio shows "?".
-			if (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[m]) != 0 || GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[m]) != 0)
+			if (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[ability]) != 0 || GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[ability]) != 0)
 			{
 				transform.GetChild(19).gameObject.SetActive(value: true);
 				transform.GetChild(20).gameObject.SetActive(value: true);
-				transform.GetChild(20).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[m]) >= 0) ? (((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[m]) != 1) ? (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[m]) + "x") : string.Empty) + (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[m]) + GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[m]) * f.GetStrength())) : "?");
+				transform.GetChild(20).GetComponent<Text>().text = ((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[ability]) >= 0) ? (((GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[ability]) != 1) ? (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityNumHits[ability]) + "x") : string.Empty) + (GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityFlat[ability]) + GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityStrengthRatio[ability]) * turnCreature.GetStrength())) : "?");
 			}
 			{
 				// Other abilities are paid in the creature's first type, and only child 13 is used
 				// as the pay button.
-				ElementType energyType = (ElementType)f.types[0];
-				int num = AbilityCast.CalculateEnergyCost(m, energyType, f.types[0], CreatureSpecies.Null);
-				if (num <= player.GetEnergyAmount(energyType))
+				ElementType energyType = (ElementType)turnCreature.types[0];
+				int cost = AbilityCast.CalculateEnergyCost(ability, energyType, turnCreature.types[0], CreatureSpecies.Null);
+				if (cost <= player.GetEnergyAmount(energyType))
 				{
-					flag = true;
+					isAffordable = true;
 					transform.GetChild(13).GetComponent<Button>().interactable = true;
 				}
 				else
@@ -170,7 +170,7 @@ public class StepButton : MonoBehaviour
 				transform.GetChild(5).gameObject.SetActive(value: true);
 				GuiHelper.SetImageToEnergyTypeSprite(transform.GetChild(5).GetComponent<Image>(), energyType);
 				transform.GetChild(18).gameObject.SetActive(value: true);
-				transform.GetChild(18).GetComponent<Text>().text = ((num >= 0) ? (num + string.Empty) : "?");
+				transform.GetChild(18).GetComponent<Text>().text = ((cost >= 0) ? (cost + string.Empty) : "?");
 			}
 			break;
 		case AbilityName.Summon_Creature:
@@ -186,16 +186,16 @@ public class StepButton : MonoBehaviour
 			colors.normalColor = new Color(0f, 0.375f, 0.375f);
 			GetComponent<Button>().interactable = true;
 		}
-		else if ((a == ActionType.Movement && f.HasStatus(StatusEffect.Immobilized)) || ((a == ActionType.Attribute_Ability || a == ActionType.Elemental_Ability) && (f.HasStatus(StatusEffect.Confused) || f.HasStatus(StatusEffect.Mirage))))
+		else if ((actionType == ActionType.Movement && turnCreature.HasStatus(StatusEffect.Immobilized)) || ((actionType == ActionType.Attribute_Ability || actionType == ActionType.Elemental_Ability) && (turnCreature.HasStatus(StatusEffect.Confused) || turnCreature.HasStatus(StatusEffect.Mirage))))
 		{
 			colors.disabledColor = new Color(0.5f, 0f, 0f);
 			GetComponent<Button>().interactable = false;
 		}
-		else if (a == ActionType.Elemental_Ability && GameGlobals.Game.currentTurn.abilityElemental != null)
+		else if (actionType == ActionType.Elemental_Ability && GameGlobals.Game.currentTurn.abilityElemental != null)
 		{
 			// Yellow marks the ability already used this turn, as does Automate when the used
 			// elemental ability was paid in Steam; other elemental abilities turn orange.
-			if (GameGlobals.Game.currentTurn.abilityElemental.abilityName == m || (m == AbilityName.Automate && GameGlobals.Game.currentTurn.abilityElemental.energyType == ElementType.Steam))
+			if (GameGlobals.Game.currentTurn.abilityElemental.abilityName == ability || (ability == AbilityName.Automate && GameGlobals.Game.currentTurn.abilityElemental.energyType == ElementType.Steam))
 			{
 				colors.disabledColor = new Color(0.5f, 0.5f, 0f);
 			}
@@ -205,9 +205,9 @@ public class StepButton : MonoBehaviour
 			}
 			GetComponent<Button>().interactable = false;
 		}
-		else if (a == ActionType.Attribute_Ability && GameGlobals.Game.currentTurn.abilityAttribute != null)
+		else if (actionType == ActionType.Attribute_Ability && GameGlobals.Game.currentTurn.abilityAttribute != null)
 		{
-			if (GameGlobals.Game.currentTurn.abilityAttribute.abilityName == m)
+			if (GameGlobals.Game.currentTurn.abilityAttribute.abilityName == ability)
 			{
 				colors.disabledColor = new Color(0.5f, 0.5f, 0f);
 			}
@@ -217,16 +217,16 @@ public class StepButton : MonoBehaviour
 			}
 			GetComponent<Button>().interactable = false;
 		}
-		else if (a == ActionType.Movement && GameGlobals.Game.currentTurn.movement != null)
+		else if (actionType == ActionType.Movement && GameGlobals.Game.currentTurn.movement != null)
 		{
 			colors.disabledColor = new Color(0.5f, 0.5f, 0f);
 			GetComponent<Button>().interactable = false;
 		}
-		else if (m == AbilityName.Automate)
+		else if (ability == AbilityName.Automate)
 		{
 			// Automate needs a stored ability, the Steam status, and a Steam stack at least the
 			// stored ability's energy cost.
-			if (!GameGlobals.Game.dictCreatureAutomateAbility.ContainsKey(f) || !f.HasStatus(StatusEffect.Steam) || GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[GameGlobals.Game.dictCreatureAutomateAbility[f]]) > f.FindStatus(StatusEffect.Steam).num)
+			if (!GameGlobals.Game.dictCreatureAutomateAbility.ContainsKey(turnCreature) || !turnCreature.HasStatus(StatusEffect.Steam) || GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictAbilityEnergyCost[GameGlobals.Game.dictCreatureAutomateAbility[turnCreature]]) > turnCreature.FindStatus(StatusEffect.Steam).num)
 			{
 				colors.disabledColor = new Color(0.5f, 0f, 0f);
 				GetComponent<Button>().interactable = false;
@@ -237,7 +237,7 @@ public class StepButton : MonoBehaviour
 				GetComponent<Button>().interactable = true;
 			}
 		}
-		else if (!flag)
+		else if (!isAffordable)
 		{
 			colors.disabledColor = new Color(0.5f, 0f, 0f);
 			GetComponent<Button>().interactable = false;
@@ -251,12 +251,12 @@ public class StepButton : MonoBehaviour
 		// While this ability waits for an energy pick, the pick buttons are shown; the fourth
 		// appears only for Infuse Fount or when the creature's first type has more than two
 		// related types.
-		if (GameGlobals.Game.turnPhase == TurnPhase.SelectEnergy && GameGlobals.Game.abilityCurrent.abilityName == m && m != AbilityName.Summon_Creature)
+		if (GameGlobals.Game.turnPhase == TurnPhase.SelectEnergy && GameGlobals.Game.abilityCurrent.abilityName == ability && ability != AbilityName.Summon_Creature)
 		{
 			transform.GetChild(13).gameObject.SetActive(value: true);
 			transform.GetChild(14).gameObject.SetActive(value: true);
 			transform.GetChild(15).gameObject.SetActive(value: true);
-			if (m == AbilityName.Infuse_Fount || GameData.energyRelated[(ElementType)GameGlobals.Game.currentTurn.TurnCreature.types[0]].Count > 2)
+			if (ability == AbilityName.Infuse_Fount || GameData.energyRelated[(ElementType)GameGlobals.Game.currentTurn.TurnCreature.types[0]].Count > 2)
 			{
 				transform.GetChild(16).gameObject.SetActive(value: true);
 			}
@@ -277,9 +277,9 @@ public class StepButton : MonoBehaviour
 			return;
 		}
 		MusicPlayer.Instance.PlaySFXMenu(SoundEffect.MenuClick);
-		// Game id -1 is the tutorial: before step 31 only movement on Turn2 and summoning on Turn4
+		// Game id -1 is the tutorial: before FINISHED_SETUP only movement on Turn2 and summoning on Turn4
 		// are accepted.
-		if (GameGlobals.Game.currentGame.id == -1 && !((LoadingScreen.loadingScreen.currentStep == TutorialStep.Turn2 && abilityName == AbilityName.Movement) || (LoadingScreen.loadingScreen.currentStep == TutorialStep.Turn4 && abilityName == AbilityName.Summon_Creature) || (int)LoadingScreen.loadingScreen.currentStep >= 31))
+		if (GameGlobals.Game.currentGame.id == -1 && !((LoadingScreen.loadingScreen.currentStep == TutorialStep.Turn2 && abilityName == AbilityName.Movement) || (LoadingScreen.loadingScreen.currentStep == TutorialStep.Turn4 && abilityName == AbilityName.Summon_Creature) || LoadingScreen.loadingScreen.currentStep >= LoadingAction.FINISHED_SETUP))
 		{
 			return;
 		}
