@@ -169,15 +169,15 @@ public class LobbyManager : MonoBehaviour {
         int w = GameObject.Find("Main Camera").GetComponent<Camera>().pixelWidth;
         // The overlay width follows the main camera's pixel width every frame, so it also tracks
         // window resizes.
-        Vector2 rt = transform.GetChild(0).GetComponent<RectTransform>().sizeDelta;
-        rt.x = w;
-        transform.GetChild(0).GetComponent<RectTransform>().sizeDelta = rt;
+        Vector2 size = transform.GetChild(0).GetComponent<RectTransform>().sizeDelta;
+        size.x = w;
+        transform.GetChild(0).GetComponent<RectTransform>().sizeDelta = size;
 
         //set chi display in top right corner
         if (GameGlobals.Game != null)
         {
             // Energy entries are laid out right to left, starting 8 px from the right edge.
-            float x = rt.x - 8;
+            float x = size.x - 8;
             // p[i] is the per-tick gain shown after the "+". It is indexed by the same ElementType
             // value as the current amount.
             int[] p = Player.playerYou.CollectFountEnergy();
@@ -218,10 +218,6 @@ public class LobbyManager : MonoBehaviour {
             Text quick = GameObject.Find("journal").transform.GetChild(0).GetComponent<Text>(); // quick match text
             Text daily = GameObject.Find("journal").transform.GetChild(1).GetComponent<Text>(); // daily match text
             Text middle = GameObject.Find("journal").transform.GetChild(10).GetComponent<Text>(); //status
-
-            // Chooses the label for the mode being searched. The switches below still toggle both
-            // labels together.
-            Text curr = isSearchingForQuickGame ? quick : daily;
 
             // Any busy state hides both match buttons and shows the status text in their place.
             // Clicking again during a busy state is handled by ToggleWaitingForMatchCoroutine.
@@ -287,22 +283,22 @@ public class LobbyManager : MonoBehaviour {
     /// </summary>
     public void Init()
     {
-        AccountSettings ga = Account.myAccount.accountSettings;
+        AccountSettings settings = Account.myAccount.accountSettings;
         // isMusicOn is negated because the audio source stores the opposite flag (mute). They
         // match when music on equals not muted.
-        if(!ga.isMusicOn != MusicPlayer.Instance.sourceMusicGame.mute)
+        if(!settings.isMusicOn != MusicPlayer.Instance.sourceMusicGame.mute)
         {
             ToggleMusic(false);
         }
-        if(!ga.isSoundFXOn != MusicPlayer.Instance.sourceSoundFX.mute)
+        if(!settings.isSoundFXOn != MusicPlayer.Instance.sourceSoundFX.mute)
         {
             ToggleSFX(false);
         }
-        if (ga.isTooltipsOn != lobbyManager.mouseTextBoxOn)
+        if (settings.isTooltipsOn != lobbyManager.mouseTextBoxOn)
         {
             ToggleTooltips(false);
         }
-        if(ga.isHexGridOn != gridActive)
+        if(settings.isHexGridOn != gridActive)
         {
             ToggleGrid(false);
         }
@@ -327,7 +323,7 @@ public class LobbyManager : MonoBehaviour {
                 case MatchmakingState.NotSearching:
                     status = MatchmakingState.StartingSearch;
                     LobbyInvite al = new LobbyInvite(Account.myAccount.accountID, 0, isQuickGame, 0);
-                    // addAccountLobby fills in al.id. It is read only after the yield, and that id
+                    // SendAccountLobby fills in al.id. It is read only after the yield, and that id
                     // is what a later stop request removes.
                     yield return Database.dbObj.GetComponent<Database>().StartCoroutine("SendAccountLobby", al);
                     waitingForMatchLobbyID = al.id;
@@ -360,7 +356,7 @@ public class LobbyManager : MonoBehaviour {
 
     public IEnumerator FindMatch()
     {
-        // Guard against overlapping doFindMatch requests.
+        // Guard against overlapping FindMatchRequest requests.
         if (!isFindingMatch)
         {
             isFindingMatch = true;
@@ -475,13 +471,13 @@ public class LobbyManager : MonoBehaviour {
     public void UpdateMouseBoxCreatureInfo(CreatureSpecies c, List<AbilityName> abilities = null)
     {
         //use the account's abilities if none are provided
-        List<AbilityName> cat;
+        List<AbilityName> shownAbilities;
         if (abilities == null) {
             // Creatures with no saved abilities get an empty list, which leads to "No attribute
             // abilities".
-            cat = Account.myAccount.accountSettings.creatureAbilities.ContainsKey(c) ? Account.myAccount.accountSettings.creatureAbilities[c] : new List<AbilityName>();
+            shownAbilities = Account.myAccount.accountSettings.creatureAbilities.ContainsKey(c) ? Account.myAccount.accountSettings.creatureAbilities[c] : new List<AbilityName>();
         } else {
-            cat = abilities;
+            shownAbilities = abilities;
         }
         //create creature bio
         string bio = Main.Decode(GameData.dictCreatureTypes[c][0].ToString(), true, false) + "-type creature\n";
@@ -491,14 +487,14 @@ public class LobbyManager : MonoBehaviour {
         {
             bio += Main.Decode(GameData.dictCreatureTypes[c][i].ToString(), true, false) + "\n";
         }
-        if (cat.Count == 0)
+        if (shownAbilities.Count == 0)
         {
             bio += "\nNo attribute abilities";
         }
         else
         {
             bio += "\nAttribute abilities:";
-            foreach (AbilityName t in cat)
+            foreach (AbilityName t in shownAbilities)
             {
                 bio += "\n" + Main.Decode(t.ToString(), true, false);
             }
@@ -512,31 +508,31 @@ public class LobbyManager : MonoBehaviour {
 
     public void UpdateMouseBoxAlert()
     {
-        string expiration = string.Empty;
+        string heading = string.Empty;
         // An alert type not listed leaves the heading empty. This method expects alertStack to
         // hold at least one alert.
         switch (alertStack[0].alertType)
         {
             case NotificationType.ChallengeExpired:
-                expiration = "Challenge expired";
+                heading = "Challenge expired";
                 break;
             case NotificationType.ChallengeSent:
-                expiration = "Challenge sent";
+                heading = "Challenge sent";
                 break;
             case NotificationType.Invite:
-                expiration = "Challenge received";
+                heading = "Challenge received";
                 break;
             case NotificationType.MatchFound:
-                expiration = "Opponent found";
+                heading = "Opponent found";
                 break;
             case NotificationType.Message:
-                expiration = "Message received";
+                heading = "Message received";
                 break;
             case NotificationType.ChallengeAccepted:
-                expiration = "Challenge accepted";
+                heading = "Challenge accepted";
                 break;
         }
-        UpdateMouseBox(expiration, alertStack[0].text, null);
+        UpdateMouseBox(heading, alertStack[0].text, null);
     }
     
     public void UpdateMouseBoxChi(int i)
@@ -903,9 +899,7 @@ public class LobbyManager : MonoBehaviour {
     public IEnumerator InviteAcceptCoroutine(Notification a)
     {
         yield return Database.dbObj.GetComponent<Database>().StartCoroutine("DoAcceptChallenge", a.accountLobby.id);
-        // The new game id is read after the accept has finished, and the games list is reloaded
-        // afterwards.
-        int gameid = Database.doAcceptChallengeResult;
+        // The games list is reloaded after the accept has finished.
         //reload games if in lobby
         if (MainMenuManager.manager != null)
         {

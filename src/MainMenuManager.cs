@@ -166,10 +166,10 @@ public class MainMenuManager : Coroutines
 			}
 
 			// remove all old games
-			for (int NotUpdated = 1; NotUpdated < gameholder.transform.childCount; NotUpdated++)
+			for (int i = 1; i < gameholder.transform.childCount; i++)
 			{
 				// we don't need to save anything so just shred every one old and make new ones
-				DestroyObject(gameholder.transform.GetChild(NotUpdated).gameObject);
+				DestroyObject(gameholder.transform.GetChild(i).gameObject);
 			}
 			// The placeholder is hidden once the stale rows are cleared.
 			gameholder.transform.GetChild(0).gameObject.SetActive(false);
@@ -190,13 +190,11 @@ public class MainMenuManager : Coroutines
 					}
 					else if (obj.timeNextTurnExpire.Subtract(LoadingScreen.loadingScreen.serverTime) < TimeSpan.Zero)
 					{
-						TimeSpan t3 = obj.timeGameForfeit.Subtract(LoadingScreen.loadingScreen.serverTime);
-						str = "End turn!  Forfeit in " + GuiHelper.GetTimeSpanShortString(t3, true);
+						str = "End turn!  Forfeit in " + GuiHelper.GetTimeSpanShortString(obj.timeGameForfeit.Subtract(LoadingScreen.loadingScreen.serverTime), true);
 					}
 					else
 					{
-						TimeSpan t2 = obj.timeNextTurnExpire.Subtract(LoadingScreen.loadingScreen.serverTime);
-						str = "Your turn for " + GuiHelper.GetTimeSpanShortString(t2, true);
+						str = "Your turn for " + GuiHelper.GetTimeSpanShortString(obj.timeNextTurnExpire.Subtract(LoadingScreen.loadingScreen.serverTime), true);
 					}
 				}
 				else
@@ -212,7 +210,6 @@ public class MainMenuManager : Coroutines
 						str = "Waiting on opponent...";
 					}
 				}
-				TimeSpan t = obj.timeNextTurnExpire.Subtract(LoadingScreen.loadingScreen.serverTime);
 				GameObject go = (GameObject)Instantiate(Resources.Load<GameObject>("Sprite/Gui/mnu_fab_gameinfo"));
 				go.GetComponent<Text>().text = "vs. " + obj.opponentName + " - " + str;
 				go.GetComponent<MenuGameInfo>().gameID = obj.gameID;

@@ -108,7 +108,7 @@ public class SelectableText : MonoBehaviour
         creaturePage.GetChild(2).GetChild(11).GetComponent<Text>().text = GameBoard.ValueOfMaxKey(GameData.dictCreatureBaseDelay[creatureName]).ToString();
         
         //set bio
-        creaturePage.GetChild(3).GetChild(0).GetComponent<Text>().text = GameData.dictCreatureBio[creatureName].ToString();
+        creaturePage.GetChild(3).GetChild(0).GetComponent<Text>().text = GameData.dictCreatureBio[creatureName];
         
 
 		//ability buttons attach to creature ability buttons
@@ -136,9 +136,9 @@ public class SelectableText : MonoBehaviour
 		creaturePage.GetChild(4).GetChild(23).GetComponent<MenuAbilityButton>().SetAbility(GameData.dictTypeAbilities[GameData.dictCreatureTypes[creatureName][3]][2], creatureName, 0);
 
         //label the 4th element or dual type appropriately
-        if ((int)GameData.dictCreatureTypes[creatureName][0] < 4)
+        if (GameData.dictCreatureTypes[creatureName][0] < TraitType.Forest)
         {
-            // A first type below 4 is a base element with one ability on child 9; otherwise it is
+            // A first type below Forest is a base element with one ability on child 9; otherwise it is
             // a dual type with three abilities on children 8 to 10.
             creaturePage.GetChild(4).GetChild(4).GetComponent<Text>().text = string.Empty;
             creaturePage.GetChild(4).GetChild(3).GetComponent<Text>().text = Main.Decode(GameData.dictCreatureTypes[creatureName][0].ToString(), true, false);
