@@ -239,7 +239,7 @@ public class GameBoard {
 	public
 	void ScatterTerrainNoise(int[] upper, int[] lower, int start, int range, int amount) {
 		bool raise = UnityEngine.Random.value < 0.5f;
-		int index = (int)(UnityEngine.Random.value * (float)range) + start;
+		int index = (int)(UnityEngine.Random.value * range) + start;
 		if (UnityEngine.Random.value < 0.5f) {
 			if (raise) {
 				upper[index] += amount - 2;
@@ -261,24 +261,24 @@ public class GameBoard {
 		for (int step = 0; step < amount; step++) {
 			if (UnityEngine.Random.value < 0.5f) {
 				if (raise) {
-					upper[(int)((float)upper.Length * UnityEngine.Random.value * 2f / 3f + upper.Length / 3)]--;
+					upper[(int)(upper.Length * UnityEngine.Random.value * 2f / 3f + upper.Length / 3)]--;
 				}
 				else {
-					upper[(int)((float)upper.Length * UnityEngine.Random.value * 2f / 3f + upper.Length / 3)]++;
+					upper[(int)(upper.Length * UnityEngine.Random.value * 2f / 3f + upper.Length / 3)]++;
 				}
 			}
 			else if (raise) {
-				lower[(int)((float)lower.Length * UnityEngine.Random.value * 2f / 3f + lower.Length / 3)]++;
+				lower[(int)(lower.Length * UnityEngine.Random.value * 2f / 3f + lower.Length / 3)]++;
 			}
 			else {
-				lower[(int)((float)lower.Length * UnityEngine.Random.value * 2f / 3f + lower.Length / 3)]--;
+				lower[(int)(lower.Length * UnityEngine.Random.value * 2f / 3f + lower.Length / 3)]--;
 			}
 		}
 	}
 
 	public
 	bool HasPathBetween(Tile target, Tile current, List<Tile> visited) {
-		if ((UnityEngine.Object)current == (UnityEngine.Object)null) {
+		if (current == null) {
 			return false;
 		}
 		if (current.terrainType == TerrainType.Sea) {
@@ -288,7 +288,7 @@ public class GameBoard {
 			return false;
 		}
 		visited.Add(current);
-		if ((UnityEngine.Object)current == (UnityEngine.Object)target) {
+		if (current == target) {
 			return true;
 		}
 		foreach (TileCoord coord in current.borderTiles.Keys) {

@@ -422,8 +422,7 @@ public class GuiHelper : MonoBehaviour {
             t.GetChild(1).transform.localScale = Vector3.zero;
         }
         // Ticks until the creature's next turn, relative to the gui clock.
-        string m = (c.GetNextTurnTick() - clock).ToString();
-        t.GetChild(2).GetComponent<Text>().text = m;
+        t.GetChild(2).GetComponent<Text>().text = (c.GetNextTurnTick() - clock).ToString();
         t.GetChild(2).GetComponent<Text>().color = c.player == Player.playerYou ?
             new Color(.5f, .75f, .5f, 1f) :
             new Color(1f, .5f, .5f, 1f);
@@ -484,8 +483,7 @@ public class GuiHelper : MonoBehaviour {
             p.GetChild(17).GetComponent<Text>().text = c.baseDelay.ToString();
             p.GetChild(19).GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprite/Gui/gui_spr_iconalarm");
             Text t = p.GetChild(20).GetComponent<Text>();
-            int fibVal = c.GetNextTurnTick() - clock;
-            t.text = fibVal.ToString();
+            t.text = (c.GetNextTurnTick() - clock).ToString();
         } else {
             p.GetChild(0).GetComponent<Image>().sprite = GameData.emptySprite;
             p.GetChild(1).GetComponent<Text>().text = string.Empty;
@@ -546,9 +544,9 @@ public class GuiHelper : MonoBehaviour {
             // tile cards
             List<FountStatus> cs = new List<FountStatus>(tile.tileStatusList);
             // A pitfall at count 2 is left out of this copy only, not the tile's own list.
-            FountStatus pitfalll = cs.Find(x => x.type == FountState.Pitfall);
-            if (pitfalll!=null && pitfalll.num == 2)
-                cs.Remove(pitfalll); // banish countdown 2 does not display
+            FountStatus pitfall = cs.Find(x => x.type == FountState.Pitfall);
+            if (pitfall!=null && pitfall.num == 2)
+                cs.Remove(pitfall); // banish countdown 2 does not display
             for (int i = 0; i < cs.Count; i++) {
                 FountStatus status = cs[i];
                 GameObject statusA = Instantiate(Resources.Load<GameObject>("Sprite/Gui/gui_pnl_creatureinfostatus"));

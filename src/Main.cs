@@ -220,7 +220,7 @@ public partial class Main : MonoBehaviour {
 		targetIndicatorHolder.SetActive(false);
 
 		//Queues up the finished turns that have been loaded in; an unfinished one is played again as a new turn.
-		foreach (Turn tempAutoTurnoo in currentGame.turnList) if (tempAutoTurnoo.turnFinished) AddAutoTurn(tempAutoTurnoo);
+		foreach (Turn loadedTurn in currentGame.turnList) if (loadedTurn.turnFinished) AddAutoTurn(loadedTurn);
 
 		//Puts the first player in the center field of the map on opposite player's side
 		if (currentGame.id == -1) {
@@ -576,8 +576,7 @@ public partial class Main : MonoBehaviour {
 				Database.afterTurnID = Player.playerYou.lastViewedTurnID;
 				yield return Database.dbObj.GetComponent<Database>().StartCoroutine ("getTurnsForGame", GameGlobals.Game.currentGame.id.ToString());
 
-				List<Turn> turnPhaseList = Database.getTurnsForGameResult;
-				turnPhaseList.RemoveAll (delegate(Turn tp) {
+				Database.getTurnsForGameResult.RemoveAll (delegate(Turn tp) {
 					return !tp.turnFinished;
 				});
 				// getTurnsForGameResult is the same list that was filtered above, so only finished
