@@ -10,8 +10,7 @@ public static class StatusEffects
 	/// </summary>
 	public static void SpreadTileBurning(FountStatus ts)
 	{
-		FountState type = ts.type;
-		if (type == FountState.Burning)
+		if (ts.type == FountState.Burning)
 		{
 			GameGlobals.Game.currentGame.GetTile(ts.tile).ChangeTileTerrain(TerrainType.Drylands, true, true);
 			foreach (TileCoord tileCoord in GameGlobals.Game.currentGame.GetTile(ts.tile).borderTiles.Keys)
@@ -25,8 +24,7 @@ public static class StatusEffects
 
 	public static void IgniteBurningCreature(FountStatus ts)
 	{
-		FountState type = ts.type;
-		if (type == FountState.Burning)
+		if (ts.type == FountState.Burning)
 		{
 			Creature creature = GameGlobals.Game.currentGame.GetTile(ts.tile).creature;
 			if (creature != null)
@@ -42,16 +40,14 @@ public static class StatusEffects
 	/// </summary>
 	public static float HatchIncubatingEgg(CreatureStatus s)
 	{
-		float num = 0f;
-		StatusEffect type = s.type;
-		if (type == StatusEffect.Incubating)
+		if (s.type == StatusEffect.Incubating)
 		{
 			s.creature.Init(CreatureSpecies.Hatchling, s.creature.player, false);
 			// With the default int.MinValue delay, endTick is clock plus int.MinValue, which wraps
 			// around.
 			StatusEffects.AddCreatureStatus(s.creature, StatusEffect.Flame_Attack, int.MinValue, int.MinValue, true);
 		}
-		return num;
+		return 0f;
 	}
 
 	/// <summary>
@@ -92,7 +88,6 @@ public static class StatusEffects
 	/// </summary>
 	public static float TickStatusCountdown(CreatureStatus s)
 	{
-		float num = 0f;
 		switch (s.type)
 		{
 		case StatusEffect.Confused:
@@ -110,7 +105,7 @@ public static class StatusEffects
 			}
 			break;
 		}
-		return num;
+		return 0f;
 	}
 
 	/// <summary>
@@ -180,27 +175,27 @@ public static class StatusEffects
 	/// Builds the visuals first and then applies the stacking rule; if the status is refused, the
 	/// new particles are destroyed before returning null.
 	/// </summary>
-	public static FountStatus AddTileStatus(TileCoord targetTile, FountState type, int delay = -2147483648, int num = -2147483648, int newTypeForBorderSpread = 0)
+	public static FountStatus AddTileStatus(TileCoord targetTile, FountState type, int delay = int.MinValue, int num = int.MinValue, int newTypeForBorderSpread = 0)
 	{
 		bool atEndTick = GameData.dictTileStatusAtEndTick[type];
 		bool atEveryTick = GameData.dictTileStatusAtEveryTick[type];
 		StackingRule tsreplaceType = GameData.dictTileStatusReplaceType[type];
 		GameEventType tileStatusSFXType = GameData.dictTileStatusSFXType[type];
-		bool flag = true;
+		bool addStatus = true;
 		List<GameObject> list = new List<GameObject>();
-		bool flag2 = false;
+		bool replaceExisting = false;
 		switch (type)
 		{
 		case FountState.Burning:
-			// Only Prairie and Forest can burn. On other terrain, flag is cleared and nothing is
-			// added.
+			// Only Prairie and Forest can burn. On other terrain, addStatus is cleared and nothing
+			// is added.
 			if (GameGlobals.Game.currentGame.GetTile(targetTile).terrainType == TerrainType.Prairie || GameGlobals.Game.currentGame.GetTile(targetTile).terrainType == TerrainType.Forest)
 			{
 				list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_burning"), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos, Quaternion.identity));
 			}
 			else
 			{
-				flag = false;
+				addStatus = false;
 			}
 			break;
 		case FountState.Left_Earth_Fount:
@@ -211,25 +206,25 @@ public static class StatusEffects
 			list[0].GetComponent<ParticleSystem>().startColor = new Color(1f, 0.5f, 0f);
 			// The particle rate scales with num, so num 3 emits 60 per second. At the int.MinValue
 			// default the product overflows.
-			list[0].GetComponent<ParticleSystem>().emissionRate = (float)(num * 20);
+			list[0].GetComponent<ParticleSystem>().emissionRate = num * 20;
 			break;
 		case FountState.Left_Fire_Fount:
 			StatusEffects.RemoveTileStatus(GameGlobals.Game.currentGame.GetTile(targetTile).GetFountStatus());
 			list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_fountleft"), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos - GameGlobals.Game.vecGUIPos * 3f, Quaternion.identity));
 			list[0].GetComponent<ParticleSystem>().startColor = new Color(1f, 0f, 0f);
-			list[0].GetComponent<ParticleSystem>().emissionRate = (float)(num * 20);
+			list[0].GetComponent<ParticleSystem>().emissionRate = num * 20;
 			break;
 		case FountState.Left_Sky_Fount:
 			StatusEffects.RemoveTileStatus(GameGlobals.Game.currentGame.GetTile(targetTile).GetFountStatus());
 			list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_fountleft"), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos - GameGlobals.Game.vecGUIPos * 3f, Quaternion.identity));
 			list[0].GetComponent<ParticleSystem>().startColor = new Color(0f, 0.7f, 1f);
-			list[0].GetComponent<ParticleSystem>().emissionRate = (float)(num * 20);
+			list[0].GetComponent<ParticleSystem>().emissionRate = num * 20;
 			break;
 		case FountState.Left_Water_Fount:
 			StatusEffects.RemoveTileStatus(GameGlobals.Game.currentGame.GetTile(targetTile).GetFountStatus());
 			list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_fountleft"), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos - GameGlobals.Game.vecGUIPos * 3f, Quaternion.identity));
 			list[0].GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 1f);
-			list[0].GetComponent<ParticleSystem>().emissionRate = (float)(num * 20);
+			list[0].GetComponent<ParticleSystem>().emissionRate = num * 20;
 			break;
 		case FountState.Gale:
 			list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_gale" + GameGlobals.Game.currentGame.GetTile(targetTile).galeDir), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos, Quaternion.identity));
@@ -241,25 +236,25 @@ public static class StatusEffects
 			StatusEffects.RemoveTileStatus(GameGlobals.Game.currentGame.GetTile(targetTile).GetFountStatus());
 			list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_fountright"), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos - GameGlobals.Game.vecGUIPos * 3f, Quaternion.identity));
 			list[0].GetComponent<ParticleSystem>().startColor = new Color(1f, 0.5f, 0f);
-			list[0].GetComponent<ParticleSystem>().emissionRate = (float)(num * 20);
+			list[0].GetComponent<ParticleSystem>().emissionRate = num * 20;
 			break;
 		case FountState.Right_Fire_Fount:
 			StatusEffects.RemoveTileStatus(GameGlobals.Game.currentGame.GetTile(targetTile).GetFountStatus());
 			list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_fountright"), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos - GameGlobals.Game.vecGUIPos * 3f, Quaternion.identity));
 			list[0].GetComponent<ParticleSystem>().startColor = new Color(1f, 0f, 0f);
-			list[0].GetComponent<ParticleSystem>().emissionRate = (float)(num * 20);
+			list[0].GetComponent<ParticleSystem>().emissionRate = num * 20;
 			break;
 		case FountState.Right_Sky_Fount:
 			StatusEffects.RemoveTileStatus(GameGlobals.Game.currentGame.GetTile(targetTile).GetFountStatus());
 			list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_fountright"), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos - GameGlobals.Game.vecGUIPos * 3f, Quaternion.identity));
 			list[0].GetComponent<ParticleSystem>().startColor = new Color(0f, 0.7f, 1f);
-			list[0].GetComponent<ParticleSystem>().emissionRate = (float)(num * 20);
+			list[0].GetComponent<ParticleSystem>().emissionRate = num * 20;
 			break;
 		case FountState.Right_Water_Fount:
 			StatusEffects.RemoveTileStatus(GameGlobals.Game.currentGame.GetTile(targetTile).GetFountStatus());
 			list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_fountright"), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos - GameGlobals.Game.vecGUIPos * 3f, Quaternion.identity));
 			list[0].GetComponent<ParticleSystem>().startColor = new Color(0f, 0f, 1f);
-			list[0].GetComponent<ParticleSystem>().emissionRate = (float)(num * 20);
+			list[0].GetComponent<ParticleSystem>().emissionRate = num * 20;
 			break;
 		case FountState.Sandstorm:
 			list.Add((GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Sprite/Terrain/ter_par_sandstorm"), GameGlobals.Game.currentGame.GetTile(targetTile).vecCreaturePos, Quaternion.identity));
@@ -274,8 +269,7 @@ public static class StatusEffects
 		}
 		FountStatus tileStatus = GameGlobals.Game.currentGame.GetTile(targetTile).tileStatusList.Find(delegate(FountStatus x)
 		{
-			FountState type2 = x.type;
-			return type2 == type;
+			return x.type == type;
 		});
 		switch (tsreplaceType)
 		{
@@ -285,7 +279,7 @@ public static class StatusEffects
 				// The remaining time is added to the new delay: 5 left plus a delay of 10 gives
 				// 15.
 				delay += tileStatus.endTick - GameGlobals.Game.gui.clock;
-				flag2 = true;
+				replaceExisting = true;
 			}
 			break;
 		case StackingRule.AddToCurrentNum:
@@ -297,13 +291,13 @@ public static class StatusEffects
 				{
 					num = 99;
 				}
-				flag2 = true;
+				replaceExisting = true;
 			}
 			break;
 		case StackingRule.ReplaceAlways:
 			if (tileStatus != null)
 			{
-				flag2 = true;
+				replaceExisting = true;
 			}
 			break;
 		case StackingRule.ReplaceIfHigherDelay:
@@ -313,11 +307,11 @@ public static class StatusEffects
 				// kept.
 				if (tileStatus.endTick - GameGlobals.Game.gui.clock < delay)
 				{
-					flag2 = true;
+					replaceExisting = true;
 				}
 				else
 				{
-					flag = false;
+					addStatus = false;
 				}
 			}
 			break;
@@ -328,15 +322,15 @@ public static class StatusEffects
 				// dropped.
 				if (tileStatus.num < num)
 				{
-					flag2 = true;
+					replaceExisting = true;
 				}
 				else if (tileStatus.endTick - GameGlobals.Game.gui.clock < delay)
 				{
-					flag2 = true;
+					replaceExisting = true;
 				}
 				else
 				{
-					flag = false;
+					addStatus = false;
 				}
 			}
 			break;
@@ -345,37 +339,37 @@ public static class StatusEffects
 			{
 				if (tileStatus.num > num)
 				{
-					flag2 = true;
+					replaceExisting = true;
 				}
 				else if (tileStatus.endTick - GameGlobals.Game.gui.clock < delay)
 				{
-					flag2 = true;
+					replaceExisting = true;
 				}
 				else
 				{
-					flag = false;
+					addStatus = false;
 				}
 			}
 			break;
 		case StackingRule.ReplaceNever:
 			if (tileStatus != null)
 			{
-				flag = false;
+				addStatus = false;
 			}
 			break;
 		}
 		// The old status is removed only after the rule has read its endTick and num.
-		if (flag2)
+		if (replaceExisting)
 		{
 			StatusEffects.RemoveTileStatus(tileStatus);
 		}
-		if (flag)
+		if (addStatus)
 		{
 			// endTick is absolute: the current clock plus delay.
-			FountStatus tileStatus2 = new FountStatus(targetTile, GameGlobals.Game.gui.clock + delay, type, atEndTick, atEveryTick, list, num);
-			GameGlobals.Game.tileStatusFullList.Add(tileStatus2);
-			GameGlobals.Game.currentGame.GetTile(targetTile).tileStatusList.Add(tileStatus2);
-			return tileStatus2;
+			FountStatus newTileStatus = new FountStatus(targetTile, GameGlobals.Game.gui.clock + delay, type, atEndTick, atEveryTick, list, num);
+			GameGlobals.Game.tileStatusFullList.Add(newTileStatus);
+			GameGlobals.Game.currentGame.GetTile(targetTile).tileStatusList.Add(newTileStatus);
+			return newTileStatus;
 		}
 		foreach (GameObject p in list)
 		{
@@ -388,7 +382,7 @@ public static class StatusEffects
 	/// Dead or null creatures get nothing and the call returns null. The stacking rules match
 	/// AddTileStatus.
 	/// </summary>
-	public static CreatureStatus AddCreatureStatus(Creature creature, StatusEffect targetStatus, int delay = -2147483648, int num = -2147483648, bool hasPopText = true)
+	public static CreatureStatus AddCreatureStatus(Creature creature, StatusEffect targetStatus, int delay = int.MinValue, int num = int.MinValue, bool hasPopText = true)
 	{
 		if (creature != null && creature.currentHealth > 0)
 		{
@@ -397,9 +391,9 @@ public static class StatusEffects
 			bool atTurnEnd = GameData.dictCreatureStatusAtTurnEnd[targetStatus];
 			StackingRule stackType = GameData.dictCreatureStatusReplaceType[targetStatus];
 			GameEventType statusSFXType = GameData.dictCreatureStatusSFXType[targetStatus];
-			bool flag = true;
+			bool addStatus = true;
 			List<GameObject> list = new List<GameObject>();
-			bool flag2 = false;
+			bool replaceExisting = false;
 			CreatureStatus status = creature.FindStatus(targetStatus);
 			switch (stackType)
 			{
@@ -408,7 +402,7 @@ public static class StatusEffects
 				{
 					// Extends the current duration, for example 4 left plus 6 gives 10.
 					delay += status.endTick - GameGlobals.Game.gui.clock;
-					flag2 = true;
+					replaceExisting = true;
 				}
 				break;
 			case StackingRule.AddToCurrentNum:
@@ -419,13 +413,13 @@ public static class StatusEffects
 					{
 						num = 99;
 					}
-					flag2 = true;
+					replaceExisting = true;
 				}
 				break;
 			case StackingRule.ReplaceAlways:
 				if (status != null)
 				{
-					flag2 = true;
+					replaceExisting = true;
 				}
 				break;
 			case StackingRule.ReplaceIfHigherDelay:
@@ -433,11 +427,11 @@ public static class StatusEffects
 				{
 					if (status.endTick - GameGlobals.Game.gui.clock < delay)
 					{
-						flag2 = true;
+						replaceExisting = true;
 					}
 					else
 					{
-						flag = false;
+						addStatus = false;
 					}
 				}
 				break;
@@ -446,15 +440,15 @@ public static class StatusEffects
 				{
 					if (status.num < num)
 					{
-						flag2 = true;
+						replaceExisting = true;
 					}
 					else if (status.endTick - GameGlobals.Game.gui.clock < delay)
 					{
-						flag2 = true;
+						replaceExisting = true;
 					}
 					else
 					{
-						flag = false;
+						addStatus = false;
 					}
 				}
 				break;
@@ -463,34 +457,34 @@ public static class StatusEffects
 				{
 					if (status.num > num)
 					{
-						flag2 = true;
+						replaceExisting = true;
 					}
 					else if (status.endTick - GameGlobals.Game.gui.clock < delay)
 					{
-						flag2 = true;
+						replaceExisting = true;
 					}
 					else
 					{
-						flag = false;
+						addStatus = false;
 					}
 				}
 				break;
 			case StackingRule.ReplaceNever:
 				if (status != null)
 				{
-					flag = false;
+					addStatus = false;
 				}
 				break;
 			}
-			if (flag2)
+			if (replaceExisting)
 			{
 				StatusEffects.EndCreatureStatus(status);
 			}
-			if (flag)
+			if (addStatus)
 			{
-				CreatureStatus status2 = new CreatureStatus(creature, GameGlobals.Game.gui.clock + delay, targetStatus, atEndTick, atEveryTick, atTurnEnd, list, num);
-				GameGlobals.Game.creatureStatusFullList.Add(status2);
-				creature.creatureStatusList.Add(status2);
+				CreatureStatus newStatus = new CreatureStatus(creature, GameGlobals.Game.gui.clock + delay, targetStatus, atEndTick, atEveryTick, atTurnEnd, list, num);
+				GameGlobals.Game.creatureStatusFullList.Add(newStatus);
+				creature.creatureStatusList.Add(newStatus);
 				// Statuses added while the clock is ticking play no sound effect.
 				if (GameGlobals.Game.turnPhase != TurnPhase.ClockTicking)
 				{
@@ -498,7 +492,7 @@ public static class StatusEffects
 				}
 				creature.DrawStatusIcons();
 				// The popup text only appears for a fresh status, not when it replaces one.
-				if (!flag2 && hasPopText)
+				if (!replaceExisting && hasPopText)
 				{
 					creature.PopText(Main.Decode(targetStatus.ToString(), true, false));
 				}
@@ -513,7 +507,7 @@ public static class StatusEffects
 					// Requeued so the turn order reflects the changed nextTurnTick.
 					creature.AddToQueue();
 				}
-				return status2;
+				return newStatus;
 			}
 		}
 		return null;
