@@ -653,7 +653,7 @@ this.targetAOEShapeCCW = new bool[5][] {new bool[1],new bool[1],new bool[1],new 
     /// Example: Wrath_Of_Mars costs double the table value unless the caster already has the
     /// Wrath_Of_Mars status.
     /// </summary>
-    public static int CalculateEnergyCost(AbilityName ability, ElementType element, TraitType trait, CreatureSpecies summonSpecies = 0)
+    public static int CalculateEnergyCost(AbilityName ability, ElementType element, TraitType trait, CreatureSpecies summonSpecies = CreatureSpecies.Null)
     {
         switch (ability)
         {

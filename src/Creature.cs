@@ -38,17 +38,17 @@ public class Creature : MonoBehaviour
 	public AbilityCast trampleAbility;
 
 	// Initiates a creature.
-	public void Init(CreatureSpecies a, Player f, bool m = true)
+	public void Init(CreatureSpecies species, Player owner, bool createGuiObjects = true)
 	{
 		// Set basic variables.
-		creatureName = a;
-		nameString = Main.Decode(a.ToString(), true, false);
-		player = f;
-		types = GameData.dictCreatureTypes[a];
+		creatureName = species;
+		nameString = Main.Decode(species.ToString(), true, false);
+		player = owner;
+		types = GameData.dictCreatureTypes[species];
 		moveQueue = new Queue<MoveAnimation>();
-		maxHealth = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureMaxHealth[a]);
-		currentHealth = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureMaxHealth[a]);
-		baseDelay = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureBaseDelay[a]);
+		maxHealth = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureMaxHealth[species]);
+		currentHealth = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureMaxHealth[species]);
+		baseDelay = GameGlobals.Game.currentGame.ValueOfMaxKeyUpToVersion(GameData.dictCreatureBaseDelay[species]);
 
 		// Handling Visibility.
 		seenOnceByEnemy = false;
@@ -58,12 +58,12 @@ public class Creature : MonoBehaviour
 		creSoulSwap = this;
 
 		// Setting sprites.
-		transform.GetChild(0).GetChild(0).GetComponent<SpriteRenderer>().sprite = GameData.dictCreatureSpriteFace[a];
+		transform.GetChild(0).GetChild(0).GetComponent<SpriteRenderer>().sprite = GameData.dictCreatureSpriteFace[species];
 		transform.GetChild(0).GetChild(0).GetComponent<SpriteRenderer>().color = new UnityEngine.Color(1, 1, 1, 0);
 		transform.GetChild(0).GetChild(1).GetComponent<SpriteRenderer>().color = new UnityEngine.Color(1, 1, 1, 0);
 		GameGlobals.Game.FadeIn(transform.GetChild(0).GetChild(0).GetComponent<SpriteRenderer>());
 		GameGlobals.Game.FadeIn(transform.GetChild(0).GetChild(1).GetComponent<SpriteRenderer>());
-		if (m)
+		if (createGuiObjects)
 		{
 			GameObject objectHealthBack = Instantiate<GameObject>(Resources.Load<GameObject>("Sprite/Gui/gui_fab_healthbackally"), transform.position + new Vector3 (0, -0.5f, 0) + GameGlobals.Game.vecGUIPos, UnityEngine.Quaternion.identity);
 			objectHealthBack.transform.parent = transform;
@@ -75,8 +75,8 @@ public class Creature : MonoBehaviour
 			queuePanel = Instantiate<GameObject>(Resources.Load<GameObject>("Sprite/Gui/gui_pnl_creaturequeue"), GameData.removedPos, Quaternion.identity);
 			queuePanel.transform.parent = GameGlobals.Game.gui.transform.GetChild(6).GetChild(3);
 		}
-		// When m is false, queuePanel must already be assigned, or this line fails.
-		queuePanel.transform.GetChild(0).GetComponent<Image>().sprite = GameData.dictCreatureSpriteFace[a];
+		// When createGuiObjects is false, queuePanel must already be assigned, or this line fails.
+		queuePanel.transform.GetChild(0).GetComponent<Image>().sprite = GameData.dictCreatureSpriteFace[species];
 	}
 
 	void Start()
@@ -149,11 +149,11 @@ public class Creature : MonoBehaviour
 	}
 
 	// Matches cur with values from another Creature; including soul swap handling.
-	public void MatchOtherCreature(Creature cre, bool k)
+	public void MatchOtherCreature(Creature cre, bool copySeenOnceByEnemy)
     {
 		maxHealth = cre.maxHealth;
 		currentHealth = cre.currentHealth;
-		if (k) { seenOnceByEnemy = cre.seenOnceByEnemy; }
+		if (copySeenOnceByEnemy) { seenOnceByEnemy = cre.seenOnceByEnemy; }
 		// Statuses are copied onto this creature rather than shared, and they are added to any
 		// statuses it already has.
 		foreach (CreatureStatus cs in cre.creatureStatusList) { creatureStatusList.Add(new CreatureStatus(this, cs.endTick, cs.type, cs.atEndTick, cs.atEveryTick, cs.atTurnEnd, null, cs.num)); }
@@ -384,7 +384,7 @@ public class Creature : MonoBehaviour
 			// to each receiver and 4 to this creature. Receivers take it as true damage with
 			// bridging off, so armor is not applied twice and bonds never chain.
 			damage = Mathf.CeilToInt((1f * damage) / (receiveIndex.Count + 1));
-			foreach (int gg in receiveIndex) { GameGlobals.Game.deathBondReceivers[gg].TakeDamage(damage, credit, true, false); }
+			foreach (int index in receiveIndex) { GameGlobals.Game.deathBondReceivers[index].TakeDamage(damage, credit, true, false); }
 		}
 		// Damage reduction from Withdrawn.
 		if (!trueDamage && HasStatus(StatusEffect.Withdrawn)) { damage = Mathf.CeilToInt(damage / 10f); }
@@ -506,7 +506,7 @@ public class Creature : MonoBehaviour
 		}
 
 		// Move this cre over one.
-		Tile ober = GameGlobals.Game.currentGame.GetTile(tileCoord);
+		Tile vacated = GameGlobals.Game.currentGame.GetTile(tileCoord);
 		MoveTile(td);
 
 		// Move all else over and subsequently populate the original space.
@@ -515,8 +515,8 @@ public class Creature : MonoBehaviour
 		foreach (Creature cre in dm.creaturesTravelingWith)
 		{
 			t2 = GameGlobals.Game.currentGame.GetTile(cre.tileCoord);
-			cre.MoveTile(ober);
-			ober = t2;
+			cre.MoveTile(vacated);
+			vacated = t2;
 		}
 
 		// Handling after. 

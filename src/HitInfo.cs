@@ -13,7 +13,6 @@ public struct HitInfo {
 
 	public
 	HitInfo(int damage, ElementType target, int numHits, bool ignoreArmor = false, bool bloodPact = true) {
-		this = default(HitInfo);
 		this.damage = damage;
 		this.target = target;
 		this.numHits = numHits;

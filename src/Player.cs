@@ -114,7 +114,7 @@ public class Player
 		return 0;
 	}
 
-	public void SpendEnergy(int energyUsed, ElementType _energy, global::Creature steamCreature = null)
+	public void SpendEnergy(int energyUsed, ElementType _energy, Creature steamCreature = null)
 	{
 		switch (_energy)
 		{
@@ -160,12 +160,12 @@ public class Player
 		int[] fountGainLoss = new int[10];
 		FountStatus thisFountStatus;
 
-		foreach (global::Tile fountTile in GameGlobals.Game.currentGame.fountTiles)
+		foreach (Tile fountTile in GameGlobals.Game.currentGame.fountTiles)
 		{
 			thisFountStatus = fountTile.GetFountStatus();
-			// Fount types 1 to 4 pay player1 and 5 to 8 pay player2; type mod 4 picks the element,
+			// Left founts pay player1 and right founts pay player2; type mod 4 picks the element,
 			// with 0 meaning the fourth.
-			if(((int)thisFountStatus.type >= 1 && (int)thisFountStatus.type <= 4 && this == GameGlobals.Game.currentGame.player1) || ((int)thisFountStatus.type >= 5 && (int)thisFountStatus.type <= 8 && this == GameGlobals.Game.currentGame.player2))
+			if((thisFountStatus.type >= FountState.Left_Earth_Fount && thisFountStatus.type <= FountState.Left_Water_Fount && this == GameGlobals.Game.currentGame.player1) || (thisFountStatus.type >= FountState.Right_Earth_Fount && thisFountStatus.type <= FountState.Right_Water_Fount && this == GameGlobals.Game.currentGame.player2))
 			{
 				switch ((int)thisFountStatus.type % 4)
 				{

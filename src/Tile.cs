@@ -314,18 +314,18 @@ public class Tile : MonoBehaviour
 		}
 	}
 
-	public void addCreature(Creature testCreature, bool instantSet = false)
+	public void addCreature(Creature newCreature, bool instantSet = false)
 	{
-		creature = testCreature;
+		creature = newCreature;
 		// The creature keeps its own coordinate in step with the tile that holds it.
-		testCreature.tileCoord = tileCoord;
+		newCreature.tileCoord = tileCoord;
 
 		if (instantSet)
 		{
-			testCreature.transform.position = vecCreaturePos;
+			newCreature.transform.position = vecCreaturePos;
 			// An instant placement drops any queued move animations so they cannot slide the
 			// creature away from the spot just set.
-			testCreature.moveQueue = new Queue<MoveAnimation>();
+			newCreature.moveQueue = new Queue<MoveAnimation>();
 		}
 	}
 
@@ -532,15 +532,13 @@ public class Tile : MonoBehaviour
 
 	public int GetTerrainCost()
 	{
-		int returnInt = terrainCost;
-		return returnInt;
+		return terrainCost;
 	}
 
 	public FountStatus GetFountStatus()
 	{
-		// Type 0 also counts as a fount, together with the eight named fount states.
-		FountStatus fount = tileStatusList.Find(x => x.type == 0 || x.type == FountState.Left_Earth_Fount || x.type == FountState.Left_Sky_Fount || x.type == FountState.Left_Fire_Fount ||  x.type == FountState.Left_Water_Fount || x.type == FountState.Right_Earth_Fount || x.type == FountState.Right_Sky_Fount || x.type == FountState.Right_Fire_Fount ||  x.type == FountState.Right_Water_Fount);
-		return fount;
+		// Unclaimed_Fount also counts as a fount, together with the eight claimed fount states.
+		return tileStatusList.Find(x => x.type == FountState.Unclaimed_Fount || x.type == FountState.Left_Earth_Fount || x.type == FountState.Left_Sky_Fount || x.type == FountState.Left_Fire_Fount ||  x.type == FountState.Left_Water_Fount || x.type == FountState.Right_Earth_Fount || x.type == FountState.Right_Sky_Fount || x.type == FountState.Right_Fire_Fount ||  x.type == FountState.Right_Water_Fount);
 	}
 
 	public void CheckTargetedTiles()

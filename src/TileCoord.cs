@@ -12,7 +12,6 @@ public struct TileCoord {
 	TileCoord(
 		int row,
 		int col) {
-		this = default(TileCoord);
 		this.row = row;
 		this.col = col;
 	}

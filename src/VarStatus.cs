@@ -35,7 +35,7 @@ public class VarStatus : MonoBehaviour
 				Main.Decode(tileStatus.type.ToString(), true, false),
 				(Mathf.Abs(tileStatus.endTick+1) < 9999999 ? "Ends in " + (tileStatus.endTick - GameGlobals.Game.gui.clock) + " ticks." : string.Empty) + 
 				"\n\n\n" + 
-				GameData.dictTileStatusDescription[tileStatus.type].Replace("$", ((int)tileStatus.type < 5) ^ Player.playerYou == GameGlobals.Game.currentGame.player2 ? "you" : "the opponent")
+				GameData.dictTileStatusDescription[tileStatus.type].Replace("$", (tileStatus.type < FountState.Right_Earth_Fount) ^ Player.playerYou == GameGlobals.Game.currentGame.player2 ? "you" : "the opponent")
 				, Resources.Load<Sprite>("Sprite/Status/sta_spr_tile_" + Main.Decode(tileStatus.type.ToString(), false, true))
 				);
 		}
