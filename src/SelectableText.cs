@@ -138,8 +138,8 @@ public class SelectableText : MonoBehaviour
         //label the 4th element or dual type appropriately
         if (GameData.dictCreatureTypes[creatureName][0] < TraitType.Forest)
         {
-            // A first type below Forest is a base element with one ability on child 9; otherwise it is
-            // a dual type with three abilities on children 8 to 10.
+            // A first type below Forest is a base element with one ability on child 9; otherwise it
+            // is a dual type with three abilities on children 8 to 10.
             creaturePage.GetChild(4).GetChild(4).GetComponent<Text>().text = string.Empty;
             creaturePage.GetChild(4).GetChild(3).GetComponent<Text>().text = Main.Decode(GameData.dictCreatureTypes[creatureName][0].ToString(), true, false);
             creaturePage.GetChild(4).GetChild(8).gameObject.SetActive(false);
